@@ -1,0 +1,13 @@
+using UnityEngine;
+
+/// <summary>
+/// Plain surface: sound and base handling only, no damage.
+/// </summary>
+public class Hit_Normal : AS_BulletHiter
+{
+	public override void OnHit( RaycastHit hit, AS_Bullet bullet )
+	{
+		AddAudio(hit.point);
+		base.OnHit(hit, bullet);
+	}
+}

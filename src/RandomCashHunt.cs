@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class RandomCashHunt : MonoBehaviour
+{
+	static public int index;
+	static public int currentNumber;
+	static public int prevIndex;
+
+	/// <summary>
+	/// Returns a number in MinNumber to MaxNumber - 1 that differs from the previous call's result
+	/// by retrying.
+	/// </summary>
+	static public int FindRandomNumber (int MinNumber, int MaxNumber)
+	{
+		index = Random.Range (MinNumber, MaxNumber);
+		if (index != prevIndex) {
+			currentNumber = index;
+			prevIndex = index;
+		} else {
+			// With a range of one value this retries until the stack overflows; the result is read
+			// from currentNumber set by the deepest call.
+			FindRandomNumber (MinNumber, MaxNumber);
+		}
+		return currentNumber;
+	}
+}
