@@ -1,0 +1,46 @@
+// Hands a hunt's end from the encouragement message over to the result screens.
+/*
+ * MissionControl raises isLevelUp or isLevelFailed here together with GameManager.isEncouragement,
+ * which shows the encouragement message. After it has been up for ResultDelayFrames frames,
+ * Update raises GameManager's matching flag (the tournament ones in a tournament hunt, type 4) so
+ * GameManager switches to the level-win or level-failed screen, and clears its own flag. Frames
+ * are counted, not seconds, so a time scale left at 0 cannot hold the message up.
+ */
+using UnityEngine;
+
+public class EncouragementScreenScript : MonoBehaviour {
+	public static bool isLevelUp;
+	public static bool isLevelFailed;
+
+	private const int ResultDelayFrames = 120;
+	private int shownFrames;
+
+	void Update () {
+		if(!isLevelUp && !isLevelFailed)
+		{
+			shownFrames = 0;
+			return;
+		}
+		shownFrames++;
+		if(shownFrames < ResultDelayFrames)
+			return;
+		shownFrames = 0;
+
+		if(isLevelUp)
+		{
+			isLevelUp = false;
+			if(MissionManager.Hunt_type == 4)
+				GameManager.isTournamentWin = true;
+			else
+				GameManager.isLevelUp = true;
+		}
+		else
+		{
+			isLevelFailed = false;
+			if(MissionManager.Hunt_type == 4)
+				GameManager.isTournamentFailed = true;
+			else
+				GameManager.isLevelFailed = true;
+		}
+	}
+}

@@ -1,0 +1,6 @@
+// The horizontal anchor GUIRelative.xPercentFrom takes.
+
+public enum MUIxAnchor {
+	Left,
+	Right
+}

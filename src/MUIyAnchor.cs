@@ -1,0 +1,6 @@
+// The vertical anchor GUIRelative.yPercentFrom takes.
+
+public enum MUIyAnchor {
+	Top,
+	Bottom
+}

@@ -1,0 +1,93 @@
+// Stand-in for the action-camera kit's AS_ActionCamera: switches its camera on for a bullet action, runs slow motion, and raises clearTargetOn when the action is over.
+using UnityEngine;
+
+public class AS_ActionCamera : MonoBehaviour
+{
+	// True once a bullet action has finished (GameManager and MissionControl wait for it after a kill).
+	public static bool clearTargetOn;
+
+	public GameObject ObjectFollowing;
+	public GameObject ObjectLookAt;
+	public bool Detected;
+	public bool Follow;
+	public bool HitTarget;
+	public bool InAction;
+
+	float actionLeft;
+	float slowLeft;
+
+	// The action camera is off until a bullet action starts.
+	void Start()
+	{
+		SetCamera(false);
+	}
+
+	// Durations are in real seconds: slow motion does not stretch them.
+	void Update()
+	{
+		float realDelta = Time.timeScale > 0 ? Time.deltaTime / Time.timeScale : 0;
+		if (slowLeft > 0)
+		{
+			slowLeft -= realDelta;
+			if (slowLeft <= 0)
+			{
+				Time.timeScale = 1f;
+			}
+		}
+		if (InAction)
+		{
+			if (ObjectLookAt)
+			{
+				transform.LookAt(ObjectLookAt.transform.position);
+			}
+			actionLeft -= realDelta;
+			if (actionLeft <= 0)
+			{
+				InAction = false;
+				slowLeft = 0;
+				Time.timeScale = 1f;
+				SetCamera(false);
+				clearTargetOn = true;
+			}
+		}
+	}
+
+	public void ActionBullet(float duration)
+	{
+		InAction = true;
+		actionLeft = duration;
+		clearTargetOn = false;
+		SetCamera(true);
+	}
+
+	public void SetPosition(Vector3 position, bool detected)
+	{
+		transform.position = position;
+		Detected = detected;
+	}
+
+	public void SetLookAtPosition(Vector3 position)
+	{
+		transform.LookAt(position);
+	}
+
+	public void Slowmotion(float timeScale, float duration)
+	{
+		SlowmotionNow(timeScale, duration);
+	}
+
+	public void SlowmotionNow(float timeScale, float duration)
+	{
+		Time.timeScale = timeScale;
+		slowLeft = duration;
+	}
+
+	void SetCamera(bool on)
+	{
+		Camera cam = GetComponent<Camera>();
+		if (cam != null)
+		{
+			cam.enabled = on;
+		}
+	}
+}

@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+
+// Runs the host (the program's start) as a player would: a fresh process, commands on standard
+// input, what it prints on standard output. Each run has its own PlayerPrefs file unless one is given.
+public static class Play
+{
+	public static readonly string Root = FindRoot();
+
+	static string FindRoot()
+	{
+		string dir = AppContext.BaseDirectory;
+		while (!File.Exists(Path.Combine(dir, "Assembly-CSharp.csproj"))) dir = Path.GetDirectoryName(dir);
+		return dir;
+	}
+
+	public static string NewPrefs()
+	{
+		return Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
+	}
+
+	// server: base URL of the server stand-in, or null for a closed port (the code's error paths run).
+	public static string Host(string commands, string scene = null, string prefs = null, string server = null)
+	{
+		var info = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = Root };
+		info.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Host.dll"));
+		if (scene != null) info.ArgumentList.Add(scene);
+		info.Environment["PLAYERPREFS_FILE"] = prefs ?? NewPrefs();
+		info.Environment["UNITY_SEED"] = "1";
+		info.Environment["UNITY_RESOURCES"] = Path.Combine(Root, "Resources");
+		info.Environment["GAME_SERVER_URL"] = server ?? "http://127.0.0.1:" + FreePort();
+		using (Process p = Process.Start(info))
+		{
+			var err = p.StandardError.ReadToEndAsync();
+			p.StandardInput.Write(commands.Replace(";", "\n") + "\n");
+			p.StandardInput.Close();
+			string output = p.StandardOutput.ReadToEnd();
+			p.WaitForExit();
+			return output;
+		}
+	}
+
+	public static int FreePort()
+	{
+		var l = new TcpListener(IPAddress.Loopback, 0);
+		l.Start();
+		int port = ((IPEndPoint)l.LocalEndpoint).Port;
+		l.Stop();
+		return port;
+	}
+}
+
+// The game's server stand-in on a free port of 127.0.0.1, for as long as a test needs it.
+public sealed class Server : IDisposable
+{
+	readonly Process process;
+	public readonly string Url;
+
+	public Server()
+	{
+		int port = Play.FreePort();
+		Url = "http://127.0.0.1:" + port;
+		var info = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, WorkingDirectory = Play.Root };
+		info.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "GameServer.dll"));
+		info.ArgumentList.Add(port.ToString());
+		process = Process.Start(info);
+		process.StandardOutput.ReadLine();
+		process.StandardOutput.BaseStream.CopyToAsync(Stream.Null);
+	}
+
+	public void Dispose()
+	{
+		process.Kill();
+		process.WaitForExit();
+	}
+}
