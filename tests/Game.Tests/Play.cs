@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 
 // Runs the host (the program's start) as a player would: a fresh process, commands on standard
 // input, what it prints on standard output. Each run has its own PlayerPrefs file unless one is given.
@@ -13,9 +14,9 @@ public static class Play
 
 	static string FindRoot()
 	{
-		string dir = AppContext.BaseDirectory;
-		while (!File.Exists(Path.Combine(dir, "Assembly-CSharp.csproj"))) dir = Path.GetDirectoryName(dir);
-		return dir;
+		foreach (var a in typeof(Play).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>())
+			if (a.Key == "RepoRoot") return Path.GetFullPath(a.Value);
+		return null;
 	}
 
 	public static string NewPrefs()
