@@ -45,6 +45,20 @@ public static class Play
 		}
 	}
 
+	// The same host code in the test's own process, for what only the game's statics show. Statics
+	// left by an earlier in-process run stay: a test sets the ones it relies on.
+	public static string InProcess(string commands, string scene = null, string prefs = null, string server = null)
+	{
+		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs ?? NewPrefs());
+		Environment.SetEnvironmentVariable("UNITY_RESOURCES", Path.Combine(Root, "Resources"));
+		Environment.SetEnvironmentVariable("GAME_SERVER_URL", server ?? "http://127.0.0.1:" + FreePort());
+		StandIn.Prefs.Reload();
+		HostCommands.Start(scene);
+		var output = new System.Text.StringBuilder();
+		foreach (string line in commands.Split(';')) output.Append(HostCommands.Run(line));
+		return output.ToString();
+	}
+
 	public static int FreePort()
 	{
 		var l = new TcpListener(IPAddress.Loopback, 0);
