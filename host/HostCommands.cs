@@ -42,6 +42,19 @@ public static class HostCommands
 				return "";
 			case "tap":
 				return Tap(rest);
+			case "swipe": // finger down at X0 Y0, lifted at X1 Y1 the next frame
+				Press(new Vector3(Num(args[0]), Num(args[1]), 0f), null, null, new Vector3(Num(args[2]), Num(args[3]), 0f));
+				return "";
+			case "pinch": // two fingers across the screen's centre, their gap going from GAP0 to GAP1 pixels in one frame
+			{
+				float from = Num(args[0]), to = Num(args[1]), cx = Screen.width / 2f, cy = Screen.height / 2f, d = (to - from) / 2f;
+				Engine.SetTouches(new[] {
+					new Touch { position = new Vector2(cx - to / 2f, cy), deltaPosition = new Vector2(-d, 0f), phase = TouchPhase.Moved },
+					new Touch { position = new Vector2(cx + to / 2f, cy), deltaPosition = new Vector2(d, 0f), phase = TouchPhase.Moved } });
+				Frame();
+				Engine.SetTouches(new Touch[0]);
+				return "";
+			}
 			case "press":
 				return SetStatic(args);
 			case "joystick":
@@ -85,8 +98,8 @@ public static class HostCommands
 		Engine.RunFrame();
 	}
 
-	// Mouse/finger down at p for one frame (on `target`, the tapped object), up the next.
-	static void Press(Vector3 p, GameObject target, string text)
+	// Mouse/finger down at p for one frame (on `target`, the tapped object), up the next (at `release` for a swipe).
+	static void Press(Vector3 p, GameObject target, string text, Vector3? release = null)
 	{
 		mouse = p;
 		Engine.SetMouse(p, true, true, false);
@@ -96,6 +109,7 @@ public static class HostCommands
 		if (target != null) target.transform.SendMessage("OnMouseDown", SendMessageOptions.DontRequireReceiver);
 		Frame();
 
+		p = mouse = release ?? p;
 		Engine.SetMouse(p, false, false, true);
 		Engine.SetTouches(new[] { new Touch { position = new Vector2(p.x, p.y), phase = TouchPhase.Ended } });
 		if (target != null && target) target.transform.SendMessage("OnMouseUp", SendMessageOptions.DontRequireReceiver);
@@ -144,7 +158,7 @@ public static class HostCommands
 		return "";
 	}
 
-	// The scene's name, each active object that shows a text or sprite, then the GUI texts of the last frame.
+	// The scene's name, each active object that shows a text, sprite, GUITexture texture or renderer texture, then the GUI texts of the last frame.
 	static string Show()
 	{
 		Dictionary<GameObject, List<string>> shown = new Dictionary<GameObject, List<string>>();
@@ -157,6 +171,8 @@ public static class HostCommands
 		foreach (TextMesh t in Object.FindObjectsOfType(typeof(TextMesh))) if (!string.IsNullOrEmpty(t.text)) Add(t, t.text);
 		foreach (GUIText t in Object.FindObjectsOfType(typeof(GUIText))) if (!string.IsNullOrEmpty(t.text)) Add(t, t.text);
 		foreach (tk2dSprite s in Object.FindObjectsOfType(typeof(tk2dSprite))) Add(s, "sprite " + s.spriteId);
+		foreach (GUITexture g in Object.FindObjectsOfType(typeof(GUITexture))) if (g.enabled && g.texture != null) Add(g, "texture " + g.texture.name);
+		foreach (Renderer r in Object.FindObjectsOfType(typeof(Renderer))) if (r.enabled && r.sharedMaterial != null && r.sharedMaterial.mainTexture != null) Add(r, "texture " + r.sharedMaterial.mainTexture.name);
 
 		StringBuilder sb = new StringBuilder();
 		sb.Append("scene: ").Append(HostScenes.Current).Append('\n');

@@ -63,12 +63,13 @@ public static class Inspector
 		return items;
 	}
 
+	// An element the scene table names (e.g. Obj[0], shared by two scripts' arrays) is that table object.
 	static object Element(Type e, string name, Component owner)
 	{
-		if (e == typeof(GameObject)) return NewPlaceholder(name, owner);
+		if (e == typeof(GameObject)) return HostScenes.Find(name) ?? NewPlaceholder(name, owner);
 		if (typeof(Component).IsAssignableFrom(e))
 		{
-			GameObject go = NewPlaceholder(name, owner);
+			GameObject go = HostScenes.Find(name) ?? NewPlaceholder(name, owner);
 			return e == typeof(Transform) ? go.transform : go.GetComponent(e);
 		}
 		if (typeof(Object).IsAssignableFrom(e)) return Art(e, name);

@@ -116,8 +116,13 @@ public static class HostScenes
 		Component c = b.Go.GetComponent(t);
 		string member = key.Substring(dot + 1);
 		FieldInfo f = t.GetField(member, BindingFlags.Public | BindingFlags.Instance);
+		PropertyInfo p = f == null ? t.GetProperty(member, BindingFlags.Public | BindingFlags.Instance) : null;
+		Type ft = f != null ? f.FieldType : p.PropertyType;
+		// A name where the member takes an object stands for that table object (or its component).
+		if (value is string s && typeof(UnityEngine.Object).IsAssignableFrom(ft))
+			value = ft == typeof(GameObject) ? Find(s) : ft == typeof(Transform) ? (object)Find(s).transform : Find(s).GetComponent(ft);
 		if (f != null) f.SetValue(c, value);
-		else t.GetProperty(member, BindingFlags.Public | BindingFlags.Instance).SetValue(c, value);
+		else p.SetValue(c, value);
 	}
 
 	// The table's object (of a loaded scene) that a field of this name points at.

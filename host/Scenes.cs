@@ -18,26 +18,58 @@ public static class Scenes
 		Scene("Logo&SponsorPage", Join(CsvLoaders(),
 			C("LogoSponsorScript"),
 			With(O("IntroScreen", "IntroScreen", "tk2dCamera"), "tk2dCamera.ZoomFactor", 0.46f), // J1: the intro zooms its camera from 0.46 to 0.6 and back
-			C("VersionChecker"), C("CheckInternetConnection"), C("PlayerCreate"), C("Fade"))),
+			// J1: the intro's four pictures; Screen1 slides right to x -70 and Screen2 left to x 61, 0.5 a frame
+			With(O("Screen1", "tk2dSprite", "Transform"), "Transform.position", new Vector3(-75f, 0f, 0f)),
+			With(O("Screen2", "tk2dSprite", "Transform"), "Transform.position", new Vector3(66f, 0f, 0f)),
+			O("Screen3", "tk2dSprite"), O("Screen4", "tk2dSprite"),
+			C("VersionChecker"), C("CheckInternetConnection"), C("PlayerCreate"), C("Fade"),
+			C("AppControllerGO"))), // issue 13: the object the iOS player sends its memory warning to (nothing here sends it)
 
 		// 1: the build index StartScene loads additively and Preloader then loads: the main menu.
 		Scene("MainMenu",
 			C("MainMenuScript"),
 			With(C("MainMenuMoveScript"), "MainMenuMoveScript.rotateSpeed", 10f), // J4: the menu camera's yaw swing (PingPong of time * speed)
 			C("OptionManager"),
-			With(C("AutoScroll"), "AutoScroll.speed", 0.01f), // J4: credits scroll up by speed each frame
+			With(O("AutoScroll", "AutoScroll", "Transform"), "AutoScroll.speed", 0.01f, // J4: credits scroll up by speed each frame,
+				"Transform.localPosition", new Vector3(1.047651f, 0f, -0.1f)),         // from where isCreditClicked puts them back
 			C("TournamentChecker"), C("FullTournamentParser"), C("FullTournamentInitializer"), C("TournamentRewardChecker"),
+			Hidden(O("TournamentNotifierPanel")), Under(O("TournamentTextMesh", "tk2dTextMesh"), "TournamentNotifierPanel"), // J4: the tournament notice, shown by TournamentChecker
 			C("PlayerJsonParser"), C("CheckInternetConnection"),
-			C("MainMenu"), C("MouseDown")),
+			C("MainMenu"), C("MouseDown"),
+			// issue 13, the old GUITexture screens' parts (game-map §1.3 puts the GUITexture layout here): UI and UI1
+			// place their texture by a percentage of the screen from an anchor (GUIRelative), UI2 scales GUITexts,
+			// GUITextureAnim grows its texture to its inset, GUIParticle flips through its textures, FullScreen
+			// stretches a background, HeadingScript loads its heading art; ButtonSpriteChanger waits for animation events.
+			With(O("UI", "GUITexture", "UI"), "UI.xpercentage", 0.25f, "UI.anchorx", MUIxAnchor.Right, "UI.ypercentage", 0.1f, "UI.anchory", MUIyAnchor.Bottom,
+				"GUITexture.pixelInset", new Rect(0f, 0f, 200f, 100f)), // issue 13: a texture 25% in from the right and 10% up from the bottom
+			With(O("UI1", "GUITexture", "UI1"), "UI1.xpercentage", 0.5f, "UI1.ypercentage", 0.2f,
+				"GUITexture.pixelInset", new Rect(0f, 0f, 200f, 100f)), // issue 13: a texture half-way from the left, 20% from the top
+			C("UI2"), C("GUIRelative"),
+			With(O("GUITextureAnim", "GUITexture", "GUITextureAnim"), "GUITexture.pixelInset", new Rect(10f, 20f, 100f, 50f),
+				"GUITextureAnim.widthSpeed", 10f, "GUITextureAnim.heightSpeed", 10f), // issue 13: the size it grows to, by 10 pixels a step
+			C("GUIParticle"), C("FullScreen"),
+			With(C("HeadingScript"), "HeadingScript.heading", "Textures/heading"), // issue 13: the Resources path of its art (not in src)
+			C("ButtonSpriteChanger")),
 
 		// 2: the CSV loaders come first so their Start runs before the shop's.
 		Scene("ProShop", Join(CsvLoaders(),
 			With(C("ProShopManager"),
 				"ProShopManager.allBows_male.Count", 35, "ProShopManager.allBows_female.Count", 35, // J5/J6: ActiveBow shows bow 1-35
-				"ProShopManager.BowSpriteId.Count", 35, "ProShopManager.ArrowSpriteId.Count", 18),  // J7/J8: sprite of the recommended or equipped bow (1-35) / arrow (1-18)
-			C("MissionManager"), C("SnapToCenter"), C("Proshop_bow"), C("BowTextureStatus"), C("BowDecay"),
-			With(C("EnergyLevelBarStatus"), "EnergyLevelBarStatus.spriteID.Count", 11), // J12: sprite per energy level 0-10
+				// J7/J8: sprite of the recommended or equipped bow (1-35), arrow (1-18), camo (1-5); the art's ids are not in src, so item n shows sprite n
+				"ProShopManager.BowSpriteId", Numbers(1, 35), "ProShopManager.ArrowSpriteId", Numbers(1, 18), "ProShopManager.CamoSpriteId", Numbers(1, 5),
+				"ProShopManager.ClothButtons.Count", 5), // J10: the five outfits' buttons
+			With(C("MissionManager"), "MissionManager.AllHuntButton.Count", 4), // J12: the progression, cash, invitational and tournament tabs
+			// J12: the tabs; the selected one shows sprite 1, the others sprite 0 (the art's ids are not in src)
+			With(O("AllHuntButton[0]", "MissionButtonStatus"), "MissionButtonStatus.select_id", 1), With(O("AllHuntButton[1]", "MissionButtonStatus"), "MissionButtonStatus.select_id", 1),
+			With(O("AllHuntButton[2]", "MissionButtonStatus"), "MissionButtonStatus.select_id", 1), With(O("AllHuntButton[3]", "MissionButtonStatus"), "MissionButtonStatus.select_id", 1),
+			// J11: the carousel eases 10% a frame to its stop for the area; one stop inside each band of its drag thresholds (the art's values are not in src)
+			With(C("SnapToCenter"), "SnapToCenter.dampingValue", 6f, "SnapToCenter.XPos1", 0f, "SnapToCenter.XPos2", -2.5f, "SnapToCenter.XPos3", -5f, "SnapToCenter.XPos4", -7.5f),
+			C("Proshop_bow"), C("BowTextureStatus"), C("BowDecay"),
+			O("Bow_area", "BoxCollider"), // J6: the bow viewer's double-tap area (Proshop_bow's ray looks for this name)
+			With(C("EnergyLevelBarStatus"), "EnergyLevelBarStatus.spriteID", Numbers(0, 11)), // J12: energy level n shows sprite n
+			C("PinchZoom"), // J9: two fingers change the hunter camera's field of view
 			C("ClothingSelectionManager"), C("HunterSelectionManager"), C("CharacterZoomRotate"),
+			C("OneFingerGestureSample"), // the swipe CharacterZoomRotate turns the hunter by
 			C("CheatProgressive"), C("CheckCamoStatus"), C("RandomBowDecayBG"), C("RandomUpgradeBG"), C("XPLevelManager"),
 			C("InAppPurchaseScreen"), C("PackParsers"), C("ProShopManagerInAppBilling"),
 			C("InternalAdInitialize"), C("AdvertisementParsers"), C("AdvertisementShowScript"), C("RateApp"),
@@ -54,14 +86,23 @@ public static class Scenes
 		Hunt("AmericanNorthWestScene"),
 
 		// 8
-		Scene("TrophyRoom",
+		// J21. The six wall spots Obj[0..5] are what TrophyRoomManager.Obj and TrophyRoomSaveScript.obj both
+		// point at; HeadAndAntlers/Antlers[i] are the head list's entries, hidden until unlocked; Glow1..6
+		// are the spots' glow hints. The older TrophyRoomScript sits on its own object with its own
+		// placeholders (only the head lists are shared, and both scripts unlock them alike); it picks
+		// spots by a ray on Position1..10, with the heads positionNDeerHeads/Antlers[i] on them.
+		Scene("TrophyRoom", Join(TrophyWall(),
 			C("TrophyRoomListInit"), // its lists are read by TrophyRoomManager.Start
 			With(O("TrophyRoomManager", "TrophyRoomManager", "InitTrophyScript"),
-				"TrophyRoomManager.BowSprites.Count", 35, "TrophyRoomManager.BadgeID.Count", 50), // J21: sprite of the equipped bow (1-35) and of the XP level's badge (1-50)
-			C("TrophyRoomSaveScript"), C("TrophyRegionSelection"), C("CheckInternetConnection")),
+				// J21: sprite of the equipped bow (1-35) and of the XP level's badge (1-50); the art's ids are
+				// not in src, so bow n and level n show sprite n.
+				"TrophyRoomManager.BowSprites", System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Range(1, 35)),
+				"TrophyRoomManager.BadgeID", System.Linq.Enumerable.ToList(System.Linq.Enumerable.Range(1, 50))),
+			C("TrophyRoomSaveScript"), C("TrophyRegionSelection"), C("TrophyRoomScript"), C("CheckInternetConnection"))),
 
 		// 9: the GUITexture start path's loader (MainMenu's start button loads it by name).
-		Scene("StartScene", C("StartScene"), C("Preloader")),
+		Scene("StartScene", C("StartScene"), C("Preloader"),
+			C("BringToFront")), // issue 13: the blinking arrow its comment puts on loading screens
 	};
 
 	// The loaders of the CSV data (game-map §4) that the shop and the hunts read.
@@ -72,6 +113,30 @@ public static class Scenes
 			C("HuntListStringCSVR3"), C("HuntListStringCSVR4"), C("TreeStandInfo"), C("TreeStandInfoR3"), C("TreeStandInfoR4"),
 			C("BowCSVReader"), C("ListTest"), C("AccesoriesCSVReader"), C("CammoCSVReader"), C("XP_LevelCSV") };
 	}
+
+	// Trophy room: count objects field[0..count-1], each a tk2dSprite (saved inactive when hidden).
+	static SceneObject[] Sprites(string field, int count, bool hidden)
+	{
+		SceneObject[] row = new SceneObject[count];
+		for (int i = 0; i < count; i++) { row[i] = O(field + "[" + i + "]", "tk2dSprite"); row[i].Inactive = hidden; }
+		return row;
+	}
+
+	// Trophy room: the wall spots, the head lists, the glow hints (GlowAnimation cycling its 31 textures);
+	// for TrophyRoomScript, spots Position1..10 with ten heads on each and ten heads with antlers on spots 1-7.
+	static SceneObject[] TrophyWall()
+	{
+		SceneObject[] all = Join(Join(Sprites("Obj", 6, false), Sprites("HeadAndAntlers", 10, true)), Sprites("Antlers", 10, true));
+		for (int i = 1; i <= 6; i++) all = Join(all, With(O("Glow" + i, "GlowAnimation"), "GlowAnimation.GlowTexture.Count", 31));
+		for (int p = 1; p <= 10; p++)
+		{
+			all = Join(Join(all, O("Position" + p)), Sprites("position" + p + "DeerHeads", 10, true));
+			if (p <= 7) all = Join(all, Sprites("position" + p + "DeerAntlers", 10, true));
+		}
+		return all;
+	}
+
+	static int[] Numbers(int first, int count) { return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Range(first, count)); }
 
 	static SceneObject[] Join(SceneObject[] first, params SceneObject[] rest)
 	{
@@ -85,44 +150,154 @@ public static class Scenes
 	// script lives on its screen object, saved inactive, so it starts when the screen is shown.
 	// Left out as root objects: what lives on prefabs (DeerAIScript, WhiteTailDeerAI, DeeAIStampede,
 	// the Hit_* zones, StuckedArrowScript, AP_*/AS_* action-cam parts), scenery (AnimalAIScript*,
-	// BullAI, ButterflyScript, SpiderScript, ScrollingUVs, RotateIt, ArrowRotate*, Blink, pop,
-	// GlowAnimation, ParticleDestroyTime, mesh/LOD combiners), the legacy Mission1-10 set-up
+	// BullAI, ButterflyScript, SpiderScript, ScrollingUVs, RotateIt, ArrowRotate*,
+	// GlowAnimation (it sits in the trophy room), mesh/LOD combiners), the legacy Mission1-10 set-up
 	// (SetUpPlayer, ZoneManager, level_deerSetUp, SetUpCamera), the older TutorialScript (hunt 1's
 	// tutorial is PauseTutorial's), and HorizontalFOV (see FPSCamera).
 	static SceneDef Hunt(string name)
 	{
-		return Scene(name,
-			O("GameManager", "GameManager", "GamePlayTutorial", "SaltLickCornTutorial", "PauseTutorial"),
-			O("LevelManager", "LevelManager", "stampade"),
-			Tagged(O("Player", "GunHanddle"), "Player"),
-			// HorizontalFOV is left out: it writes its camera's field of view every frame, so it cannot sit on
-			// the FPS camera (the optics zoom would never show), and no other hunt camera needs it.
-			With(Also(O("FPSCamera", "Camera", "OpticsScript", "ThrowFood"), "playerCamera"),
-				"OpticsScript.zooms", new int[] { 60, 40, 20 }), // J15: field of view per optics zoom step (ZoominButton/ZoomoutButton)
-			With(O("ActionCamera", "Camera"), "Camera.enabled", false), // J15: off until a shot's action cam runs; the hunt clock only runs while it is off
-			O("ScreenCamera", "tk2dCamera", "Camera"), // GameManager finds it by name when the tutorial ends
-			Also(O("RightJoystick", "EasyJoystick"), "RightJoyStick", "joystickRight", "aimJoystick"),
+		return Scene(name, Join(HuntRig(),
+			// J3/J14: the tutorials are off until GameManager turns one on for the hunt.
+			With(O("GameManager", "GameManager", "GamePlayTutorial", "SaltLickCornTutorial", "PauseTutorial"),
+				"GamePlayTutorial.enabled", false, "SaltLickCornTutorial.enabled", false, "PauseTutorial.enabled", false),
+			// J14: the ten stalk positions LevelManager picks from (eye at the deer's chest height); the deer
+			// of a stalk hunt spawn in the terrain cells of rows 3, columns 2-3, just ahead.
+			With(O("LevelManager", "LevelManager", "stampade"), "LevelManager.playerPos", new Vector3[] {
+				new Vector3(250f, 0.4f, 280f), new Vector3(270f, 0.4f, 280f), new Vector3(290f, 0.4f, 280f), new Vector3(310f, 0.4f, 280f),
+				new Vector3(330f, 0.4f, 280f), new Vector3(250f, 0.4f, 270f), new Vector3(270f, 0.4f, 270f), new Vector3(290f, 0.4f, 270f),
+				new Vector3(310f, 0.4f, 270f), new Vector3(330f, 0.4f, 270f) }),
+			// J15: the aim stick turns the player (x) and tilts the FPS camera (y), at the 1x speed.
+			With(Also(O("RightJoystick", "EasyJoystick"), "RightJoyStick", "joystickRight", "aimJoystick"),
+				"EasyJoystick.XAxisTransform", "Player", "EasyJoystick.YAxisTransform", "FPSCamera", "EasyJoystick.speed", new Vector2(26f, 26f)),
 			Also(O("LeftJoystick", "EasyJoystick"), "LeftJoyStick", "joystickLeft"),
 			// The terrain: RandomPopuliser spreads deer over its collider's bounds and lands each one on
-			// the collider named final1_terrain, 0.5 below the spawn height.
-			With(Also(O("final1_terrain", "RandomPopuliser", "BoxCollider"), "TerrainObj", "terrain"),
-				"BoxCollider.size", new Vector3(500f, 2f, 500f), "BoxCollider.center", new Vector3(250f, -1.5f, 250f)), // J14: deer spawn area
+			// the collider named final1_terrain, 0.5 below the spawn height. An arrow that hits the ground
+			// stays there (OtherHits). J14: the cells of the two tree stands of TreeStandInfoR3/R4 (row = z/100,
+			// column = x/100), where a tree stand hunt's deer spawn.
+			With(Also(O("final1_terrain", "RandomPopuliser", "BoxCollider", "OtherHits"), "TerrainObj", "terrain"),
+				"BoxCollider.size", new Vector3(500f, 2f, 500f), "BoxCollider.center", new Vector3(250f, -1.5f, 250f), // J14: deer spawn area
+				"RandomPopuliser.TS", new System.Collections.Generic.List<Vector2> { new Vector2(1f, 1f), new Vector2(0f, 2f), new Vector2(2f, 1f), new Vector2(1f, 3f), new Vector2(1f, 1f) }),
 			Also(O("miniMap", "NJGMapOnGUI"), "minimap"),
-			C("PlayerControlScript"), C("PlayerMoveScript"), C("MissionControl"), C("ThermalCamScript"), C("RayDistance"), C("TextureEdit"),
-			C("Wind"), C("LightmapManager"), C("MapBlink"), C("HitSizeCalculator"),
-			C("LevelEndPosters"), C("TournamentLevelEndDayScript"),
+			C("PlayerControlScript"), C("PlayerMoveScript"), C("MissionControl"), C("RayDistance"), C("TextureEdit"),
+			C("Wind"), C("LightmapManager"), C("MapBlink"),
+			// issue 13: the deer-count digit, a blinking mesh, a popping sprite (between sprites 1 and 2; the art's
+			// ids are not in src), a particle effect that removes itself, a renderer's visibility switch.
+			C("NumberUI"), O("Blink", "MeshRenderer", "Blink"), With(O("pop", "tk2dSprite", "pop"), "pop.Sprite1_ID", 1, "pop.Sprite2_ID", 2),
+			C("ParticleDestroyTime"), C("ObjectVisibleinCamera"),
+			C("TournamentLevelEndDayScript"),
 			C("CheckInternetConnection"),
 			Hidden(O("StartScene", "DisplayLevelDetails")),
 			Hidden(O("PauseScreen", "PauseScreen")),
-			Hidden(O("InGamePurchaseScreen", "InGamePurchaseScreen", "InGamePurchaseSnapToCenter")),
+			Hidden(O("InGamePurchaseScreen", "InGamePurchaseScreen")),
 			Hidden(O("EncouragementScreen", "EncouragementScreenScript")),
 			Hidden(O("LevelUpScreen", "LevelWin")),
 			Hidden(Under(O("LevelUpPromptObject", "LevelUpPrompt"), "LevelUpScreen")),
+			Hidden(Under(O("CongratulateScreen", "tk2dSprite"), "LevelUpScreen")), // J18: the picture LevelWin shows after hunt 40
 			Hidden(O("LevelFailedScreen", "LevelFailed")),
 			Hidden(O("TutorialCompleteScreen", "TutorialComplete")),
-			Hidden(O("TournamentWinScreen", "TournamentScorePost")),
-			Hidden(O("TournamentFailScreen", "TournamentLevelFailed", "TournamentLeaderboardParser", "TournamentPlayerRankParser")), // the parsers build their URLs in Start from the tournament day
-			Hidden(O("OverAllTournamentScorePage", "TournamentOverAllHunt")));
+			// J22: the tournament screens. The parsers build their URLs in Start from the tournament day; the
+			// day board's parse is started by TournamentLevelFailed.Start or by the score post's completion,
+			// and the per-day boards (their reader is missing) sit with the overall score page.
+			C("TournamentFakeScoreList"), // the fill-in rows the board parsers pad with
+			Hidden(O("TournamentWinScreen", "TournamentScorePost", "TournamentLeaderboardParser")),
+			Hidden(O("TournamentFailScreen", "TournamentLevelFailed", "TournamentLeaderboardParser", "TournamentPlayerRankParser")),
+			Hidden(O("OverAllTournamentScorePage", "TournamentOverAllHunt",
+				"TournamentLeaderboardParserDay1", "TournamentLeaderboardParserDay2", "TournamentLeaderboardpaserDay3")),
+			// After the result screens: LevelWin/LevelFailed set its flag and load the next scene in the same
+			// frame, so it must update later in that frame to send the level status.
+			C("LevelEndPosters")));
+	}
+
+	// J15: the player (the tutorial's spot when no set-up moves it) with the FPS camera and the bow the arrows
+	// leave from; the action camera with the presets a shot reports to (one of them in use); the prefabs.
+	static SceneObject[] HuntRig()
+	{
+		return Join(Join(Join(
+			new[] {
+				Tagged(With(O("Player", "Transform", "GunHanddle", "HitSizeCalculator"), "Transform.position", new Vector3(250f, 0.4f, 250f)), "Player"),
+				// HorizontalFOV is left out: it writes its camera's field of view every frame, so it cannot sit on
+				// the FPS camera (the optics zoom would never show), and no other hunt camera needs it.
+				Under(With(Also(O("FPSCamera", "Camera", "OpticsScript", "ThrowFood", "PP_NightVisionViewer", "PP_SinCity", "PP_Vignette", "PP_ToneMap"), "playerCamera", "fps_camera"),
+					"OpticsScript.zooms", new int[] { 60, 40, 20 }), "Player"), // J15: field of view per optics zoom step (ZoominButton/ZoomoutButton)
+				Under(O("Guns[0]", "GunHanddle_Gun", "Animation"), "FPSCamera"),
+				// The thermal view's camera (PlayerControlScript shows it while thermal is on).
+				Under(O("thermalCamera", "Camera", "ThermalCamScript", "PP_ThermalVision"), "FPSCamera"),
+				// Buttons that GameManager shows and hides by one name and PlayerControlScript/OpticsScript poll by the same.
+				O("pauseButton", "EasyButton"), O("OpticsButton", "EasyButton"), O("OpticsBattery", "EasyButton"),
+				O("ZoominButton", "EasyButton"), O("ZoomoutButton", "EasyButton"),
+				// J3/J15: the aim speed button (sprite 10/11/12 = 1x/2x/4x) the tutorial's multiplier step reads.
+				With(Also(O("MultiplierButton", "tk2dSprite"), "aimSpeedMultiplier"), "tk2dSprite.spriteId", 10),
+				// J16/J17: the prompts, drawn as sprites; the purchase pages' carousel (page n at XPos n, eased).
+				Under(O("NoGoldPrompt", "tk2dSprite"), "InGamePurchaseScreen"), Under(O("NoObuckPrompt", "tk2dSprite"), "InGamePurchaseScreen"),
+				Under(With(O("PurchaseCarousel", "InGamePurchaseSnapToCenter"), "InGamePurchaseSnapToCenter.dampingValue", 6f,
+					"InGamePurchaseSnapToCenter.XPos1", 0f, "InGamePurchaseSnapToCenter.XPos2", -2.1f, "InGamePurchaseSnapToCenter.XPos3", -4.2f,
+					"InGamePurchaseSnapToCenter.XPos4", -6.3f, "InGamePurchaseSnapToCenter.XPos5", -8.3f, "InGamePurchaseSnapToCenter.XPos6", -10.2f,
+					"InGamePurchaseSnapToCenter.XPos7", -12.3f), "InGamePurchaseScreen"),
+				Under(O("skipHuntPrompt", "tk2dSprite"), "PauseScreen"),
+				// J3: the hints of hunt 1 (pause) and hunt 2 (salt lick/corn, two panels), drawn as sprites; the tutorials show them.
+				Hidden(O("PauseTutorialObject", "tk2dSprite")), Hidden(O("saltLickTutorial", "tk2dSprite")),
+				Under(O("tutorial1", "tk2dSprite"), "saltLickTutorial"), Under(O("tutorial2", "tk2dSprite"), "saltLickTutorial"),
+				With(Also(O("ActionCamera", "Camera", "AS_ActionCamera", "PP_NightVisionViewer", "AP_BulletFollowPreset", "AP_FastHit", "AP_HitSlowPreset", "AP_SlowHitPreset"), "ActionCam"),
+					"Camera.enabled", false, // J15: off until a shot's action cam runs; the hunt clock only runs while it is off
+					"PP_NightVisionViewer.enabled", false, // J14: LightmapManager turns it on for moonlight
+					"AP_FastHit.enabled", false, "AP_HitSlowPreset.enabled", false, "AP_SlowHitPreset.enabled", false),
+				O("ScreenCamera", "tk2dCamera", "Camera"), // GameManager finds it by name when the tutorial ends
+				Hidden(O("Prefabs")),
+				// An arrow stuck where it hit: it alerts deer near it, sounds and frames its deer.
+				Under(Also(With(O("StuckArrow", "StuckedArrowScript", "AS_SoundOnHit", "AudioSource", "AS_RagdollReplace"), "AS_RagdollReplace.LootAtObject", null),
+					Names("arrows", 18)), "Prefabs") },
+			TutorialDeer()),
+			Deer("WhiteTailDeerBuck", 150f, "Prefabs", Join(Names("AllDeerPrefab", 11), Names("AllMuleBuckPrefab", 11), "stuffToPlace[1]"))),
+			Deer("WhiteTailDeerDoe", 110f, "Prefabs", Join(Names("AllDoePrefabs", 10), Names("AllMuleDoePrefab", 10), "stuffToPlace[0]")));
+	}
+
+	// J3: the tutorial's deer, side on, 40 ahead of the player; GamePlayTutorial shows it.
+	static SceneObject[] TutorialDeer()
+	{
+		SceneObject[] deer = Deer("WhiteTailDeerTutorial", 110f, null, "Deer");
+		Hidden(With(deer[0], "Transform.position", new Vector3(250f, -0.5f, 290f), "Transform.rotation", Quaternion.Euler(0f, 90f, 0f)));
+		return deer;
+	}
+
+	static string[] Names(string field, int count)
+	{
+		string[] n = new string[count];
+		for (int i = 0; i < count; i++) n[i] = field + "[" + i + "]";
+		return n;
+	}
+
+	static string[] Join(string[] a, string[] b, params string[] c) { return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Concat(System.Linq.Enumerable.Concat(a, b), c)); }
+
+	// J15: a deer as its prefab would carry it: DeerAIScript (health 100, its weight, its map icon) on a root
+	// tagged "deer" whose name holds "WhiteTailDeer" (Simple_Hits and the action camera look for it), a
+	// low box at its hooves (a stuck arrow's near-miss alert finds "Deer" colliders), and the hit zones as
+	// children, each a box in the deer's space (facing +z, side on +x) with its Hit_* part: the neck kills
+	// (Hit_Head_Shot), the lung and the heart kill and score (Hit_Body), the body, leg and throat take
+	// graded damage (Simple_Hits, by tag).
+	static SceneObject[] Deer(string name, float weight, string parent, params string[] also)
+	{
+		string icon = name + "Icon";
+		SceneObject root = Tagged(Also(With(O(name, "Transform", "DeerAIScript", "BoxCollider"), "DeerAIScript.healthNow", 100, "DeerAIScript.DeerWeight", weight,
+			"DeerAIScript.mapIcon", icon, "BoxCollider.center", new Vector3(0f, 0.15f, 0f), "BoxCollider.size", new Vector3(0.4f, 0.1f, 1.4f)), also), "deer");
+		if (parent != null) root = Under(root, parent);
+		return new[] {
+			root,
+			Under(Tagged(O(icon), "mapIcon"), name),
+			Zone(name, "neck", "Hit_Head_Shot", null, 0, new Vector3(0f, 1.35f, 0.6f), new Vector3(0.25f, 0.4f, 0.25f)),
+			Zone(name, "lung", "Hit_Body", null, 0, new Vector3(0f, 1.0f, 0.3f), new Vector3(0.5f, 0.3f, 0.4f)),
+			Zone(name, "heart", "Hit_Body", null, 0, new Vector3(0f, 0.75f, 0.3f), new Vector3(0.5f, 0.2f, 0.4f)),
+			Zone(name, "body", "Simple_Hits", "SideBody", (int)DeerAIScript.DeerStatus.SimpleHitLeft, new Vector3(0f, 0.9f, -0.4f), new Vector3(0.5f, 0.5f, 1.0f)),
+			Zone(name, "leg", "Simple_Hits", "Leg", (int)DeerAIScript.DeerStatus.FrontLeftKneeHit, new Vector3(0f, 0.3f, 0.3f), new Vector3(0.15f, 0.6f, 0.15f)),
+			Zone(name, "throat", "Simple_Hits", "Neck", (int)DeerAIScript.DeerStatus.SimpleHitFront, new Vector3(0f, 1.0f, 0.65f), new Vector3(0.2f, 0.3f, 0.2f)) };
+	}
+
+	static SceneObject Zone(string deer, string name, string cls, string tag, int status, Vector3 center, Vector3 size)
+	{
+		SceneObject z = With(O(name, cls, "BoxCollider"), "BoxCollider.center", center, "BoxCollider.size", size, cls + ".RootObject", deer);
+		if (cls == "Simple_Hits") With(z, "Simple_Hits.statusOfDeerOnHit", status);
+		else With(z, cls + ".bull", deer);
+		if (tag != null) z = Tagged(z, tag);
+		return Under(z, deer);
 	}
 
 	static SceneDef Scene(string name, params SceneObject[] objects) { return new SceneDef(name, objects); }

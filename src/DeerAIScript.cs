@@ -333,7 +333,8 @@ public class DeerAIScript : MonoBehaviour {
 
                     currentHunt = ProShopManager.ProgressionHuntNumberR3;
                     
-                    alert = HuntListStringCSVR3.ProgressionHuntDeerAlert[currentHunt - 1];
+                    // Hunt 0 is the tutorial, which has no row; its alert stays empty.
+                    if (currentHunt > 0) alert = HuntListStringCSVR3.ProgressionHuntDeerAlert[currentHunt - 1];
    
                 break;
 

@@ -3,7 +3,9 @@
  * MissionControl raises isLevelUp or isLevelFailed here together with GameManager.isEncouragement,
  * which shows the encouragement message. After it has been up for ResultDelayFrames frames,
  * Update raises GameManager's matching flag (the tournament ones in a tournament hunt, type 4) so
- * GameManager switches to the level-win or level-failed screen, and clears its own flag. Frames
+ * GameManager switches to the level-win or level-failed screen, and clears its own flag (for a
+ * tournament also GameManager.isEncouragement, which GameManager tests before its tournament
+ * screens). Frames
  * are counted, not seconds, so a time scale left at 0 cannot hold the message up.
  */
 using UnityEngine;
@@ -30,7 +32,10 @@ public class EncouragementScreenScript : MonoBehaviour {
 		{
 			isLevelUp = false;
 			if(MissionManager.Hunt_type == 4)
+			{
 				GameManager.isTournamentWin = true;
+				GameManager.isEncouragement = false;
+			}
 			else
 				GameManager.isLevelUp = true;
 		}
@@ -38,7 +43,10 @@ public class EncouragementScreenScript : MonoBehaviour {
 		{
 			isLevelFailed = false;
 			if(MissionManager.Hunt_type == 4)
+			{
 				GameManager.isTournamentFailed = true;
+				GameManager.isEncouragement = false;
+			}
 			else
 				GameManager.isLevelFailed = true;
 		}

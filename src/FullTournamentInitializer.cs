@@ -71,12 +71,6 @@ public class FullTournamentInitializer : MonoBehaviour {
 				}	
 			}
 			ProShopManager.TournamentHunt1Opened = true;
-			// Day 1 is marked current before the switch, so on day 2 or 3 the flags are still
-			// reset by that day's own branch, which checks its own flag.
-			if(BowHunterMemory.GetTournamentDay1Now() == 0)
-			{
-				BowHunterMemory.SetTournamentDay1Now(1);
-			}
 			isTournamentDay1 = string.Empty;
 			isTournamentDay2 = string.Empty;
 			isTournamentDay3 = string.Empty;

@@ -1613,12 +1613,12 @@ public class MissionManager : MonoBehaviour
 					
 			else if (FullTournamentInitializer.isTournamentDay2 == "YES")
 			{
-				killTypeTournament = FullTournamentParser.day1KillTypes[BowHunterMemory.GetTournamentHuntNum() - 1];
+				killTypeTournament = FullTournamentParser.day2KillTypes[BowHunterMemory.GetTournamentHuntNum() - 1];
 			}
 				
 			else if (FullTournamentInitializer.isTournamentDay3 == "YES")
 			{
-				killTypeTournament = FullTournamentParser.day1KillTypes[BowHunterMemory.GetTournamentHuntNum() - 1];
+				killTypeTournament = FullTournamentParser.day3KillTypes[BowHunterMemory.GetTournamentHuntNum() - 1];
 			}
 
 			if (killTypeTournament.Contains("lung") || killTypeTournament.Contains("heart"))

@@ -171,7 +171,7 @@ public class OpticsScript : MonoBehaviour
 				}
 
 				ProShopManager.rangeFinderBatteryCount = optics_battery_number;
-				BowHunterMemory.SetOpticsEquipped(ProShopManager.rangeFinderBatteryCount);
+				BowHunterMemory.SetRangefinderEquipped(ProShopManager.rangeFinderBatteryCount);
 			}
 		}
 

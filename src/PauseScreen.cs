@@ -61,11 +61,11 @@ public class PauseScreen : MonoBehaviour {
 		if (SnapToCenter.currentArea == 1){ //for R1
 		} else if (SnapToCenter.currentArea == 2){ //for R2
 		} else if (SnapToCenter.currentArea == 3){ //for R3
-			// Recommended bow index for the current R3 hunt is looked up, then its gold price
-			// parsed from the price table.
-			bow_price = int.Parse(Storage.BowPrice_Gold[int.Parse(ProgressionHuntManagerR3.Prog_Hunt_Recommended_Bow[ProShopManager.ProgressionHuntNumberR3])]);
+			// Recommended bow for the current R3 hunt is looked up, then its gold price parsed from
+			// the price table; hunt and bow numbers both count from 1.
+			bow_price = int.Parse(Storage.BowPrice_Gold[int.Parse(ProgressionHuntManagerR3.Prog_Hunt_Recommended_Bow[ProShopManager.ProgressionHuntNumberR3-1])-1]);
 		} else if (SnapToCenter.currentArea == 4){ //for R4
-			bow_price = int.Parse(Storage.BowPrice_Gold[int.Parse(ProgressionHuntManagerR4.Prog_Hunt_Recommended_Bow[ProShopManager.ProgressionHuntNumberR4])]);		
+			bow_price = int.Parse(Storage.BowPrice_Gold[int.Parse(ProgressionHuntManagerR4.Prog_Hunt_Recommended_Bow[ProShopManager.ProgressionHuntNumberR4-1])-1]);		
 		}
 		
 		// The skip cost is half the recommended bow price, e.g. a 900 gold bow makes the skip cost

@@ -725,7 +725,7 @@ public partial class ProShopManager : MonoBehaviour
 		if(BowHunterMemory.GetCamouflageEquipped() != 0)
 			camouflageEquipped = BowHunterMemory.GetCamouflageEquipped() ;
 		else
-			camouflageEquipped = 0;
+			camouflageEquipped = 1;
 
         // Starter bait is given only while R3 progress is 0 and both bait counts are empty. It is
         // persisted so it reaches the hunt scenes.

@@ -15,6 +15,7 @@ public class AS_ActionCamera : MonoBehaviour
 
 	float actionLeft;
 	float slowLeft;
+	bool cleared; // an action has ended and no other runs: clearTargetOn stays raised (GameManager lowers it for the kill popup, MissionControl counts steps of it)
 
 	// The action camera is off until a bullet action starts.
 	void Start()
@@ -47,8 +48,12 @@ public class AS_ActionCamera : MonoBehaviour
 				slowLeft = 0;
 				Time.timeScale = 1f;
 				SetCamera(false);
-				clearTargetOn = true;
+				cleared = true;
 			}
+		}
+		if (cleared)
+		{
+			clearTargetOn = true;
 		}
 	}
 
@@ -56,6 +61,7 @@ public class AS_ActionCamera : MonoBehaviour
 	{
 		InAction = true;
 		actionLeft = duration;
+		cleared = false;
 		clearTargetOn = false;
 		SetCamera(true);
 	}

@@ -6,6 +6,7 @@ public class EasyJoystick : MonoBehaviour
 	public enum PropertiesInfluenced { RotateLocal }
 
 	public PropertiesInfluenced XTI;
+	public Transform XAxisTransform; // set in the scene's inspector (the host's table): what the horizontal axis turns
 	public Transform YAxisTransform;
 	public Vector2 speed;
 	public bool enableXaxis = true;
@@ -17,9 +18,14 @@ public class EasyJoystick : MonoBehaviour
 	// Held until set again (by the game, or by the host through StandIn.EasyInput.SetJoystick).
 	public Vector2 JoystickTouch { get; set; }
 
-	// The vertical axis turns the transform the game binds to it (LevelManager: the FPS camera) about its local X axis.
+	// The vertical axis turns the transform the game binds to it (LevelManager: the FPS camera) about its local X axis;
+	// the horizontal axis turns the one the scene binds about its Y axis.
 	void Update()
 	{
+		if (enableXaxis && XAxisTransform != null && JoystickTouch.x != 0)
+		{
+			XAxisTransform.Rotate(0, JoystickTouch.x * speed.x * Time.deltaTime, 0);
+		}
 		if (enableYaxis && YAxisTransform != null && JoystickTouch.y != 0)
 		{
 			YAxisTransform.Rotate(-JoystickTouch.y * speed.y * Time.deltaTime, 0, 0);

@@ -37,6 +37,13 @@ static class GameServer
 		int port = int.Parse(args[0]);
 		string file = args.Length > 1 ? args[1] : Path.Combine(AppContext.BaseDirectory, "data.json");
 		data = JsonNode.Parse(File.ReadAllText(file), null, new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip }).AsObject();
+		// The other players' scores the data file brings (each with its player's name).
+		foreach (JsonNode seed in data["tournament"]?["scores"]?.AsArray() ?? new JsonArray())
+		{
+			int player = (int)seed["player"];
+			players[player] = new Dictionary<string, string> { ["id"] = player.ToString(), ["name"] = Str(seed["name"]) };
+			scores.Add(new Score { Player = player, Tournament = (int)data["tournament"]["id"], Day = (int)seed["day"], Points = (int)seed["score"] });
+		}
 		HttpListener listener = new HttpListener();
 		listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
 		listener.Start();
@@ -321,13 +328,15 @@ static class GameServer
 		return Data(new JsonArray(new JsonObject { ["total_score"] = standings[index].Value, ["name"] = PlayerName(player), ["position"] = index + 1 }));
 	}
 
-	// The prize gold of the player's place (prizes by gold, highest first).
+	// The prize gold of the player's place (prizes by gold, highest first), once the tournament has ended.
 	static JsonObject PlayerRewards(JsonObject fields)
 	{
 		int player = int.Parse(Str(fields["id"]));
 		int tournament = int.Parse(Str(fields["tournament_id"]));
 		if (tournament != (int)data["tournament"]["id"])
 			return Error("unknown tournament " + tournament);
+		if (DateTime.Today < Start().AddDays((int)data["tournament"]["days"]))
+			return Error("tournament " + tournament + " has not ended");
 		int index = Standings(tournament).FindIndex(p => p.Key == player);
 		List<int> golds = data["tournament"]["player_has_prizes"].AsArray().Select(p => (int)p["prizelevelgoldaward"]).OrderByDescending(g => g).ToList();
 		if (index < 0 || index >= golds.Count)

@@ -35,6 +35,7 @@ namespace UnityEngine
 		string failure;
 		bool image;
 		Texture2D tex;
+		readonly string url;
 
 		public WWW(string url) : this(url, null) { }
 
@@ -43,6 +44,7 @@ namespace UnityEngine
 
 		public WWW(string url, WWWForm form)
 		{
+			this.url = url;
 			string target = Redirect(url);
 			Interlocked.Increment(ref pending);
 			Task.Run(() => Fetch(target, form));
@@ -54,12 +56,12 @@ namespace UnityEngine
 		public byte[] bytes { get { return done ? body : new byte[0]; } }
 		public string text { get { return done ? Encoding.UTF8.GetString(body) : ""; } }
 
-		// A blank texture when the answer was an image.
+		// A blank texture, named after the URL asked for, when the answer was an image.
 		public Texture2D texture
 		{
 			get
 			{
-				if (done && image && (object)tex == null) tex = new Texture2D(2, 2);
+				if (done && image && (object)tex == null) tex = new Texture2D(2, 2) { name = url };
 				return tex;
 			}
 		}

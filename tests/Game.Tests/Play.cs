@@ -5,6 +5,9 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 
 // Runs the host (the program's start) as a player would: a fresh process, commands on standard
 // input, what it prints on standard output. Each run has its own PlayerPrefs file unless one is given.
@@ -69,23 +72,44 @@ public static class Play
 	}
 }
 
-// The game's server stand-in on a free port of 127.0.0.1, for as long as a test needs it.
+// The game's server stand-in on a free port of 127.0.0.1 (with its own data file, or another one),
+// keeping the request lines it prints ("GET /path?query -> status").
 public sealed class Server : IDisposable
 {
 	readonly Process process;
+	readonly StringBuilder log = new StringBuilder();
 	public readonly string Url;
 
-	public Server()
+	public Server(string dataFile = null)
 	{
 		int port = Play.FreePort();
 		Url = "http://127.0.0.1:" + port;
 		var info = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, WorkingDirectory = Play.Root };
 		info.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "GameServer.dll"));
 		info.ArgumentList.Add(port.ToString());
+		if (dataFile != null) info.ArgumentList.Add(dataFile);
 		process = Process.Start(info);
 		process.StandardOutput.ReadLine();
-		process.StandardOutput.BaseStream.CopyToAsync(Stream.Null);
+		Task.Run(() => { string line; while ((line = process.StandardOutput.ReadLine()) != null) lock (log) log.Append(line).Append('\n'); });
 	}
+
+	// The log as printed, once the last lines are read.
+	public string Log { get { Thread.Sleep(200); lock (log) return log.ToString(); } }
+
+	// The log, unescaped, once it holds the given text (or after 5 s).
+	public string WaitFor(string text)
+	{
+		for (int i = 0; i < 100; i++)
+		{
+			lock (log) if (Uri.UnescapeDataString(log.ToString()).Contains(text)) break;
+			Thread.Sleep(50);
+		}
+		lock (log) return Uri.UnescapeDataString(log.ToString());
+	}
+
+	public string[] Lines(string part) { return Array.FindAll(Log.Split('\n'), l => l.Contains(part)); }
+
+	public string Line(string part) { return Lines(part)[0].TrimEnd(); }
 
 	public void Dispose()
 	{

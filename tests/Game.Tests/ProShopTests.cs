@@ -1,0 +1,346 @@
+using System;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using UnityEngine;
+using Xunit;
+using Object = UnityEngine.Object;
+
+// Issue 8 (J5-J12, J23-J26): the pro shop, from `load ProShop` and from the main menu's way there.
+public class ProShopTests
+{
+	const string FromMenu = "frames 5;press LoadingScene.levelName ProShop;load LoadingScene;frames 3";
+	const string Hunt = "press LoadingScene.levelName Hunt;press SnapToCenter.currentArea 3;load LoadingScene;frames 3;"
+		+ "press GameManager.isSceneStart false;press GameManager.isPaused;frames 2;press PauseScreen.isHuntsButton;frames 5;";
+	// The prompt for gear below the hunt's recommendation: the once-flag and level selection that missing buttons set.
+	const string Upgrade = "frames 2;press ProShopManager.RecomendedGearNotSelectedOnce;press ProShopManager.isLevelSelection;frames 3;show";
+
+	// A PlayerPrefs file with BowHunter_ keys and values (int, float or string), key first.
+	static string Prefs(params object[] pairs)
+	{
+		string file = Play.NewPrefs();
+		StringBuilder text = new StringBuilder();
+		for (int i = 0; i < pairs.Length; i += 2)
+		{
+			object v = pairs[i + 1];
+			text.Append(v is int ? "i" : v is float ? "f" : "s").Append("\tBowHunter_").Append(pairs[i]).Append('\t')
+				.Append(Convert.ToString(v, CultureInfo.InvariantCulture)).Append('\n');
+		}
+		File.WriteAllText(file, text.ToString());
+		return file;
+	}
+
+	// A player past the tutorial: region 3's hunt 5, male, with the given keys.
+	static string Player(params object[] pairs)
+	{
+		object[] all = new object[pairs.Length + 4];
+		all[0] = "ProgressionHuntNumberR3"; all[1] = 5; all[2] = "Gender"; all[3] = 1;
+		pairs.CopyTo(all, 4);
+		return Prefs(all);
+	}
+
+	// BowHunter_PrevTime as ProShopManager reads it: DateTime.ToBinary of a time minutes ago, with its seconds above zero.
+	static string MinutesAgo(int minutes)
+	{
+		DateTime t = DateTime.Now.AddMinutes(-minutes);
+		return (t.Second == 0 ? t.AddSeconds(-1) : t).ToBinary().ToString();
+	}
+
+	static T Only<T>() where T : Object { return (T)Object.FindObjectsOfType(typeof(T))[0]; }
+
+	// More commands in the same in-process run.
+	static string More(string commands)
+	{
+		StringBuilder output = new StringBuilder();
+		foreach (string line in commands.Split(';')) output.Append(HostCommands.Run(line));
+		return output.ToString();
+	}
+
+	[Fact]
+	public void EnteringTheShopWritesTheFirstRunStateShowsMoneyRefillsEnergyAndShowsTheHunterWithHisBow()
+	{
+		string first = Play.Host(FromMenu + ";show;prefs", "MainMenu");
+		Assert.Contains("scene: ProShop", first);
+		Assert.Contains("totalMoney: 500\ntotalGold: 100", first);
+		foreach (string key in new[] { "OBuck=500", "Gold=100", "BowEquipped=1", "SightEquipped=1", "SaltLickEquipped=1", "CornEquipped=1", "AreaUnlocked=4" })
+			Assert.Contains("BowHunter_" + key + "\n", first);
+		Assert.Contains("Region4Unlocked=true", first);
+		Assert.Contains("EnergyLevelBarStatus: sprite 10", first);
+
+		// With a player id the starting gold is 200; 95 minutes away give 3 energy; bait is given only before the first hunt.
+		string back = Play.Host("frames 2;show;prefs", "ProShop", Player("playerID", 3, "Gender", 2, "BowEquipped", 6, "EnergyLevel", 5, "PrevTime", MinutesAgo(95)));
+		Assert.Contains("totalGold: 200", back);
+		Assert.Contains("EnergyLevelBarStatus: sprite 8", back);
+		Assert.Contains("cloth_thmbnail1: sprite 9", back); // the female clothing thumbnails
+		Assert.Contains("Body: texture allTexture[1]", back); // bow 6 is model 2's second finish
+		Assert.DoesNotContain("SaltLickEquipped", back);
+		Assert.Contains("EnergyLevelBarStatus: sprite 10", Play.Host("frames 2;show", "ProShop", Player("EnergyLevel", 9, "PrevTime", MinutesAgo(95))));
+		Assert.Contains("EnergyLevelBarStatus: sprite 5", Play.Host("frames 2;show", "ProShop", Player("EnergyLevel", 5, "PrevTime", MinutesAgo(29))));
+
+		// The male model carries the equipped bow's model; the tutorial overlays show only before the first hunt.
+		foreach (int hunt in new[] { 0, 5 })
+		{
+			Play.InProcess("frames 2", "ProShop", Prefs("ProgressionHuntNumberR3", hunt, "Gender", 1, "BowEquipped", 6));
+			ProShopManager shop = Only<ProShopManager>();
+			Assert.True(shop.Male_Char.activeSelf && !shop.Female_Char.activeSelf);
+			Assert.Equal(new[] { false, true, false }, new[] { shop.allBows_male[0].activeSelf, shop.allBows_male[1].activeSelf, shop.allBows_male[2].activeSelf });
+			Assert.Equal(hunt == 0, shop.TutorialOverlay_Proshop.activeSelf && shop.TutorialOverlay_LevelSelection.activeSelf);
+		}
+	}
+
+	[Fact]
+	public void BowViewerZoomsOnADoubleTapOfTheBowAreaAndTurnsTheBowBySwipesWhileZoomed()
+	{
+		Play.InProcess("frames 30;press Proshop_bow.bow_select 6;tap Bow_area;frames 20;tap Bow_area", "ProShop", Player());
+		Assert.True(Proshop_bow.ClearScreen); // two taps 20 frames apart are no double tap
+		string zoomed = More("tap Bow_area;show");
+		Proshop_bow viewer = Only<Proshop_bow>();
+		Assert.False(Proshop_bow.ClearScreen);
+		Assert.True(Proshop_bow.zoomin && !viewer.hunt_button.activeSelf && !viewer.InstructionText.activeSelf);
+		Assert.Same(viewer.allBows[1], viewer.Bow);
+		Assert.Contains("Body: texture allTexture[1]", zoomed);
+		Quaternion before = viewer.Bow.transform.rotation;
+		More("swipe 600 300 400 300;frames 20");
+		Quaternion after = viewer.Bow.transform.rotation;
+		double turned = 2 * Math.Acos(Math.Min(1, Math.Abs(before.x * after.x + before.y * after.y + before.z * after.z + before.w * after.w))) * 180 / Math.PI;
+		Assert.True(viewer.leftSwipe);
+		Assert.InRange(turned, 0.5 * 19, 0.5 * 22); // half a degree a frame, nothing else turns it while zoomed
+		More("tap Bow_area;tap Bow_area;frames 2");
+		Assert.True(Proshop_bow.ClearScreen && Proshop_bow.zoomout && viewer.hunt_button.activeSelf);
+	}
+
+	[Fact]
+	public void GearBelowTheHuntsRecommendationShowsAlertSixAndTheUpgradePromptWithItsNameAndPrices()
+	{
+		string bow = Play.Host(Upgrade, "ProShop", Player());
+		Assert.Contains("UpgradeItemName: Bow 2\nUpgradeItemBow: sprite 2\nUpgradeGoldPrice: 20\nUpgradeCashPrice: 500", bow);
+		Assert.Contains("bowAlert: sprite 6\narrowAlert: sprite 7\ncamoAlert: sprite 7", bow);
+		string arrow = Play.Host(Upgrade, "ProShop", Player("ProgressionHuntNumberR3", 6, "BowEquipped", 2));
+		Assert.Contains("UpgradeItemName: Arrow 2\nUpgradeItemArrow: sprite 2\nUpgradeGoldPrice: 4\nUpgradeCashPrice: 100", arrow);
+		// Hunt 11 asks for a heart shot: the thermal battery comes before the camo.
+		string thermal = Play.Host(Upgrade, "ProShop", Player("ProgressionHuntNumberR3", 11, "BowEquipped", 3, "ArrowEquipped", 3, "thermalBatteryEquipped", 0));
+		Assert.Contains("UpgradeItemName: Thermal Battery\nUpgradeItemAccessories: sprite 1\nUpgradeGoldPrice: 99\n", thermal);
+		string camo = Play.Host(Upgrade, "ProShop", Player("ProgressionHuntNumberR3", 11, "BowEquipped", 3, "ArrowEquipped", 3));
+		Assert.Contains("UpgradeItemName: Camo 2\nUpgradeItemCamo: sprite 2\nUpgradeGoldPrice: 10\nUpgradeCashPrice: 500", camo);
+		Assert.Contains("thermalAlert: sprite 7\ncamoAlert: sprite 6", camo);
+		string met = Play.Host(Upgrade, "ProShop", Player("BowEquipped", 5));
+		Assert.Contains("bowAlert: sprite 7\narrowAlert: sprite 7\ncamoAlert: sprite 7", met);
+		Assert.DoesNotContain("UpgradeItemName", met);
+	}
+
+	[Fact]
+	public void FiveHuntsOnOneBowShowTheWearPromptWithItsEfficiencyAndRepairPrices()
+	{
+		string run = Play.Host("frames 2;" + Hunt + Hunt + "show;" + Hunt + Hunt + Hunt + "show;prefs", "ProShop", Player());
+		int second = run.LastIndexOf("scene: ProShop");
+		Assert.DoesNotContain("BowDecayText", run.Substring(0, second));
+		Assert.Contains("BowDecayBowName: Bow 1\nBowDecayImage: sprite 1\nBowDecayReapir20Price: 15\nBowDecayReapirFullPrice: 50\n"
+			+ "BowDecayText: Efficiency   80%\nBowDecayDescription: Bow FPS reduced 20%", run.Substring(second));
+		Assert.Contains("BowHunter_Bow1Decay=20\nBowHunter_Bow1DecayHuntNumber=5\n", run);
+	}
+
+	[Fact]
+	public void HunterSelectionShowsTheSavedFaceAndHairSavesANewFaceAndTurnsAndZoomsTheHunter()
+	{
+		string male = Play.Host("frames 2;show;press HunterSelectionManager.male_hunter_face4;frames 2;show;prefs", "ProShop", Player("MaleFace", 3, "MaleHair", 2));
+		Assert.Matches("(?s)MalePlayerFace: texture male3_face_texture\\[1\\].*MalePlayerFace: texture male4_face_texture\\[1\\]", male);
+		Assert.Contains("BowHunter_MaleFace=4\n", male);
+		string female = Play.Host("frames 2;show;prefs", "ProShop", Player("Gender", 2, "FemaleFace", 2, "FemaleHair", 4));
+		Assert.Contains("FemalePlayerFace: texture FemaleFaceTexture2", female);
+		Assert.Contains("FemalePlayerHair2: texture Female2Hair_Texture[3]", female);
+		Assert.DoesNotContain("FemalePlayerHair1", female);
+		Assert.Contains("BowHunter_FemaleHair=4\n", female);
+
+		// The hair panel; a left swipe with the turn button turns the hunter half a degree a frame; two fingers zoom.
+		Play.InProcess("frames 2;press HunterSelectionManager.panelNum 1;swipe 600 300 400 300", "ProShop", Player());
+		HunterSelectionManager hunter = Only<HunterSelectionManager>();
+		Assert.True(hunter.HunterSelectionPanel[1].activeSelf && !hunter.HunterSelectionPanel[0].activeSelf);
+		Assert.True(hunter.MaleHairCustList.activeSelf && !hunter.MaleFaceCustList.activeSelf);
+		Assert.Equal("Left", OneFingerGestureSample.swipeDirection);
+		More("press CharacterZoomRotate.turnLeft;frames 9");
+		Assert.Equal(5f, Only<CharacterZoomRotate>().transform.eulerAngles.y, 2);
+		More("pinch 300 200");
+		Assert.Equal(110f, Only<PinchZoom>().camera.fieldOfView, 2);
+		HunterSelectionManager.panelNum = 0;
+	}
+
+	[Fact]
+	public void ClothingAppliesTheOutfitsTexturesAndSavesTheMaleOutfit()
+	{
+		string male = Play.Host("frames 2;show;press ClothingSelectionManager.OutFitNumber 3;frames 2;show;prefs", "ProShop", Player("CamouflageEquipped", 2));
+		Assert.Matches("(?s)M_Shirt: texture M_Shirt_texture2.*M_Shirt: texture M_Shirt_texture3\nM_Pant: texture M_Pant_Texture3\n"
+			+ "M_Gloves: texture M_Gloves_Texture3\nM_Shoes: texture M_Shoe_Texture3\nM_Cap: texture M_Cap_Texture3", male);
+		Assert.Contains("BowHunter_CamouflageEquipped=3\n", male);
+		string female = Play.Host("frames 2;press ClothingSelectionManager.OutFitNumber 4;frames 2;show;prefs", "ProShop", Player("Gender", 2));
+		Assert.Contains("F_Shirt: texture F_Shirt_texture4", female);
+		Assert.DoesNotContain("CamouflageEquipped", female); // only the male model's outfit is saved
+	}
+
+	[Fact]
+	public void RegionCarouselSnapsToTheSavedAreaAndItsDragThresholdsPickTheArea()
+	{
+		string shown = Play.InProcess("frames 60;show;prefs", "ProShop", Player("RegionPlaying", 4));
+		Assert.Contains("Button_SouthEast: sprite 8\nButton_NorthWest: sprite 2\nButton_Texas: sprite 3\nButton_MidWest: sprite 11", shown);
+		Assert.Contains("BowHunter_AreaUnlocked=4\n", shown);
+		Assert.False(Only<ProShopManager>().region4LockIcon.activeSelf);
+		Transform carousel = Only<SnapToCenter>().transform;
+		Assert.Equal(-7.5f, carousel.localPosition.x, 1);
+		// Dragging right picks the area by where the carousel is: on its way from area 1's stop to area 4's, 2.03 left is area 2.
+		More("press SnapToCenter.currentArea 1;frames 60;press SnapToCenter.currentArea 4;frames 2;press SnapToCenter.isRight;frames 60");
+		Assert.Equal(2, SnapToCenter.currentArea);
+		Assert.Equal(-2.5f, carousel.localPosition.x, 1);
+		// Dragging left steps back one area a frame while the carousel is short of that area's threshold.
+		More("press SnapToCenter.isRight false;press SnapToCenter.currentArea 1;frames 60;press SnapToCenter.isLeft;press SnapToCenter.currentArea 4");
+		Assert.Equal(3, SnapToCenter.currentArea);
+		Assert.Contains("Button_SouthEast: sprite 5\nButton_NorthWest: sprite 2\nButton_Texas: sprite 3\nButton_MidWest: sprite 4", More("frames 3;show")); // one area a frame, the buttons a frame later
+		More("press SnapToCenter.isLeft false");
+	}
+
+	[Fact]
+	public void HuntListShowsTheSelectedProgressionCashInvitationalAndTournamentHunt()
+	{
+		string tutorial = Play.Host("frames 2;show", "ProShop");
+		Assert.Contains("HuntName: #1 Day Hunt\nobjective: Kill one deer for Venison\ndifficultyLevel: Stalk: Easy shot\nrewardCash: 250\nrewardGold: 76\nrequiredEnergy: 1", tutorial);
+		Assert.Contains("AllHuntButton[0]: sprite 1\nAllHuntButton[1]: sprite 0\n", tutorial);
+		string run = Play.Host("frames 2;show;press ProShopManager.cash_hunt_numberR3 2;press MissionManager.ProgreassionHunt false;press MissionManager.CashHunt;frames 2;show;"
+			+ "press ProShopManager.Invitational_Hunt_NumberR4 2;press SnapToCenter.currentArea 4;press MissionManager.CashHunt false;press MissionManager.InvitationHunt;frames 2;show", "ProShop", Player());
+		string[] shown = run.Split("scene: ProShop");
+		Assert.Contains("HuntName: Hunt 5\nobjective: Kill 1 deer\ndifficultyLevel: Stalk: Easy\nrewardCash: 200\nrewardGold: 90\nrequiredEnergy: 1", shown[1]);
+		Assert.Contains("HuntName: Cash Hunt 2\nobjective: Earn 350 obucks\ndifficultyLevel: Stalk: Easy\nrewardCash: 350\nrewardGold: 0\nrequiredEnergy: 1", shown[2]);
+		Assert.Contains("AllHuntButton[0]: sprite 0\nAllHuntButton[1]: sprite 1\n", shown[2]);
+		Assert.Contains("HuntName: Invitational 2\nobjective: Kill 2 deer with no head shot\ndifficultyLevel: Stalk: Hard\nrewardCash: 0\nrewardGold: 400\nrequiredEnergy: 3", shown[3]);
+		Assert.Contains("AllHuntButton[2]: sprite 1\n", shown[3]);
+		string tournament;
+		using (Server server = new Server())
+			tournament = Play.Host(FromMenu + ";press MissionManager.ProgreassionHunt false;press MissionManager.TournamentHunt;frames 2;show", "MainMenu", Player(), server.Url);
+		Assert.Contains("HuntName: Day 1 Hunt 1 of 2\nobjective: Take one deer\ndifficultyLevel: Easy\nrequiredEnergy: 1", tournament);
+		Assert.Contains("AllHuntButton[3]: sprite 1\n", tournament);
+	}
+
+	[Fact]
+	public void XpLevelShowsTheSavedLevelItsBadgeAndItsProgress()
+	{
+		Assert.Contains("PlayerBatch: sprite 6\nLevelcount: Level 7", Play.InProcess("frames 2;show", "ProShop", Player("XPLevel", 7, "CurrentXP", 5600f)));
+		Assert.Equal(0.8f, Only<XPLevelManager>().PlayerXPProgressbar.transform.localScale.x, 3);
+	}
+
+	[Fact]
+	public void CheatComboBoxPicksTheProgressionHuntOnlyWhileActive()
+	{
+		string run = Play.Host("frames 2;press ProShopManager.isLevelSelection;press ProShopManager.ProgressionHuntNumberR3 9;frames 2;show;"
+			+ "press CheatProgressive.isCheatActive;frames 2;show;tap Progression Hunt1;frames 1;tap Progression Hunt12;frames 3;show", "ProShop", Player());
+		string[] shown = run.Split("scene: ProShop");
+		Assert.Contains("HuntName: Hunt 5", shown[1]); // the saved hunt comes back while the cheat is off
+		Assert.DoesNotContain("gui:", shown[1]);
+		Assert.Contains("HuntName: Hunt 1", shown[2]);
+		Assert.Contains("gui: Progression Hunt1\ngui: You picked Progression Hunt1!", shown[2]);
+		Assert.Contains("HuntName: Hunt 12", shown[3]);
+		Assert.Contains("gui: You picked Progression Hunt12!", shown[3]);
+	}
+
+	[Fact]
+	public void GearButtonsLoadTheEquippedItemsJumpToTheRecommendedOnesAndTheCamoListIsLoaded()
+	{
+		Play.InProcess("frames 2", "ProShop", Player("BowEquipped", 6, "ArrowEquipped", 3, "CamouflageEquipped", 2));
+		Assert.Equal(new[] { 6, 3, 2, 1, 1 }, new[] { WeaponSelectionButtonStatus.currentBow, WeaponSelectionButtonStatus.currentArrow,
+			WeaponSelectionButtonStatus.currentCamo, WeaponSelectionButtonStatus.currentQuiver, WeaponSelectionButtonStatus.currentRearsight });
+		More("press WeaponSelectionButtonStatus.recomendedBowNumber 9;press WeaponSelectionButtonStatus.recomendedArrowNumber 4;press WeaponSelectionButtonStatus.recomendedCamoNumber 5;"
+			+ "press WeaponSelectionButtonStatus.changeBowScroll;press WeaponSelectionButtonStatus.changeArrowScroll;press WeaponSelectionButtonStatus.changeCamoScroll");
+		Assert.Equal(new[] { 9, 4, 5 }, new[] { WeaponSelectionButtonStatus.currentBow, WeaponSelectionButtonStatus.currentArrow, WeaponSelectionButtonStatus.currentCamo });
+		Assert.False(WeaponSelectionButtonStatus.changeBowScroll || WeaponSelectionButtonStatus.changeArrowScroll || WeaponSelectionButtonStatus.changeCamoScroll);
+		Assert.All(Only<ProShopManager>().ClothButtons, b => Assert.False(b.GetComponent<WeaponSelectionButtonStatus>().clothLockButton.activeSelf));
+		Cammo camo5 = CammoCSVReader.CammoList[4];
+		Assert.Equal(("Camo 5", 2000f, 40f, 5, 32, 5), (camo5.PlayerfacingCammoName, camo5.Price, camo5.GoldPrice, camo5.Deer_alert1_distance, camo5.Deer_alert10_distance, camo5.Camo_Min));
+		Assert.Equal((0f, 0f), (CammoCSVReader.cammoCostDict["1"].oBuckPrice, CammoCSVReader.cammoCostDict["1"].goldPrice)); // camo 1 is free
+		Assert.Equal(10f, CammoCSVReader.cammoCostDict["2"].goldPrice);
+	}
+
+	[Fact]
+	public void BankScreenShowsOnePanelAndTakesThePacksFromTheServerWithNoPurchase()
+	{
+		PackParsers.name = null;
+		Play.InProcess("frames 3", "ProShop", Player());
+		Assert.Null(PackParsers.name); // no server: no packs
+		string prefs;
+		using (Server server = new Server())
+			prefs = Play.InProcess("frames 3;press InAppPurchaseScreen.panelNum 2;prefs", "ProShop", Player(), server.Url);
+		Assert.Equal(new[] { "Starter Pack", "Hunter Pack", "Pro Pack" }, PackParsers.name);
+		Assert.Equal(new[] { 0.99f, 4.99f, 9.99f }, PackParsers.price);
+		Assert.Equal(new[] { 1000, 6000, 15000 }, PackParsers.bucks);
+		Assert.Equal(new[] { 10, 60, 150 }, PackParsers.gold_coins);
+		GameObject[] panels = Only<InAppPurchaseScreen>().InAppPurchasePanels;
+		Assert.Equal(new[] { false, false, true }, new[] { panels[0].activeSelf, panels[1].activeSelf, panels[2].activeSelf });
+		Assert.Contains("BowHunter_OBuck=500\n", prefs);
+		Assert.Contains("BowHunter_Gold=100\n", prefs);
+		InAppPurchaseScreen.panelNum = 0;
+	}
+
+	[Fact]
+	public void HouseAdPopsUpEveryFifthStartWithTheActiveAdsImageAndText()
+	{
+		using (Server server = new Server())
+		{
+			string fifth = Play.InProcess("frames 10;show;prefs", "ProShop", Player("AdCounter", 4), server.Url);
+			Assert.True(ProShopManager.isAdPopup && AdvertisementShowScript.showAd);
+			Assert.Contains("plane: texture http://ads.example/upload/ad-bows.png", fifth);
+			Assert.Contains("text: New bows in the pro shop", fifth);
+			Assert.Contains("BowHunter_AdCounter=0\n", fifth);
+			Assert.Equal(new[] { "1", "0" }, AdvertisementParsers.active);
+			string third = Play.InProcess("frames 10;prefs", "ProShop", Player("AdCounter", 2), server.Url);
+			Assert.False(ProShopManager.isAdPopup || AdvertisementShowScript.showAd);
+			Assert.Contains("BowHunter_AdCounter=3\n", third);
+		}
+	}
+
+	[Fact]
+	public void RatePromptComesOnASecondLaunchAtLeastADayAfterTheFirst()
+	{
+		float now = (float)DateTime.Now.ToOADate();
+		foreach ((string prefs, bool prompt, int launches) in new[] {
+			(Player("AppLaunchCount", 1, "AppFirstLaunchedDate", now - 2), true, 2),
+			(Player(), false, 1),
+			(Player("AppLaunchCount", 1, "AppFirstLaunchedDate", now - 0.5f), false, 2),
+			(Player("AppLaunchCount", 1, "AppFirstLaunchedDate", now - 2, "AppRateDontShow", 1), false, 2) })
+		{
+			ProShopManager.isRatePrompt = false;
+			Assert.Contains("BowHunter_AppLaunchCount=" + launches + "\n", Play.InProcess("frames 1;prefs", "ProShop", prefs));
+			Assert.Equal(prompt, ProShopManager.isRatePrompt);
+		}
+		ProShopManager.isRatePrompt = false;
+	}
+
+	[Fact]
+	public void ShopSendsThePlayersDetailsWhenItOpensWithAPlayerIdAndAConnection()
+	{
+		using (Server server = new Server())
+		{
+			Play.Host("frames 10", "ProShop", Player(), server.Url);
+			Play.Host("frames 10", "ProShop", Player("playerID", 7, "XPLevel", 3), server.Url);
+			string update = server.Line("/admin/api-player/update?json=");
+			Assert.Contains("%22id%22:%227%22,%22xpPoint%22:%223%22,%22totalPremiumCurrency%22:%22200%22,%22totalNormalCurrency%22:%22500%22", update);
+			Assert.Contains("%22progressionHuntNum%22:%225%22", update);
+			Assert.Single(server.Lines("/admin/api-player/update"));
+		}
+	}
+
+	[Fact]
+	public void ItemAndBankPostsReachTheServerWhenTheirFlagsAndUrlsAreSet()
+	{
+		const string Posts = "frames 5;press InGameItemPost.ingameItemDetailsUrl http://items.example/admin/api-ingame-item/create?json={\"data\":[{\"id\":\"7\",\"item\":\"Bow2\"}]};"
+			+ "press InGameItemPost.postIngameItemDetails;press InAppitemPost.bankDetailsUrl http://bank.example/admin/api-bank/create?json={\"data\":[{\"id\":\"7\",\"pack\":\"Pro\"}]};"
+			+ "press InAppitemPost.postBankDetails;frames 3";
+		using (Server server = new Server())
+		{
+			Play.Host(Posts, "ProShop", Player(), server.Url); // no player id: nothing is posted
+			Play.Host(Posts, "ProShop", Player("playerID", 7), server.Url);
+			Assert.EndsWith("-> 200", server.Line("GET /admin/api-ingame-item/create?json=%7B%22data%22:[%7B%22id%22:%227%22,%22item%22:%22Bow2%22%7D]%7D"));
+			Assert.EndsWith("-> 200", server.Line("GET /admin/api-bank/create?json=%7B%22data%22:[%7B%22id%22:%227%22,%22pack%22:%22Pro%22%7D]%7D"));
+			Assert.Single(server.Lines("/admin/api-ingame-item/create"));
+			Assert.Single(server.Lines("/admin/api-bank/create"));
+		}
+	}
+}
+

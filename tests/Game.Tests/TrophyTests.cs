@@ -1,0 +1,101 @@
+using System.IO;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using Xunit;
+
+// Issue 11 (J21): the trophy room, from `load TrophyRoom` and from the level-win trophy button.
+public class TrophyTests
+{
+	// A PlayerPrefs file: a player who has been through the shop (bow and sight 1 equipped), plus the given lines.
+	static string Prefs(params string[] lines)
+	{
+		string file = Play.NewPrefs();
+		File.WriteAllText(file, "i\tBowHunter_BowEquipped\t1\ni\tBowHunter_SightEquipped\t1\n" + string.Join("\n", lines) + "\n");
+		return file;
+	}
+
+	static T Only<T>() where T : Object { return (T)Object.FindObjectsOfType(typeof(T))[0]; }
+
+	[Fact]
+	public void HeadsUnlockedFollowRegion3ProgressionBands()
+	{
+		int[,] bands = { { 0, 1 }, { 3, 1 }, { 4, 2 }, { 8, 2 }, { 9, 3 }, { 11, 3 }, { 12, 4 }, { 14, 4 }, { 15, 5 }, { 20, 5 }, { 21, 6 }, { 25, 6 }, { 26, 7 }, { 40, 7 } };
+		for (int i = 0; i < bands.GetLength(0); i++)
+		{
+			string show = Play.InProcess("frames 2;show", "TrophyRoom", Prefs("i\tBowHunter_ProgressionHuntNumberR3\t" + bands[i, 0]));
+			Assert.True(bands[i, 1] == Regex.Matches(show, @"HeadAndAntlers\[\d\]").Count, "hunt " + bands[i, 0] + ":\n" + show);
+			Assert.Equal(bands[i, 1], Regex.Matches(show, @"\nAntlers\[\d\]").Count);
+		}
+		Assert.Contains("playerName: Wild Bill's", Play.InProcess("frames 2;show", "TrophyRoom", Prefs()));
+	}
+
+	[Fact]
+	public void LevelWinTrophyButtonOpensTheRoomWithBadgeGearAndName()
+	{
+		string prefs = Prefs("i\tBowHunter_ProgressionHuntNumberR3\t5", "i\tBowHunter_XPLevel\t7", "s\tBowHunter_AvatarName\tAnn");
+		string run = Play.Host("frames 2;press LoadingScene.levelName Hunt;press SnapToCenter.currentArea 3;load LoadingScene;frames 3;"
+			+ "press GameManager.isSceneStart false;press GameManager.isLevelUp;frames 2;press LevelWin.isTrophyButton;frames 6;show", "ProShop", prefs);
+		string room = run.Substring(run.IndexOf("scene: TrophyRoom"));
+		Assert.Equal(2, Regex.Matches(room, @"HeadAndAntlers\[\d\]").Count); // the win moved hunt 5 to 6
+		Assert.Contains("currentHunt: 6", room);
+		Assert.Contains("PlayerBadge: sprite 7", room);
+		Assert.Contains("playerName: Ann's", room);
+		Assert.Contains("currentBow: Bow 1", room);
+		Assert.Contains("currentSight: Sight 1", room);
+		File.Delete(prefs);
+	}
+
+	[Fact]
+	public void PlacingAHeadShowsItSavesItAndANewStartShowsItAgain()
+	{
+		string prefs = Prefs();
+		string placed = Play.InProcess("frames 2;press TrophyRoomManager.Place3Clicked;press TrophyRoomManager.clickedBaseNumber 3;"
+			+ "press TrophyRoomManager.spriteId 7;press TrophyRoomManager.ChangeHeadAntlerImage;show;prefs;"
+			+ "tap Position3;press TrophyRoomScript.selectedItemIndex 5;press TrophyRoomScript.buttonClicked;show", "TrophyRoom", prefs);
+		Assert.Contains("Obj[2]: sprite 7", placed);
+		Assert.Contains("Obj[3]: sprite 25", placed);
+		Assert.Contains("BowHunter_TrophyRoomPosition3=7", placed);
+		Assert.Contains("BowHunter_TrophyRoomPosition4=25", placed);
+		Assert.Contains("position3DeerHeads[4]: sprite 0", placed);
+		TrophyRoomManager room = Only<TrophyRoomManager>();
+		Assert.True(room.Glow4.activeSelf); // the next spot glows
+		Assert.False(room.Glow1.activeSelf);
+
+		string again = Play.InProcess("frames 2;show", "TrophyRoom", prefs);
+		Assert.Contains("Obj[2]: sprite 7", again);
+		Assert.Contains("Obj[0]: sprite 25", again);
+		Assert.DoesNotContain("position3DeerHeads", again); // the older wall keeps nothing
+		File.Delete(prefs);
+	}
+
+	[Fact]
+	public void RegionsBeyondAreaUnlockedAreLockedWithTheirButtonsOff()
+	{
+		foreach (string line in new[] { "", "i\tBowHunter_AreaUnlocked\t4" })
+		{
+			Play.InProcess("frames 2", "TrophyRoom", Prefs(line));
+			TrophyRegionSelection regions = Only<TrophyRegionSelection>();
+			GameObject[] r = { regions.Region1, regions.Region2, regions.Region3, regions.Region4 };
+			for (int i = 0; i < 4; i++)
+			{
+				bool open = i == 2 || i == 3 && line != "";
+				Assert.Equal(!open, r[i].GetComponent<AreaStatus>().locked);
+				Assert.Equal(open, r[i].GetComponent<tk2dButton>().enabled);
+			}
+		}
+	}
+
+	[Fact]
+	public void SharingTheRoomPostsItsPictureThroughFacebook()
+	{
+		using (Server server = new Server())
+		{
+			Play.InProcess("frames 3;press TrophyRoomManager.isFacebookTrophy;press TrophyRoomScript.isFacebookTrophy;frames 65;"
+				+ "press TrophyRoomManager.close_facebook_prompt;press TrophyRoomScript.close_facebook_prompt;frames 40", "TrophyRoom", Prefs(), server.Url);
+		}
+		System.Reflection.FieldInfo last = typeof(TrophyRoomManager).GetField("lastResponse", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+		Assert.Equal("Success Response:\nPOST me/photos image message", last.GetValue(Only<TrophyRoomManager>()));
+		last = typeof(TrophyRoomScript).GetField("lastResponse", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+		Assert.Equal("Success Response:\nPOST me/photos image message", last.GetValue(Only<TrophyRoomScript>()));
+	}
+}
