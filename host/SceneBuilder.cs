@@ -118,6 +118,8 @@ public static class HostScenes
 		FieldInfo f = t.GetField(member, BindingFlags.Public | BindingFlags.Instance);
 		PropertyInfo p = f == null ? t.GetProperty(member, BindingFlags.Public | BindingFlags.Instance) : null;
 		Type ft = f != null ? f.FieldType : p.PropertyType;
+		// A maker stands for a value the saved scene holds (a mesh, a material, an object graph): made fresh at each load.
+		if (value is Func<object> make) value = make();
 		// A name where the member takes an object stands for that table object (or its component).
 		if (value is string s && typeof(UnityEngine.Object).IsAssignableFrom(ft))
 			value = ft == typeof(GameObject) ? Find(s) : ft == typeof(Transform) ? (object)Find(s).transform : Find(s).GetComponent(ft);

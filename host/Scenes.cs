@@ -178,7 +178,7 @@ public static class Scenes
 				"BoxCollider.size", new Vector3(500f, 2f, 500f), "BoxCollider.center", new Vector3(250f, -1.5f, 250f), // J14: deer spawn area
 				"RandomPopuliser.TS", new System.Collections.Generic.List<Vector2> { new Vector2(1f, 1f), new Vector2(0f, 2f), new Vector2(2f, 1f), new Vector2(1f, 3f), new Vector2(1f, 1f) }),
 			Also(O("miniMap", "NJGMapOnGUI"), "minimap"),
-			C("PlayerControlScript"), C("PlayerMoveScript"), C("MissionControl"), C("RayDistance"), C("TextureEdit"),
+			C("PlayerControlScript"), C("PlayerMoveScript"), C("MissionControl"), C("TextureEdit"),
 			C("Wind"), C("LightmapManager"), C("MapBlink"),
 			// issue 13: the deer-count digit, a blinking mesh, a popping sprite (between sprites 1 and 2; the art's
 			// ids are not in src), a particle effect that removes itself, a renderer's visibility switch.
@@ -220,6 +220,7 @@ public static class Scenes
 				Under(With(Also(O("FPSCamera", "Camera", "OpticsScript", "ThrowFood", "PP_NightVisionViewer", "PP_SinCity", "PP_Vignette", "PP_ToneMap"), "playerCamera", "fps_camera"),
 					"OpticsScript.zooms", new int[] { 60, 40, 20 }), "Player"), // J15: field of view per optics zoom step (ZoominButton/ZoomoutButton)
 				Under(O("Guns[0]", "GunHanddle_Gun", "Animation"), "FPSCamera"),
+				Under(C("RayDistance"), "FPSCamera"), // a second rangefinder readout along the view
 				// The thermal view's camera (PlayerControlScript shows it while thermal is on).
 				Under(O("thermalCamera", "Camera", "ThermalCamScript", "PP_ThermalVision"), "FPSCamera"),
 				// Buttons that GameManager shows and hides by one name and PlayerControlScript/OpticsScript poll by the same.

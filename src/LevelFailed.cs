@@ -284,8 +284,8 @@ public class LevelFailed : MonoBehaviour {
 		
 		// This is recomputed every frame from the R3 recommended-bow table, indexed by
 		// ProgressionHuntNumberR3-1 like the other readers of that table, whatever the current
-		// area is. Integer halving drops the remainder, so 301 gives a skip price of 150.
-		bow_price = int.Parse(Storage.BowPrice_Gold[int.Parse(ProgressionHuntManagerR3.Prog_Hunt_Recommended_Bow[ProShopManager.ProgressionHuntNumberR3-1])]);
+		// area is; bow numbers count from 1. Integer halving drops the remainder, so 301 gives a skip price of 150.
+		bow_price = int.Parse(Storage.BowPrice_Gold[int.Parse(ProgressionHuntManagerR3.Prog_Hunt_Recommended_Bow[ProShopManager.ProgressionHuntNumberR3-1])-1]);
 		bow_price = bow_price/2;
 		
 		// Update runs every frame, so this flag makes the reveal coroutine start only once. Start

@@ -98,10 +98,10 @@ public class ResultTests
 		string run = Play.Host(Hunt(40, 1) + "press MissionControl.missionTime 120;press GameManager.isLevelFailed;frames 720;show;press LevelFailed.isSkipHuntButton;frames 6;show;prefs", "ProShop");
 		string[] shown = run.Split("scene: ");
 		foreach (string s in new[] { "objective: Kill 2 deer with no head shot", "objectiveVal: 10", "heartShotVal: 0", "lungShotVal: 0", "timeBonusVal: 0",
-			"totalRewardVal: 10", "xpAward: 0", "xpToNextLevel: 250", "allowedTime: 4:30", "timeUsed: 02:30", "SkipHuntPriceText: 55" })
+			"totalRewardVal: 10", "xpAward: 0", "xpToNextLevel: 250", "allowedTime: 4:30", "timeUsed: 02:30", "SkipHuntPriceText: 50" })
 			Assert.Contains(s, shown[1]);
 		Assert.StartsWith("ProShop", shown[2]);
-		Assert.Contains("BowHunter_Gold=45", shown[2]); // 100 - 55
+		Assert.Contains("BowHunter_Gold=50", shown[2]); // 100 - 50
 		Assert.Contains("BowHunter_OBuck=510", shown[2]);
 		Assert.Contains("BowHunter_ProgressionHuntNumberR3=1", shown[2]);
 	}
@@ -129,10 +129,10 @@ public class ResultTests
 		Assert.True(ProShopManager.isMainProShop); // the shop's main page, not level selection
 		Assert.False(ProShopManager.isLevelSelection);
 
-		// Hunt 5's skip price is 15: with 15 gold the skip is refused; the 10 is paid and the screen stays.
-		string refused = Play.Host(Hunt(5, 1) + fail + "press LevelFailed.isSkipHuntButton;frames 6;show;prefs", "ProShop", Prefs("i\tBowHunter_Gold\t15"));
+		// Hunt 5's skip price is 10: with 10 gold the skip is refused; the 10 is paid and the screen stays.
+		string refused = Play.Host(Hunt(5, 1) + fail + "press LevelFailed.isSkipHuntButton;frames 6;show;prefs", "ProShop", Prefs("i\tBowHunter_Gold\t10"));
 		Assert.Contains("scene: AmericanSouthWestScene", refused);
-		Assert.Contains("BowHunter_Gold=15", refused);
+		Assert.Contains("BowHunter_Gold=10", refused);
 		Assert.Contains("BowHunter_OBuck=510", refused);
 		Assert.DoesNotContain("BowHunter_ProgressionHuntNumberR3", refused);
 	}
