@@ -4,7 +4,9 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -55,11 +57,38 @@ public static class Play
 		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs ?? NewPrefs());
 		Environment.SetEnvironmentVariable("UNITY_RESOURCES", Path.Combine(Root, "Resources"));
 		Environment.SetEnvironmentVariable("GAME_SERVER_URL", server ?? "http://127.0.0.1:" + FreePort());
+		ResetStatics();
 		StandIn.Prefs.Reload();
 		HostCommands.Start(scene);
 		var output = new System.Text.StringBuilder();
 		foreach (string line in commands.Split(';')) output.Append(HostCommands.Run(line));
 		return output.ToString();
+	}
+
+	// The game's and the stand-ins' static fields as a new process has them (the engine's own
+	// bookkeeping aside), so in-process runs do not see what an earlier one left.
+	static List<KeyValuePair<FieldInfo, object>> initial;
+	static void ResetStatics()
+	{
+		if (initial == null)
+		{
+			initial = new List<KeyValuePair<FieldInfo, object>>();
+			foreach (Type t in typeof(GameManager).Assembly.GetTypes().Concat(typeof(UnityEngine.Object).Assembly.GetTypes()))
+			{
+				if (t.ContainsGenericParameters || t == typeof(StandIn.Engine)) continue;
+				RuntimeHelpers.RunClassConstructor(t.TypeHandle);
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					if (!f.IsLiteral && !f.IsInitOnly) initial.Add(new KeyValuePair<FieldInfo, object>(f, Copy(f.GetValue(null))));
+			}
+		}
+		foreach (var kv in initial) kv.Key.SetValue(null, Copy(kv.Value));
+	}
+
+	static object Copy(object v)
+	{
+		if (v is Array a) return a.Clone();
+		if (v is System.Collections.IList && v.GetType().IsGenericType) return Activator.CreateInstance(v.GetType(), v);
+		return v;
 	}
 
 	public static int FreePort()
