@@ -59,7 +59,7 @@ public class DataTests
 		string shown;
 		using (Server server = new Server())
 		{
-			try { shown = Play.InProcess("load ProShop;show", "MainMenu", null, server.Url); }
+			try { shown = Play.InProcess("load ProShop;frames 2;show", "MainMenu", null, server.Url); }
 			finally { Console.SetError(stderr); }
 		}
 		Assert.Contains("scene: ProShop", shown);
