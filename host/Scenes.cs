@@ -36,6 +36,8 @@ public static class Scenes
 			Hidden(O("TournamentNotifierPanel")), Under(O("TournamentTextMesh", "tk2dTextMesh"), "TournamentNotifierPanel"), // J4: the tournament notice, shown by TournamentChecker
 			C("PlayerJsonParser"), C("CheckInternetConnection"),
 			C("MainMenu"), C("MouseDown"),
+			C("ResolutionManager"), // issue 13: picks the background width for the screen's aspect (nothing reads it)
+			C("TournamentAwardParser"), // issue 13: empty, beside the tournament reward check
 			// issue 13, the old GUITexture screens' parts (game-map §1.3 puts the GUITexture layout here): UI and UI1
 			// place their texture by a percentage of the screen from an anchor (GUIRelative), UI2 scales GUITexts,
 			// GUITextureAnim grows its texture to its inset, GUIParticle flips through its textures, FullScreen
@@ -74,7 +76,13 @@ public static class Scenes
 			C("InAppPurchaseScreen"), C("PackParsers"), C("ProShopManagerInAppBilling"),
 			C("InternalAdInitialize"), C("AdvertisementParsers"), C("AdvertisementShowScript"), C("RateApp"),
 			C("PlayerDetailsPost"), C("InGameItemPost"), C("InAppitemPost"),
-			C("ShortTournamentInitializer"), C("TournamentDayScript"), C("TournamentCheat"), C("CheckInternetConnection"))),
+			C("ShortTournamentInitializer"), C("TournamentDayScript"), C("TournamentCheat"), C("CheckInternetConnection"),
+			// issue 13: Proshop_bow's eleven bow models; a double tap scales the shown one to its zoomValue close-up
+			// size and back (the art's sizes are not in src, so every model's are the same).
+			Bow(0), Bow(1), Bow(2), Bow(3), Bow(4), Bow(5), Bow(6), Bow(7), Bow(8), Bow(9), Bow(10),
+			// issue 13: the camo tip CheckCamoStatus shows for region 4's hunt 11; the cash hunt picker (nothing calls it).
+			O("CamoAlertGameObject", "tk2dSprite"), Under(O("BaseImg", "tk2dSprite"), "CamoAlertGameObject"),
+			Under(O("CamoAlertPrompt", "tk2dSprite"), "CamoAlertGameObject"), C("RandomCashHunt"))),
 
 		// 3
 		Scene("LoadingScene", C("LoadingScene")),
@@ -103,6 +111,9 @@ public static class Scenes
 		// 9: the GUITexture start path's loader (MainMenu's start button loads it by name).
 		Scene("StartScene", C("StartScene"), C("Preloader"),
 			C("BringToFront")), // issue 13: the blinking arrow its comment puts on loading screens
+
+		// 10: debug only (game-map §1.3), not reached from the game: CSVTester draws its CSV as a grid.
+		Scene("CSVTester", O("CSVTester", "Camera", "CSVTester")),
 	};
 
 	// The loaders of the CSV data (game-map §4) that the shop and the hunts read.
@@ -148,12 +159,10 @@ public static class Scenes
 
 	// A hunt scene. GameManager shows and hides the screens by these field names; each screen's
 	// script lives on its screen object, saved inactive, so it starts when the screen is shown.
-	// Left out as root objects: what lives on prefabs (DeerAIScript, WhiteTailDeerAI, DeeAIStampede,
-	// the Hit_* zones, StuckedArrowScript, AP_*/AS_* action-cam parts), scenery (AnimalAIScript*,
-	// BullAI, ButterflyScript, SpiderScript, ScrollingUVs, RotateIt, ArrowRotate*,
-	// GlowAnimation (it sits in the trophy room), mesh/LOD combiners), the legacy Mission1-10 set-up
-	// (SetUpPlayer, ZoneManager, level_deerSetUp, SetUpCamera), the older TutorialScript (hunt 1's
-	// tutorial is PauseTutorial's), and HorizontalFOV (see FPSCamera).
+	// Left out as root objects: what lives on prefabs (DeerAIScript, DeeAIStampede, the Hit_* zones,
+	// StuckedArrowScript, AP_*/AS_* action-cam parts), GlowAnimation (it sits in the trophy room), the
+	// older TutorialScript (hunt 1's tutorial is PauseTutorial's). The scenery, the combiners and the
+	// legacy Mission1-10 set-up (issue 13) sit near the end; HorizontalFOV is on the legacy camera (see FPSCamera).
 	static SceneDef Hunt(string name)
 	{
 		return Scene(name, Join(HuntRig(),
@@ -203,6 +212,42 @@ public static class Scenes
 			Hidden(O("TournamentFailScreen", "TournamentLevelFailed", "TournamentLeaderboardParser", "TournamentPlayerRankParser")),
 			Hidden(O("OverAllTournamentScorePage", "TournamentOverAllHunt",
 				"TournamentLeaderboardParserDay1", "TournamentLeaderboardParserDay2", "TournamentLeaderboardpaserDay3")),
+			// issue 13, scenery and older parts. Mesh Baker's LOD managers put the LOD objects under them in clusters
+			// (250-unit grid cells, or one cluster for all) and order the clusters by distance to the camera.
+			With(O("LODGrid", "MB2_LODManager"), "MB2_LODManager.clusterManager", (System.Func<object>)(() => new DigitalOpus.MB.Lod.LODClusterManagerGrid(new MB2_LODManager.BakerPrototype()))),
+			Lod("Trees1", "LODGrid", 100f, 100f), Lod("Trees2", "LODGrid", 300f, 300f), Lod("Trees3", "LODGrid", 320f, 200f), Lod("Trees4", "LODGrid", 450f, 300f),
+			With(O("LODSimple", "MB2_LODManager"), "MB2_LODManager.clusterManager", (System.Func<object>)(() => new DigitalOpus.MB.Lod.LODClusterManagerSimple(new MB2_LODManager.BakerPrototype()))),
+			Lod("Rocks1", "LODSimple", 50f, 400f), Lod("Rocks2", "LODSimple", 400f, 450f),
+			// issue 13: the skinned mesh combiner merges its two parts (a 4- and a 3-vertex fan on three bones) into one
+			// skinned mesh; CombineMeshes only combines from the editor's context menu.
+			C("SkinnedMeshCombiner"), Under(O("Bone1"), "SkinnedMeshCombiner"), Under(O("Bone2"), "SkinnedMeshCombiner"), Under(O("Bone3"), "SkinnedMeshCombiner"),
+			Skin("SkinPart1", 4, "Bone1", "Bone2"), Skin("SkinPart2", 3, "Bone3"), C("CombineMeshes"),
+			// issue 13, ambience: a grazing animal, one running its route, a bull wandering about the origin, a
+			// butterfly, a spider climbing 2 up its thread and back, a deer walking off, a scrolling stream, spinners.
+			With(O("AnimalAIScript", "Transform", "AnimalAIScript"), "Transform.position", new Vector3(200f, 0f, 350f), "AnimalAIScript.waypoints.Count", 4),
+			With(O("AnimalAIScript1", "Transform", "AnimalAIScript1"), "Transform.position", new Vector3(150f, 0f, 300f), "AnimalAIScript1.waypoints.Count", 4),
+			With(O("waypoints[0]", "Transform"), "Transform.position", new Vector3(150f, 0f, 340f)), With(O("waypoints[1]", "Transform"), "Transform.position", new Vector3(190f, 0f, 340f)),
+			With(O("waypoints[2]", "Transform"), "Transform.position", new Vector3(190f, 0f, 300f)), With(O("waypoints[3]", "Transform"), "Transform.position", new Vector3(150f, 0f, 300f)),
+			C("BullAI"), With(O("ButterflyScript", "Transform", "ButterflyScript"), "Transform.position", new Vector3(260f, 1f, 300f)),
+			With(O("SpiderScript", "Transform", "SpiderScript"), "Transform.position", new Vector3(240f, 1f, 300f), "SpiderScript.endPosition", new Vector3(240f, 3f, 300f)),
+			With(O("WhiteTailDeerAI", "Transform", "WhiteTailDeerAI"), "Transform.position", new Vector3(300f, -0.5f, 400f)),
+			With(O("ScrollingUVs", "MeshRenderer", "ScrollingUVs"), "MeshRenderer.materials", (System.Func<object>)(() => new[] { new Material((Shader)null) })),
+			C("RotateIt"), C("ArrowRotate"), C("ArrowRotate1"), C("WeaponRotate"),
+			// issue 13, ProFlares' helpers: a flare turned with the FPS camera, a flare body pulled toward the player.
+			With(O("CopyRotationValue", "CopyRotationValue"), "CopyRotationValue.target", "FPSCamera"),
+			With(O("AddForceToTarget", "Transform", "Rigidbody", "AddForceToTarget"), "Transform.position", new Vector3(250f, 10f, 350f),
+				"AddForceToTarget.target", "Player", "AddForceToTarget.force", 1f),
+			// issue 13, the older Mission1-10 set-up (it acts when LoadingScene.levelName is "Mission1".."Mission10"):
+			// the player's spot from LevelManager.playerPos, one of four zones, the deer lists, and a camera (off: the
+			// hunt's cameras are the rig's) at one of five spots, its field of view widened to the horizontal angle.
+			With(O("SetUpPlayer", "SetUpPlayer"), "SetUpPlayer.LevelManagerObj", "LevelManager"), C("ZoneManager"), C("level_deerSetUp"),
+			With(O("MissionCamera", "Camera", "SetUpCamera", "HorizontalFOV"), "Camera.enabled", false,
+				"SetUpCamera.cameraPos", new System.Collections.Generic.List<Vector3> { new Vector3(250f, 2f, 250f), new Vector3(260f, 2f, 250f),
+					new Vector3(270f, 2f, 250f), new Vector3(280f, 2f, 250f), new Vector3(290f, 2f, 250f), new Vector3(300f, 2f, 250f) },
+				"SetUpCamera.cameraRot", new System.Collections.Generic.List<Vector3> { new Vector3(0f, 0f, 0f), new Vector3(0f, 10f, 0f),
+					new Vector3(0f, 20f, 0f), new Vector3(0f, 30f, 0f), new Vector3(0f, 40f, 0f), new Vector3(0f, 50f, 0f) }),
+			// issue 13: the spot pickers LevelManager calls, and parts with nothing to do.
+			C("RandomNumber"), C("RandomNumberStalkHunt"), C("TutorialPlayerDeerDistanceCheck"), C("TournamentScore"), C("TournamentDayEndPrompt"),
 			// After the result screens: LevelWin/LevelFailed set its flag and load the next scene in the same
 			// frame, so it must update later in that frame to send the level status.
 			C("LevelEndPosters")));
@@ -258,6 +303,46 @@ public static class Scenes
 		SceneObject[] deer = Deer("WhiteTailDeerTutorial", 110f, null, "Deer");
 		Hidden(With(deer[0], "Transform.position", new Vector3(250f, -0.5f, 290f), "Transform.rotation", Quaternion.Euler(0f, 90f, 0f)));
 		return deer;
+	}
+
+	// issue 13: shop bow model i, its close-up and normal sizes.
+	static SceneObject Bow(int i)
+	{
+		return With(O("allBows[" + i + "]", "zoomValue"), "zoomValue.zoominValue", new Vector3(2f, 2f, 2f), "zoomValue.zoomoutValue", new Vector3(1f, 1f, 1f));
+	}
+
+	// issue 13: a scenery object with its Mesh Baker LOD, under its LOD manager.
+	static SceneObject Lod(string name, string manager, float x, float z)
+	{
+		return Under(With(O(name, "Transform", "MB2_LOD"), "Transform.position", new Vector3(x, 0f, z)), manager);
+	}
+
+	// issue 13: a part of a skinned model under the combiner: a fan of n vertices (n-2 triangles), vertex i
+	// weighted to bone i modulo the part's bone count, with its own texture.
+	static SceneObject Skin(string name, int n, params string[] bones)
+	{
+		return Under(With(O(name, "SkinnedMeshRenderer"),
+			"SkinnedMeshRenderer.sharedMesh", (System.Func<object>)(() => Fan(n, bones.Length)),
+			"SkinnedMeshRenderer.bones", (System.Func<object>)(() => System.Array.ConvertAll(bones, b => HostScenes.Find(b).transform)),
+			"SkinnedMeshRenderer.sharedMaterial", (System.Func<object>)(() => new Material((Shader)null) { mainTexture = new Texture2D(64, 64) { name = name } })),
+			"SkinnedMeshCombiner");
+	}
+
+	static Mesh Fan(int n, int bones)
+	{
+		Vector3[] v = new Vector3[n];
+		Vector2[] uv = new Vector2[n];
+		BoneWeight[] w = new BoneWeight[n];
+		for (int i = 0; i < n; i++)
+		{
+			float a = i * 2f * Mathf.PI / n;
+			v[i] = new Vector3((float)System.Math.Cos(a), (float)System.Math.Sin(a), 0f);
+			uv[i] = new Vector2(0.5f + 0.5f * v[i].x, 0.5f + 0.5f * v[i].y);
+			w[i] = new BoneWeight { boneIndex0 = i % bones };
+		}
+		int[] t = new int[3 * (n - 2)];
+		for (int k = 0; k < n - 2; k++) { t[3 * k] = 0; t[3 * k + 1] = k + 1; t[3 * k + 2] = k + 2; }
+		return new Mesh { vertices = v, uv = uv, boneWeights = w, triangles = t };
 	}
 
 	static string[] Names(string field, int count)

@@ -5,7 +5,7 @@ namespace UnityEngine
 {
 	public static class Random
 	{
-		static readonly System.Random rng = Make();
+		static System.Random rng = Make();
 
 		static System.Random Make()
 		{

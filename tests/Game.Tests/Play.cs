@@ -55,6 +55,7 @@ public static class Play
 	public static string InProcess(string commands, string scene = null, string prefs = null, string server = null)
 	{
 		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs ?? NewPrefs());
+		Environment.SetEnvironmentVariable("UNITY_SEED", "1");
 		Environment.SetEnvironmentVariable("UNITY_RESOURCES", Path.Combine(Root, "Resources"));
 		Environment.SetEnvironmentVariable("GAME_SERVER_URL", server ?? "http://127.0.0.1:" + FreePort());
 		ResetStatics();
@@ -75,10 +76,11 @@ public static class Play
 			initial = new List<KeyValuePair<FieldInfo, object>>();
 			foreach (Type t in typeof(GameManager).Assembly.GetTypes().Concat(typeof(UnityEngine.Object).Assembly.GetTypes()))
 			{
-				if (t.ContainsGenericParameters || t == typeof(StandIn.Engine)) continue;
+				if (t.ContainsGenericParameters) continue;
 				RuntimeHelpers.RunClassConstructor(t.TypeHandle);
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					if (!f.IsLiteral && !f.IsInitOnly) initial.Add(new KeyValuePair<FieldInfo, object>(f, Copy(f.GetValue(null))));
+					if (!f.IsLiteral && !f.IsInitOnly && (t != typeof(StandIn.Engine) || f.FieldType.IsValueType))
+						initial.Add(new KeyValuePair<FieldInfo, object>(f, Copy(f.GetValue(null))));
 			}
 		}
 		foreach (var kv in initial) kv.Key.SetValue(null, Copy(kv.Value));
@@ -86,6 +88,7 @@ public static class Play
 
 	static object Copy(object v)
 	{
+		if (v is System.Random) return new System.Random(1);
 		if (v is Array a) return a.Clone();
 		if (v is System.Collections.IList && v.GetType().IsGenericType) return Activator.CreateInstance(v.GetType(), v);
 		return v;
