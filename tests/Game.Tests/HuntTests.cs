@@ -21,12 +21,10 @@ public class HuntTests
 	// ("i|f|s key value").
 	static string Player(int r3, params string[] more)
 	{
-		string f = Play.NewPrefs();
 		var lines = new List<string> { "i BowHunter_ProgressionHuntNumberR3 " + r3, "i BowHunter_ArrowEquipped 1", "i BowHunter_Arrow1Number 10",
 			"i BowHunter_OBuck 500", "i BowHunter_Gold 100", "i BowHunter_BowEquipped 1", "i BowHunter_SightEquipped 1" };
 		lines.AddRange(more);
-		File.WriteAllLines(f, lines.Select(l => string.Join("\t", l.Split(' '))));
-		return f;
+		return Play.Prefs(lines.Select(l => string.Join("\t", l.Split(' '))));
 	}
 
 	static string Host(string commands, string prefs) { return Play.Host(commands, "ProShop", prefs); }

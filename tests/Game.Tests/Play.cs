@@ -50,6 +50,14 @@ public static class Play
 		}
 	}
 
+	// A new PlayerPrefs file holding the given lines (type i, f or s, key and value, tab-separated).
+	public static string Prefs(IEnumerable<string> lines)
+	{
+		string file = NewPrefs();
+		File.WriteAllText(file, string.Join("\n", lines) + "\n");
+		return file;
+	}
+
 	// The same host code in the test's own process, for what only the game's statics show. Statics
 	// left by an earlier in-process run stay: a test sets the ones it relies on.
 	public static string InProcess(string commands, string scene = null, string prefs = null, string server = null)

@@ -1,10 +1,8 @@
 using System;
-using System.Diagnostics;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Text;
-using System.Threading;
-using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
@@ -21,16 +19,13 @@ public class ProShopTests
 	// A PlayerPrefs file with BowHunter_ keys and values (int, float or string), key first.
 	static string Prefs(params object[] pairs)
 	{
-		string file = Play.NewPrefs();
-		StringBuilder text = new StringBuilder();
+		var lines = new List<string>();
 		for (int i = 0; i < pairs.Length; i += 2)
 		{
 			object v = pairs[i + 1];
-			text.Append(v is int ? "i" : v is float ? "f" : "s").Append("\tBowHunter_").Append(pairs[i]).Append('\t')
-				.Append(Convert.ToString(v, CultureInfo.InvariantCulture)).Append('\n');
+			lines.Add((v is int ? "i" : v is float ? "f" : "s") + "\tBowHunter_" + pairs[i] + "\t" + Convert.ToString(v, CultureInfo.InvariantCulture));
 		}
-		File.WriteAllText(file, text.ToString());
-		return file;
+		return Play.Prefs(lines);
 	}
 
 	// A player past the tutorial: region 3's hunt 5, male, with the given keys.

@@ -9,13 +9,7 @@ using Xunit;
 // Issue 10 (J8, J18-J20, J27): after a hunt, from `load` of the region 3 hunt scene with the flags the hunt sets.
 public class ResultTests
 {
-	// A PlayerPrefs file holding the given lines ("i|f|s <tab> key <tab> value").
-	static string Prefs(params string[] lines)
-	{
-		string file = Play.NewPrefs();
-		File.WriteAllText(file, string.Join("\n", lines) + "\n");
-		return file;
-	}
+	static string Prefs(params string[] lines) { return Play.Prefs(lines); }
 
 	// Into the region 3 hunt scene, its start screen passed.
 	const string Enter = "press SnapToCenter.currentArea 3;load AmericanSouthWestScene;press GameManager.isSceneStart false;";

@@ -28,11 +28,9 @@ public class TournamentTests : IDisposable
 	// A player past the tutorial (progression hunt 5, camouflage 1), with the given int keys ("key", value, ...).
 	static string Prefs(params object[] pairs)
 	{
-		string file = Play.NewPrefs();
-		string text = "i\tBowHunter_FirstTimePlayed\t1\ni\tBowHunter_ProgressionHuntNumberR3\t5\ni\tBowHunter_ProgressionHuntNumberR4\t1\ni\tBowHunter_CamouflageEquipped\t1\n";
-		for (int i = 0; i < pairs.Length; i += 2) text += "i\t" + pairs[i] + "\t" + pairs[i + 1] + "\n";
-		File.WriteAllText(file, text);
-		return file;
+		var lines = new List<string> { "i\tBowHunter_FirstTimePlayed\t1", "i\tBowHunter_ProgressionHuntNumberR3\t5", "i\tBowHunter_ProgressionHuntNumberR4\t1", "i\tBowHunter_CamouflageEquipped\t1" };
+		for (int i = 0; i < pairs.Length; i += 2) lines.Add("i\t" + pairs[i] + "\t" + pairs[i + 1]);
+		return Play.Prefs(lines);
 	}
 
 	// The server's data with the tournament starting startDayOffset days from today, then changed as given.

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
@@ -9,9 +10,7 @@ public class TrophyTests
 	// A PlayerPrefs file: a player who has been through the shop (bow and sight 1 equipped), plus the given lines.
 	static string Prefs(params string[] lines)
 	{
-		string file = Play.NewPrefs();
-		File.WriteAllText(file, "i\tBowHunter_BowEquipped\t1\ni\tBowHunter_SightEquipped\t1\n" + string.Join("\n", lines) + "\n");
-		return file;
+		return Play.Prefs(new[] { "i\tBowHunter_BowEquipped\t1", "i\tBowHunter_SightEquipped\t1" }.Concat(lines));
 	}
 
 	static T Only<T>() where T : Object { return (T)Object.FindObjectsOfType(typeof(T))[0]; }
