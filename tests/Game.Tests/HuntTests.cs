@@ -24,7 +24,7 @@ public class HuntTests
 		var lines = new List<string> { "i BowHunter_ProgressionHuntNumberR3 " + r3, "i BowHunter_ArrowEquipped 1", "i BowHunter_Arrow1Number 10",
 			"i BowHunter_OBuck 500", "i BowHunter_Gold 100", "i BowHunter_BowEquipped 1", "i BowHunter_SightEquipped 1" };
 		lines.AddRange(more);
-		return Play.Prefs(lines.Select(l => string.Join("\t", l.Split(' '))));
+		return Play.Prefs(lines.Select(l => string.Join("\t", l.Split(' '))).ToArray());
 	}
 
 	static string Host(string commands, string prefs) { return Play.Host(commands, "ProShop", prefs); }

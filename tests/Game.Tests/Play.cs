@@ -51,7 +51,7 @@ public static class Play
 	}
 
 	// A new PlayerPrefs file holding the given lines (type i, f or s, key and value, tab-separated).
-	public static string Prefs(IEnumerable<string> lines)
+	public static string Prefs(params string[] lines)
 	{
 		string file = NewPrefs();
 		File.WriteAllText(file, string.Join("\n", lines) + "\n");

@@ -25,7 +25,7 @@ public class ProShopTests
 			object v = pairs[i + 1];
 			lines.Add((v is int ? "i" : v is float ? "f" : "s") + "\tBowHunter_" + pairs[i] + "\t" + Convert.ToString(v, CultureInfo.InvariantCulture));
 		}
-		return Play.Prefs(lines);
+		return Play.Prefs(lines.ToArray());
 	}
 
 	// A player past the tutorial: region 3's hunt 5, male, with the given keys.

@@ -30,7 +30,7 @@ public class TournamentTests : IDisposable
 	{
 		var lines = new List<string> { "i\tBowHunter_FirstTimePlayed\t1", "i\tBowHunter_ProgressionHuntNumberR3\t5", "i\tBowHunter_ProgressionHuntNumberR4\t1", "i\tBowHunter_CamouflageEquipped\t1" };
 		for (int i = 0; i < pairs.Length; i += 2) lines.Add("i\t" + pairs[i] + "\t" + pairs[i + 1]);
-		return Play.Prefs(lines);
+		return Play.Prefs(lines.ToArray());
 	}
 
 	// The server's data with the tournament starting startDayOffset days from today, then changed as given.

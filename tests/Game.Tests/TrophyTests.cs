@@ -10,7 +10,7 @@ public class TrophyTests
 	// A PlayerPrefs file: a player who has been through the shop (bow and sight 1 equipped), plus the given lines.
 	static string Prefs(params string[] lines)
 	{
-		return Play.Prefs(new[] { "i\tBowHunter_BowEquipped\t1", "i\tBowHunter_SightEquipped\t1" }.Concat(lines));
+		return Play.Prefs(new[] { "i\tBowHunter_BowEquipped\t1", "i\tBowHunter_SightEquipped\t1" }.Concat(lines).ToArray());
 	}
 
 	static T Only<T>() where T : Object { return (T)Object.FindObjectsOfType(typeof(T))[0]; }
