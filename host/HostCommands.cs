@@ -1,4 +1,4 @@
-// The host's command interpreter: frames, input, static flags, and what is on screen; tests drive it in-process.
+// The host's command interpreter: frames, input, static flags and methods, what is on screen and where an object is; tests drive it in-process.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -57,6 +57,8 @@ public static class HostCommands
 			}
 			case "press":
 				return SetStatic(args);
+			case "call":
+				return CallStatic(args);
 			case "joystick":
 			{
 				GameObject go = Active(args[0]);
@@ -67,6 +69,8 @@ public static class HostCommands
 			}
 			case "show":
 				return Show();
+			case "where":
+				return Where(rest);
 			case "prefs":
 			{
 				StringBuilder sb = new StringBuilder();
@@ -146,16 +150,57 @@ public static class HostCommands
 		Type t = typeof(GameManager).Assembly.GetType(args[0].Substring(0, dot));
 		FieldInfo f = t?.GetField(args[0].Substring(dot + 1), BindingFlags.Public | BindingFlags.Static);
 		if (f == null) return "no public static field " + args[0] + "\n";
-		string v = args.Length > 1 ? string.Join(" ", args, 1, args.Length - 1) : null;
-		Type ft = f.FieldType;
-		object value;
-		if (ft == typeof(bool)) value = v == null || bool.Parse(v);
-		else if (ft == typeof(string)) value = v ?? "";
-		else if (ft.IsEnum) value = Enum.Parse(ft, v, true);
-		else value = Convert.ChangeType(v, ft, CultureInfo.InvariantCulture);
-		f.SetValue(null, value);
+		f.SetValue(null, Value(f.FieldType, args.Length > 1 ? string.Join(" ", args, 1, args.Length - 1) : null));
 		Frames(1);
 		return "";
+	}
+
+	// call Class.Method [args]: a public static method of a src class, each argument converted to its parameter's type; prints what it returns.
+	static string CallStatic(string[] args)
+	{
+		int dot = args[0].LastIndexOf('.');
+		Type t = typeof(GameManager).Assembly.GetType(args[0].Substring(0, dot));
+		string name = args[0].Substring(dot + 1);
+		MethodInfo m = t == null ? null : Array.Find(t.GetMethods(BindingFlags.Public | BindingFlags.Static), x => x.Name == name && x.GetParameters().Length == args.Length - 1);
+		if (m == null) return "no public static method " + args[0] + "\n";
+		ParameterInfo[] ps = m.GetParameters();
+		object[] values = new object[ps.Length];
+		for (int i = 0; i < ps.Length; i++) values[i] = Value(ps[i].ParameterType, args[i + 1]);
+		object result = m.Invoke(null, values);
+		Frames(1);
+		return m.ReturnType == typeof(void) ? "" : result + "\n";
+	}
+
+	// A command's text as a value of the type (a bool is true when there is no text).
+	static object Value(Type type, string v)
+	{
+		if (type == typeof(bool)) return v == null || bool.Parse(v);
+		if (type == typeof(string)) return v ?? "";
+		if (type.IsEnum) return Enum.Parse(type, v, true);
+		return Convert.ChangeType(v, type, CultureInfo.InvariantCulture);
+	}
+
+	// where NAME: each object named NAME, active or not, with its transform and the values its camera, tk2dCamera, GUITexture and AudioSource keep.
+	static string Where(string name)
+	{
+		StringBuilder sb = new StringBuilder();
+		foreach (GameObject go in Engine.AllObjects())
+		{
+			if (go.name != name) continue;
+			Transform t = go.transform;
+			sb.Append(name).Append(go.activeInHierarchy ? ": active" : ": inactive").Append(" position ").Append(t.position)
+				.Append(" rotation ").Append(t.eulerAngles).Append(" scale ").Append(t.localScale);
+			foreach (Component c in go.GetComponentsInChildren<Component>(true))
+			{
+				if (c.gameObject != go) continue;
+				if (c is Camera cam) sb.Append(" fieldOfView ").Append(cam.fieldOfView.ToString(CultureInfo.InvariantCulture));
+				else if (c is tk2dCamera tk) sb.Append(" zoom ").Append(tk.ZoomFactor.ToString(CultureInfo.InvariantCulture));
+				else if (c is GUITexture g) sb.Append(" pixelInset ").Append(g.pixelInset);
+				else if (c is AudioSource a) sb.Append(" volume ").Append(a.volume.ToString(CultureInfo.InvariantCulture));
+			}
+			sb.Append('\n');
+		}
+		return sb.Length > 0 ? sb.ToString() : "no object named " + name + "\n";
 	}
 
 	// The scene's name, each active object that shows a text, sprite, GUITexture texture or renderer texture, then the GUI texts of the last frame.

@@ -1,4 +1,4 @@
-// The start: `dotnet run --project host [-- SCENE]` loads the first scene (or SCENE), then runs the commands read from standard input.
+// The start: `dotnet run --project host [-- SCENE]` loads the first scene (or SCENE), then runs the commands read from standard input and quits as the player does.
 using System;
 
 public static class Program
@@ -12,5 +12,6 @@ public static class Program
 			try { Console.Write(HostCommands.Run(line)); }
 			catch (Exception e) { Console.Error.WriteLine("host: " + line + ": " + e.Message); }
 		}
+		StandIn.Engine.Quit(); // the player's quit
 	}
 }

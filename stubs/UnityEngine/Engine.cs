@@ -81,6 +81,9 @@ namespace StandIn
 			mouseUp = false;
 		}
 
+		// The player's quit: OnApplicationQuit to every running behaviour.
+		public static void Quit() { CallAll("OnApplicationQuit"); }
+
 		static bool Running(MonoBehaviour mb) { return !mb.destroyed && mb.awoken && mb.isEnabled && mb.go.activeInHierarchy; }
 
 		// Start runs once, before the first Update; behaviours created by a Start are started in the same pass.

@@ -32,4 +32,25 @@ public class StartTests
 		Assert.Contains("BowHunter_OBuck=500", Play.Host("prefs", "MainMenu", prefs));
 		File.Delete(prefs);
 	}
+
+	[Fact]
+	public void WhereShowsTheMenuCamerasTurnAndWhetherAShopPageIsOpen()
+	{
+		string menu = Play.Host("frames 30;where MainMenuMoveScript;frames 60;where MainMenuMoveScript", "MainMenu");
+		Assert.Contains("MainMenuMoveScript: active position (0.0, 0.0, 0.0) rotation (7.0, 213.0, 0.0) scale (1.0, 1.0, 1.0)\n"
+			+ "MainMenuMoveScript: active position (0.0, 0.0, 0.0) rotation (7.0, 223.0, 0.0) scale (1.0, 1.0, 1.0)\n", menu);
+		string shop = Play.Host("frames 2;where UpgradePrompt;press ProShopManager.RecomendedGearNotSelectedOnce;press ProShopManager.isLevelSelection;frames 3;where UpgradePrompt",
+			"ProShop", Play.Prefs("i\tBowHunter_ProgressionHuntNumberR3\t5"));
+		Assert.Matches("UpgradePrompt: inactive .*\nUpgradePrompt: active ", shop);
+	}
+
+	// The player's quit in a hunt with energy below 10 saves the end time the next start refills from.
+	[Fact]
+	public void QuittingInAHuntWithEnergyBelowTenSavesTheEndTime()
+	{
+		string prefs = Play.Prefs("i\tBowHunter_ProgressionHuntNumberR3\t5", "i\tBowHunter_EnergyLevel\t4");
+		Play.Host("frames 2;press LoadingScene.levelName Hunt;press SnapToCenter.currentArea 3;load LoadingScene;frames 3", "ProShop", prefs);
+		Assert.Matches("s\tBowHunter_PrevTime\t-?\\d+\n", File.ReadAllText(prefs));
+		File.Delete(prefs);
+	}
 }
