@@ -1,8 +1,8 @@
 /*
  * Dresses the hunter model in the camouflage outfit saved in BowHunterMemory and keeps that choice
  * saved. Start reads the outfit number and gender, then raises the matching static clothN flag.
- * Every frame, Update applies that outfit's five textures to the male or female body parts. For
- * the male model, applying outfit N also sets setoutfitN. The next Update clears that flag after
+ * Every frame, Update applies that outfit's five textures to the male or female body parts.
+ * Applying outfit N also sets setoutfitN. The next Update clears that flag after
  * writing N back with SetCamouflageEquipped, so any new value placed in the static OutFitNumber is
  * shown and, one frame later, saved.
  */
@@ -16,7 +16,7 @@ public class ClothingSelectionManager : MonoBehaviour {
 	/// </summary>
 	public static bool male_hunter_cloth1  ,male_hunter_cloth2,male_hunter_cloth3,male_hunter_cloth4,male_hunter_cloth5;
 	/// <summary>
-	/// One-frame save requests. Update sets one after dressing the male model and clears it at the
+	/// One-frame save requests. Update sets one after dressing the model and clears it at the
 	/// top of the next Update, after storing its number.
 	/// </summary>
 	public bool setoutfit1,setoutfit2,setoutfit3,setoutfit4,setoutfit5;
@@ -115,7 +115,7 @@ public class ClothingSelectionManager : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// These checks run before the dressing code, so a flag set on one frame is saved and
-		// cleared on the next. The write then repeats every frame while the male outfit stays the
+		// cleared on the next. The write then repeats every frame while the outfit stays the
 		// same.
 		if(setoutfit1)
 		{
@@ -197,6 +197,7 @@ public class ClothingSelectionManager : MonoBehaviour {
 		{
 			// Same texture mapping as the male branch, using the F_ parts.
 			if(OutFitNumber==1){
+				setoutfit1=true;
 				F_Shirt.renderer.material.mainTexture = F_Shirt_texture1;
 				F_Cap.renderer.material.mainTexture    = F_Cap_Texture1;
 				F_Pant.renderer.material.mainTexture = F_Pant_Texture1;
@@ -204,6 +205,7 @@ public class ClothingSelectionManager : MonoBehaviour {
 				F_Gloves.renderer.material.mainTexture = F_Gloves_Texture1;
 			}
 			if(OutFitNumber==2){
+				setoutfit2=true;
 				F_Shirt.renderer.material.mainTexture = F_Shirt_texture2;
 				F_Cap.renderer.material.mainTexture    = F_Cap_Texture2;
 				F_Pant.renderer.material.mainTexture = F_Pant_Texture2;
@@ -211,6 +213,7 @@ public class ClothingSelectionManager : MonoBehaviour {
 				F_Gloves.renderer.material.mainTexture = F_Gloves_Texture2;
 			}
 			if(OutFitNumber==3){
+				setoutfit3=true;
 				F_Shirt.renderer.material.mainTexture = F_Shirt_texture3;
 				F_Cap.renderer.material.mainTexture    = F_Cap_Texture3;
 				F_Pant.renderer.material.mainTexture = F_Pant_Texture3;
@@ -218,6 +221,7 @@ public class ClothingSelectionManager : MonoBehaviour {
 				F_Gloves.renderer.material.mainTexture = F_Gloves_Texture3;
 			}
 			if(OutFitNumber==4){
+				setoutfit4=true;
 				F_Shirt.renderer.material.mainTexture = F_Shirt_texture4;
 				F_Cap.renderer.material.mainTexture    = F_Cap_Texture4;
 				F_Pant.renderer.material.mainTexture = F_Pant_Texture4;
@@ -225,6 +229,7 @@ public class ClothingSelectionManager : MonoBehaviour {
 				F_Gloves.renderer.material.mainTexture = F_Gloves_Texture4;
 			}
 			if(OutFitNumber==5){
+				setoutfit5=true;
 				F_Shirt.renderer.material.mainTexture = F_Shirt_texture5;
 				F_Cap.renderer.material.mainTexture    = F_Cap_Texture5;
 				F_Pant.renderer.material.mainTexture = F_Pant_Texture5;

@@ -163,7 +163,7 @@ public class ProShopTests
 	}
 
 	[Fact]
-	public void ClothingAppliesTheOutfitsTexturesAndSavesTheMaleOutfit()
+	public void ClothingAppliesTheOutfitsTexturesAndSavesTheOutfit()
 	{
 		string male = Play.Host("frames 2;show;press ClothingSelectionManager.OutFitNumber 3;frames 2;show;prefs", "ProShop", Player("CamouflageEquipped", 2));
 		Assert.Matches("(?s)M_Shirt: texture M_Shirt_texture2.*M_Shirt: texture M_Shirt_texture3\nM_Pant: texture M_Pant_Texture3\n"
@@ -171,7 +171,7 @@ public class ProShopTests
 		Assert.Contains("BowHunter_CamouflageEquipped=3\n", male);
 		string female = Play.Host("frames 2;press ClothingSelectionManager.OutFitNumber 4;frames 2;show;prefs", "ProShop", Player("Gender", 2));
 		Assert.Contains("F_Shirt: texture F_Shirt_texture4", female);
-		Assert.DoesNotContain("CamouflageEquipped", female); // only the male model's outfit is saved
+		Assert.Contains("BowHunter_CamouflageEquipped=4\n", female);
 	}
 
 	[Fact]

@@ -59,7 +59,7 @@ public class ServerTests
 		File.Delete(prefs);
 	}
 
-	// The registration's calls, made before the tutorial ends, reach the player's creation and dress the shop's female model.
+	// The registration's calls, made before the tutorial ends, reach the player's creation and dress the shop's female model, whose outfit is saved.
 	[Fact]
 	public void RegisteredNameAndGenderAreSentOnCreationAndTheShopShowsTheFemaleHunter()
 	{
@@ -67,10 +67,11 @@ public class ServerTests
 		{
 			string run = Play.Host("frames 300;call BowHunterMemory.SetPlayerGender 2;call BowHunterMemory.SetPlayerName Ann;call BowHunterMemory.GetPlayerName"
 				+ ";press GameManager.isSceneStart false;press GameManager.isLevelUp;frames 2;press TutorialComplete.isStartHunting;frames 10"
-				+ ";press LoadingScene.levelName ProShop;load LoadingScene;frames 3;show", null, null, server.Url);
+				+ ";press LoadingScene.levelName ProShop;load LoadingScene;frames 3;show;prefs", null, null, server.Url);
 			Assert.Contains("\nAnn\n", run);
 			Assert.Contains("\"name\":\"Ann\",\"email\":\"\",\"gender\":\"2\"", server.WaitFor("api-player/create"));
 			Assert.Contains("F_Shirt: texture F_Shirt_texture1", run);
+			Assert.Contains("BowHunter_CamouflageEquipped=1\n", run);
 		}
 	}
 }
