@@ -5,9 +5,10 @@
  * tutorial hunt starts: region 3, progression hunt 0, GamePlayTutorial.FromScene "LogoSponsor".
  * TutorialComplete brings the player back here with movieEnd and fromTutorial set, and then the
  * player is created on the server through PlayerCreate, which stores the id, calls StoreKeys and
- * goes on to the main menu. Later launches, with a player id stored, go straight to
- * LoadingScene and the main menu, so no second player is created. A launch after a finished
- * tutorial whose player creation failed (id still 0) asks for the player again.
+ * goes on to the main menu. Later launches, with a player id stored, go to LoadingScene and the
+ * main menu, so no second player is created. A launch after a finished tutorial whose player
+ * creation failed (id still 0) asks for the player again. Nothing goes on before VersionChecker
+ * has answered; with an update available the store page (Storage.APP_UPDATE_URL) opens instead.
  */
 using UnityEngine;
 
@@ -20,16 +21,15 @@ public class LogoSponsorScript : MonoBehaviour {
 	public static bool isTournamentNotification;
 
 	private bool leaving;
+	private bool returning;
 
 	void Start () {
 		leaving = false;
-		if(BowHunterMemory.GetPlayerID() != 0)
+		returning = BowHunterMemory.GetPlayerID() != 0;
+		if(returning)
 		{
 			movieEnd = false;
 			fromTutorial = false;
-			leaving = true;
-			LoadingScene.levelName = "MainMenu";
-			Application.LoadLevel("LoadingScene");
 		}
 		else if(fromTutorial || PlayerPrefs.GetInt("BowHunter_FirstTimeTutorial") == 1)
 		{
@@ -43,6 +43,19 @@ public class LogoSponsorScript : MonoBehaviour {
 	}
 
 	void Update () {
+		if(leaving || !VersionChecker.parsingComplete)
+			return;
+		if(VersionChecker.updateAvailable)
+		{
+			leaving = true;
+			Application.OpenURL(Storage.APP_UPDATE_URL);
+		}
+		else if(returning)
+		{
+			leaving = true;
+			LoadingScene.levelName = "MainMenu";
+			Application.LoadLevel("LoadingScene");
+		}
 		if(!movieEnd || leaving)
 			return;
 		movieEnd = false;

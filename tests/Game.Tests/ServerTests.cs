@@ -15,8 +15,7 @@ public class ServerTests
 		Assert.True(VersionChecker.parsingComplete);
 		Assert.False(VersionChecker.updateAvailable);
 
-		string data = Path.Combine(Path.GetTempPath(), "data-" + Guid.NewGuid().ToString("N") + ".json");
-		File.WriteAllText(data, File.ReadAllText(Path.Combine(Play.Root, "stubs/GameServer/data.json")).Replace("\"current\": \"1.3\"", "\"current\": \"1.4\""));
+		string data = NewerVersionData();
 		Storage.APP_UPDATE_URL = "";
 		LogoSponsorScript.movieEnd = LogoSponsorScript.fromTutorial = false;
 		using (Server server = new Server(data))
@@ -24,6 +23,31 @@ public class ServerTests
 		Assert.True(VersionChecker.updateAvailable);
 		Assert.Equal("https://store.example/apps/bowhunter", Storage.APP_UPDATE_URL);
 		File.Delete(data);
+	}
+
+	// A data file for the server stand-in whose current version (1.4) is above the game's (1.3).
+	static string NewerVersionData()
+	{
+		string data = Path.Combine(Path.GetTempPath(), "data-" + Guid.NewGuid().ToString("N") + ".json");
+		File.WriteAllText(data, File.ReadAllText(Path.Combine(Play.Root, "stubs/GameServer/data.json")).Replace("\"current\": \"1.3\"", "\"current\": \"1.4\""));
+		return data;
+	}
+
+	// Issue 18: with an update available the first scene opens the store page and goes on to neither the tutorial
+	// hunt nor the main menu, for a new player and for a returning one.
+	[Fact]
+	public void AnAvailableUpdateOpensTheStorePageInsteadOfGoingOn()
+	{
+		string data = NewerVersionData(), returning = Play.Prefs("i\tBowHunter_playerID\t4");
+		using (Server server = new Server(data))
+			foreach (string prefs in new[] { null, returning })
+			{
+				string run = Play.Host("frames 300;show", null, prefs, server.Url);
+				Assert.Contains("OpenURL: https://store.example/apps/bowhunter", run);
+				Assert.Contains("scene: Logo&SponsorPage", run);
+			}
+		File.Delete(data);
+		File.Delete(returning);
 	}
 
 	[Fact]
