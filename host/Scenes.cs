@@ -59,7 +59,8 @@ public static class Scenes
 				"ProShopManager.allBows_male.Count", 35, "ProShopManager.allBows_female.Count", 35, // J5/J6: ActiveBow shows bow 1-35
 				// J7/J8: sprite of the recommended or equipped bow (1-35), arrow (1-18), camo (1-5); the art's ids are not in src, so item n shows sprite n
 				"ProShopManager.BowSpriteId", Numbers(1, 35), "ProShopManager.ArrowSpriteId", Numbers(1, 18), "ProShopManager.CamoSpriteId", Numbers(1, 5),
-				"ProShopManager.ClothButtons.Count", 5), // J10: the five outfits' buttons
+				"ProShopManager.ClothButtons.Count", 5, // J10: the five outfits' buttons
+				"ProShopManager.region4Unlocked", 40), // issue 17: region 4 opens on reaching region 3's last hunt, 40 (LevelWin wraps 40 to 1, so no higher number comes)
 			With(C("MissionManager"), "MissionManager.AllHuntButton.Count", 4), // J12: the progression, cash, invitational and tournament tabs
 			// J12: the tabs; the selected one shows sprite 1, the others sprite 0 (the art's ids are not in src)
 			With(O("AllHuntButton[0]", "MissionButtonStatus"), "MissionButtonStatus.select_id", 1), With(O("AllHuntButton[1]", "MissionButtonStatus"), "MissionButtonStatus.select_id", 1),

@@ -392,7 +392,8 @@ public partial class ProShopManager : MonoBehaviour
 		                         
 
 		// fromLevelCompleteScreen is consumed here. It opens level selection once and is then
-		// cleared, so the next start shows the main shop.
+		// cleared, so the next start shows the main shop, with the bank or arrow page the in-hunt
+		// shop asks for.
 		if(fromLevelCompleteScreen == false ){
 			isMainProShop = true;
 			isBowClicked = false;
@@ -400,7 +401,6 @@ public partial class ProShopManager : MonoBehaviour
 			isAccessoriesClicked = false;
 			isOpticsClicked = false;
 			isBowUpgrade = false;
-			isArrowSelection =false;
 			isQuiverSelection = false;
 			isRearSightSelection =false;
 			isStabilizerSelection =false;

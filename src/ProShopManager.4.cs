@@ -30,6 +30,24 @@ public partial class ProShopManager : MonoBehaviour
             FullEnergyPrompt.SetActive(false);
         }
 
+        //////////////////// pages and popups follow their flags
+        mainProShop.SetActive(isMainProShop);
+        bowClicked.SetActive(isBowClicked);
+        clothingClicked.SetActive(isClothingClicked);
+        accessoriesClicked.SetActive(isAccessoriesClicked);
+        opticsClicked.SetActive(isOpticsClicked);
+        bowUpgrade.SetActive(isBowUpgrade);
+        arrowSelection.SetActive(isArrowSelection);
+        quiverSelection.SetActive(isQuiverSelection);
+        rearsightSelection.SetActive(isRearSightSelection);
+        stabilizerSelection.SetActive(isStabilizerSelection);
+        areaSelection.SetActive(isAreaSelection);
+        inAppPurchase.SetActive(isInAppPurchase);
+        levelSelection.SetActive(isLevelSelection);
+        proShopPopup.SetActive(isProShopPopup);
+        adPopup.SetActive(isAdPopup);
+        RatePrompt.SetActive(isRatePrompt);
+
         ///////////// bowDecay show
         if (show_bowDecay_prompt)
         {

@@ -60,9 +60,8 @@ public class ProShopTests
 		string first = Play.Host(FromMenu + ";show;prefs", "MainMenu");
 		Assert.Contains("scene: ProShop", first);
 		Assert.Contains("totalMoney: 500\ntotalGold: 100", first);
-		foreach (string key in new[] { "OBuck=500", "Gold=100", "BowEquipped=1", "SightEquipped=1", "SaltLickEquipped=1", "CornEquipped=1", "AreaUnlocked=4" })
+		foreach (string key in new[] { "OBuck=500", "Gold=100", "BowEquipped=1", "SightEquipped=1", "SaltLickEquipped=1", "CornEquipped=1", "AreaUnlocked=3" })
 			Assert.Contains("BowHunter_" + key + "\n", first);
-		Assert.Contains("Region4Unlocked=true", first);
 		Assert.Contains("EnergyLevelBarStatus: sprite 10", first);
 
 		// With a player id the starting gold is 200; 95 minutes away give 3 energy; bait is given only before the first hunt.
@@ -179,8 +178,6 @@ public class ProShopTests
 	{
 		string shown = Play.InProcess("frames 60;show;prefs", "ProShop", Player("RegionPlaying", 4));
 		Assert.Contains("Button_SouthEast: sprite 8\nButton_NorthWest: sprite 2\nButton_Texas: sprite 3\nButton_MidWest: sprite 11", shown);
-		Assert.Contains("BowHunter_AreaUnlocked=4\n", shown);
-		Assert.False(Only<ProShopManager>().region4LockIcon.activeSelf);
 		Transform carousel = Only<SnapToCenter>().transform;
 		Assert.Equal(-7.5f, carousel.localPosition.x, 1);
 		// Dragging right picks the area by where the carousel is: on its way from area 1's stop to area 4's, 2.03 left is area 2.
@@ -192,6 +189,31 @@ public class ProShopTests
 		Assert.Equal(3, SnapToCenter.currentArea);
 		Assert.Contains("Button_SouthEast: sprite 5\nButton_NorthWest: sprite 2\nButton_Texas: sprite 3\nButton_MidWest: sprite 4", More("frames 3;show")); // one area a frame, the buttons a frame later
 		More("press SnapToCenter.isLeft false");
+	}
+
+	[Fact]
+	public void RegionFourIsLockedForANewPlayerAndOpensOnReachingRegionThreesLastHunt()
+	{
+		string fresh = Play.InProcess("frames 2;prefs", "ProShop");
+		Assert.Contains("BowHunter_AreaUnlocked=3\n", fresh);
+		Assert.DoesNotContain("Region4Unlocked", fresh);
+		Assert.True(Only<ProShopManager>().region4LockIcon.activeSelf);
+		string last = Play.InProcess("frames 2;prefs", "ProShop", Player("ProgressionHuntNumberR3", 40));
+		Assert.Contains("BowHunter_AreaUnlocked=4\n", last);
+		Assert.Contains("Region4Unlocked=true", last);
+		Assert.False(Only<ProShopManager>().region4LockIcon.activeSelf);
+	}
+
+	[Fact]
+	public void ShopOpensOnThePageAskedForAfterAHuntAndFromTheInHuntShop()
+	{
+		Play.InProcess("frames 2;" + Hunt, "ProShop", Player("SaltLickEquipped", 0));
+		ProShopManager shop = Only<ProShopManager>();
+		Assert.True(shop.levelSelection.activeSelf && !shop.mainProShop.activeSelf);
+		More("press LoadingScene.levelName Hunt;load LoadingScene;frames 3;press GameManager.isSceneStart false;frames 5;tap saltlickButton;frames 10;"
+			+ "press InGamePurchaseScreen.goToProshopArrow;frames 6");
+		shop = Only<ProShopManager>();
+		Assert.True(shop.arrowSelection.activeSelf && !shop.levelSelection.activeSelf && !shop.inAppPurchase.activeSelf);
 	}
 
 	[Fact]
