@@ -91,7 +91,7 @@ public static class Scenes
 		Hunt("SouthEastScene"),
 		Hunt("PacificScene"),
 		Hunt("AmericanSouthWestScene"),
-		Hunt("AmericanNorthWestScene"),
+		Hunt("AmericanNorthWestScene", new Vector2(2f, 1f), new Vector2(1f, 3f)), // issue 20: region 4's own stands (TreeStandInfoR4.csv)
 
 		// 8
 		// J21. The six wall spots Obj[0..5] are what TrophyRoomManager.Obj and TrophyRoomSaveScript.obj both
@@ -163,8 +163,9 @@ public static class Scenes
 	// StuckedArrowScript, AP_*/AS_* action-cam parts), GlowAnimation (it sits in the trophy room), the
 	// older TutorialScript (hunt 1's tutorial is PauseTutorial's). The scenery, the combiners and the
 	// legacy Mission1-10 set-up (issue 13) sit near the end; HorizontalFOV is on the legacy camera (see FPSCamera).
-	static SceneDef Hunt(string name)
+	static SceneDef Hunt(string name, params Vector2[] stands)
 	{
+		if (stands.Length == 0) stands = new[] { new Vector2(1f, 1f), new Vector2(0f, 2f), new Vector2(2f, 1f), new Vector2(1f, 3f), new Vector2(1f, 1f) };
 		return Scene(name, Join(HuntRig(),
 			// J3/J14: the tutorials are off until GameManager turns one on for the hunt.
 			With(O("GameManager", "GameManager", "GamePlayTutorial", "SaltLickCornTutorial", "PauseTutorial"),
@@ -181,11 +182,11 @@ public static class Scenes
 			Also(O("LeftJoystick", "EasyJoystick"), "LeftJoyStick", "joystickLeft"),
 			// The terrain: RandomPopuliser spreads deer over its collider's bounds and lands each one on
 			// the collider named final1_terrain, 0.5 below the spawn height. An arrow that hits the ground
-			// stays there (OtherHits). J14: the cells of the two tree stands of TreeStandInfoR3/R4 (row = z/100,
-			// column = x/100), where a tree stand hunt's deer spawn.
+			// stays there (OtherHits). J14: the cells of the scene's tree stands (row = z/100, column = x/100), where
+			// a tree stand hunt's deer spawn: TreeStandInfoR3's unless the scene gives its own.
 			With(Also(O("final1_terrain", "RandomPopuliser", "BoxCollider", "OtherHits"), "TerrainObj", "terrain"),
 				"BoxCollider.size", new Vector3(500f, 2f, 500f), "BoxCollider.center", new Vector3(250f, -1.5f, 250f), // J14: deer spawn area
-				"RandomPopuliser.TS", new System.Collections.Generic.List<Vector2> { new Vector2(1f, 1f), new Vector2(0f, 2f), new Vector2(2f, 1f), new Vector2(1f, 3f), new Vector2(1f, 1f) }),
+				"RandomPopuliser.TS", new System.Collections.Generic.List<Vector2>(stands)),
 			Also(O("miniMap", "NJGMapOnGUI"), "minimap"),
 			C("PlayerControlScript"), C("PlayerMoveScript"), C("MissionControl"), C("TextureEdit"),
 			C("Wind"), C("LightmapManager"), C("MapBlink"),
@@ -198,7 +199,8 @@ public static class Scenes
 			Hidden(O("StartScene", "DisplayLevelDetails")),
 			Hidden(O("PauseScreen", "PauseScreen")),
 			Hidden(O("InGamePurchaseScreen", "InGamePurchaseScreen")),
-			Hidden(O("EncouragementScreen", "EncouragementScreenScript")),
+			Hidden(O("EncouragementScreen")),
+			C("EncouragementScreenScript"), // issue 20: always running, as GameManager's hunt-40 branch keeps the screen hidden
 			Hidden(O("LevelUpScreen", "LevelWin")),
 			Hidden(Under(O("LevelUpPromptObject", "LevelUpPrompt"), "LevelUpScreen")),
 			Hidden(Under(O("CongratulateScreen", "tk2dSprite"), "LevelUpScreen")), // J18: the picture LevelWin shows after hunt 40

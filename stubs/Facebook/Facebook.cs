@@ -22,9 +22,10 @@ public sealed class FB
 		onInitComplete?.Invoke();
 	}
 
-	// Logs a local user in with the asked permissions.
+	// Logs a local user in with the asked permissions, printing one line.
 	public static void Login(string scope = "", FacebookDelegate callback = null)
 	{
+		System.Console.WriteLine("FB.Login: " + scope);
 		IsLoggedIn = true;
 		callback?.Invoke(new FBResult("logged in with " + scope, null));
 	}
@@ -34,21 +35,26 @@ public sealed class FB
 		IsLoggedIn = false;
 	}
 
-	// Answers with a text naming the method, the endpoint and the posted form fields.
+	// Prints one line with the method, the query and the posted fields (a picture by its file name), then
+	// answers with a text naming the method, the endpoint and the posted form fields.
 	public static void API(string query, HttpMethod method, FacebookDelegate callback = null, WWWForm formData = null)
 	{
 		string text = method + " " + query;
+		string posted = text;
 		if (formData != null)
 		{
 			foreach (var f in formData.files)
 			{
 				text += " " + f.field;
+				posted += " " + f.field + "=" + f.fileName;
 			}
 			foreach (var f in formData.fields)
 			{
 				text += " " + f.Key;
+				posted += " " + f.Key + "=" + f.Value;
 			}
 		}
+		System.Console.WriteLine("FB.API: " + posted);
 		callback?.Invoke(new FBResult(text, null));
 	}
 }

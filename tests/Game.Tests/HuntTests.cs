@@ -296,6 +296,19 @@ public class HuntTests
 	}
 
 	[Fact]
+	public void WinningHunt40PaysItsXP()
+	{
+		// Hunt 40 also ends the game: its win skips the encouragement screen, yet the XP step still runs.
+		InHunt(Player(40));
+		Run("frames 150");
+		List<DeerAIScript> deer = Deer();
+		ShootAt(deer[0], "heart");
+		Run("frames 520");
+		ShootAt(deer[1], "heart", 20f); // in front of the first, which lies where it fell
+		Assert.Contains("BowHunter_CurrentXP=440", Run("frames 850;prefs"));
+	}
+
+	[Fact]
 	public void StampedeFailsWhenSixDeerEscape()
 	{
 		// Hunt 13 is a stampede from a tree stand: the waves start with the hunt; six escapes end it.

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using Xunit;
@@ -22,8 +21,6 @@ public class ResultTests
 
 	// What the hunt leaves when won: objective 100, heart 20, lung 10, 120 s left on the clock.
 	const string Scores = "press MissionControl.objectiveVal 100;press MissionControl.heartShotVal 20;press MissionControl.lungShotVal 10;press MissionControl.missionTime 120;";
-
-	static T Only<T>() where T : UnityEngine.Object { return (T)UnityEngine.Object.FindObjectsOfType(typeof(T))[0]; }
 
 	[Fact]
 	public void LevelWinShowsTheStatsOneASecondThenHuntPaysTheTotalAdvancesPostsAndOpensLevelSelection()
@@ -75,14 +72,12 @@ public class ResultTests
 	[Fact]
 	public void LevelWinShareSendsTheScreenshotToFacebookOnlyWhenOnline()
 	{
-		FieldInfo last = typeof(LevelWin).GetField("lastResponse", BindingFlags.NonPublic | BindingFlags.Instance);
 		const string share = "press GameManager.isLevelUp;frames 3;press LevelWin.isShareButton;frames 2";
-		Play.InProcess(Hunt(5, 1) + share, "ProShop"); // no server: offline
-		Assert.Equal("", last.GetValue(Only<LevelWin>()));
+		Assert.DoesNotContain("FB.API", Play.Host(Hunt(5, 1) + share, "ProShop")); // no server: offline
 
 		using (Server server = new Server())
-			Play.InProcess(Hunt(5, 1) + share, "ProShop", null, server.Url);
-		Assert.Equal("Success Response:\nPOST me/photos image message", last.GetValue(Only<LevelWin>()));
+			Assert.Contains("FB.API: POST me/photos image=LevelWin.png message=Hello! Level Win Statistics BowHunter2015\n",
+				Play.Host(Hunt(5, 1) + share, "ProShop", null, server.Url));
 	}
 
 	[Fact]

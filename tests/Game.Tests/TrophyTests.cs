@@ -87,14 +87,11 @@ public class TrophyTests
 	[Fact]
 	public void SharingTheRoomPostsItsPictureThroughFacebook()
 	{
+		string run;
 		using (Server server = new Server())
-		{
-			Play.InProcess("frames 3;press TrophyRoomManager.isFacebookTrophy;press TrophyRoomScript.isFacebookTrophy;frames 65;"
+			run = Play.Host("frames 3;press TrophyRoomManager.isFacebookTrophy;press TrophyRoomScript.isFacebookTrophy;frames 65;"
 				+ "press TrophyRoomManager.close_facebook_prompt;press TrophyRoomScript.close_facebook_prompt;frames 40", "TrophyRoom", Prefs(), server.Url);
-		}
-		System.Reflection.FieldInfo last = typeof(TrophyRoomManager).GetField("lastResponse", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-		Assert.Equal("Success Response:\nPOST me/photos image message", last.GetValue(Only<TrophyRoomManager>()));
-		last = typeof(TrophyRoomScript).GetField("lastResponse", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-		Assert.Equal("Success Response:\nPOST me/photos image message", last.GetValue(Only<TrophyRoomScript>()));
+		Assert.Contains("FB.API: POST me/photos image=InteractiveConsole.png message=Hello! This is my Trophy Room in BowHunter2017\n", run);
+		Assert.Contains("FB.API: POST me/photos image=InteractiveConsole.png message=Hello! This is my Trophy Room in BowHunter2015\n", run);
 	}
 }
