@@ -1,4 +1,4 @@
-// Stand-in for the game's missing ProShopManagerInAppBilling (not in src): only the billing re-initialisation flag InGamePurchaseScreen sets; no billing call exists in src.
+// The game's own in-app billing component, missing from its scripts and written here with the one flag src uses (the re-initialisation flag InGamePurchaseScreen sets); it does no billing.
 using UnityEngine;
 
 public class ProShopManagerInAppBilling : MonoBehaviour {

@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -29,7 +28,6 @@ static class GameServer
 	static readonly List<JsonObject> bankDetails = new List<JsonObject>();
 	static int nextPlayerId = 1;
 	static int nextRecordId = 1;
-	static readonly byte[] Png = MakePng();
 
 	// GameServer PORT [DATAFILE]  (DATAFILE defaults to data.json beside the program)
 	static void Main(string[] args)
@@ -81,7 +79,7 @@ static class GameServer
 					bool known = data["ads"].AsArray().Any(ad => Str(ad["image_1"]) == image || Str(ad["image_2"]).EndsWith("/" + image));
 					status = known ? 200 : 404;
 					type = known ? "image/png" : type;
-					body = known ? Png : Json(Error("not found"));
+					body = known ? Encoding.UTF8.GetBytes(image) : Json(Error("not found")); // the game reads only that it is an image
 				}
 				else
 				{
@@ -374,39 +372,5 @@ static class GameServer
 	static byte[] Json(JsonObject answer)
 	{
 		return Encoding.UTF8.GetBytes(answer.ToJsonString(Plain));
-	}
-
-	// A 1x1 white PNG: signature, IHDR, zlib-packed IDAT, IEND.
-	static byte[] MakePng()
-	{
-		MemoryStream png = new MemoryStream();
-		png.Write(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 });
-		Chunk(png, "IHDR", new byte[] { 0, 0, 0, 1, 0, 0, 0, 1, 8, 6, 0, 0, 0 });
-		MemoryStream pixels = new MemoryStream();
-		using (ZLibStream zlib = new ZLibStream(pixels, CompressionLevel.Optimal, true))
-			zlib.Write(new byte[] { 0, 255, 255, 255, 255 });
-		Chunk(png, "IDAT", pixels.ToArray());
-		Chunk(png, "IEND", new byte[0]);
-		return png.ToArray();
-	}
-
-	static void Chunk(Stream png, string name, byte[] content)
-	{
-		byte[] typed = Encoding.ASCII.GetBytes(name).Concat(content).ToArray();
-		png.Write(BigEndian((uint)content.Length));
-		png.Write(typed);
-		uint crc = 0xFFFFFFFF;
-		foreach (byte b in typed)
-		{
-			crc ^= b;
-			for (int k = 0; k < 8; k++)
-				crc = (crc & 1) != 0 ? 0xEDB88320 ^ (crc >> 1) : crc >> 1;
-		}
-		png.Write(BigEndian(~crc));
-	}
-
-	static byte[] BigEndian(uint value)
-	{
-		return new byte[] { (byte)(value >> 24), (byte)(value >> 16), (byte)(value >> 8), (byte)value };
 	}
 }

@@ -53,14 +53,9 @@ namespace UnityEngine
 
 		public bool useGUILayout { get; set; } = true;
 
-		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartRoutine(this, routine, null); }
-		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-		public Coroutine StartCoroutine(string methodName, object value)
-		{
-			return Engine.StartRoutine(this, Engine.CallRaw(this, methodName, value) as IEnumerator, methodName);
-		}
-		// As in Unity, only stops coroutines started by name.
-		public void StopCoroutine(string methodName) { Engine.StopRoutines(this, methodName); }
+		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartRoutine(this, routine); }
+		// As in Unity, stops only coroutines started by name, and nothing starts one by name.
+		public void StopCoroutine(string methodName) { }
 
 		public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1f); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }

@@ -10,7 +10,6 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		internal readonly HashSet<Type> placeholderAdded = new HashSet<Type>();
 		internal bool activeSelfFlag = true;
-		internal bool keepOnLoad;
 		readonly Transform tr;
 
 		public GameObject() : this("New Game Object") { }

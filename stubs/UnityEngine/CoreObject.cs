@@ -30,7 +30,6 @@ namespace UnityEngine
 		public static void Destroy(Object obj) { Engine.QueueDestroy(obj, 0f); }
 		public static void Destroy(Object obj, float t) { Engine.QueueDestroy(obj, t); }
 		public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
-		public static void DontDestroyOnLoad(Object target) { Engine.KeepOnLoad(target); }
 		public static Object[] FindObjectsOfType(Type type) { return Engine.FindObjectsOfType(type); }
 
 		internal Object ShallowCopy() { return (Object)MemberwiseClone(); }

@@ -152,7 +152,7 @@ namespace StandIn
 				else if (c is MonoBehaviour mb && mb.awoken)
 				{
 					if (mb.isEnabled) Call(mb, "OnDisable");
-					StopRoutines(mb, null);
+					StopRoutines(mb);
 				}
 			}
 			foreach (Transform child in go.transform.children.ToArray())
@@ -195,12 +195,6 @@ namespace StandIn
 			Object[] result = (Object[])Array.CreateInstance(type, found.Count);
 			found.CopyTo(result);
 			return result;
-		}
-
-		internal static void KeepOnLoad(Object target)
-		{
-			GameObject go = target as GameObject ?? (target as Component)?.go;
-			if (go != null) go.keepOnLoad = true;
 		}
 
 		// ---- Instantiate: copies the object, its children and their components' fields ----
@@ -331,7 +325,7 @@ namespace StandIn
 					if (mb.isEnabled && mb.go.activeInHierarchy) Call(mb, "OnDisable");
 					Call(mb, "OnDestroy");
 				}
-				StopRoutines(mb, null);
+				StopRoutines(mb);
 				invokes.RemoveAll(i => i.owner == mb);
 				behaviours.Remove(mb);
 			}
@@ -377,7 +371,7 @@ namespace StandIn
 		internal static bool Call(Component c, string name, params object[] args)
 		{
 			if (Find(c.GetType(), name, args.Length) == null) return false;
-			if (CallRaw(c, name, args) is IEnumerator e && c is MonoBehaviour mb) StartRoutine(mb, e, null);
+			if (CallRaw(c, name, args) is IEnumerator e && c is MonoBehaviour mb) StartRoutine(mb, e);
 			return true;
 		}
 
@@ -421,7 +415,6 @@ namespace StandIn
 		internal sealed class Routine
 		{
 			public MonoBehaviour owner;
-			public string name;
 			public readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
 			public object wait;
 			public double resumeAt;
@@ -431,25 +424,25 @@ namespace StandIn
 		}
 		static readonly List<Routine> routines = new List<Routine>();
 
-		internal static Coroutine StartRoutine(MonoBehaviour mb, IEnumerator e, string name)
+		internal static Coroutine StartRoutine(MonoBehaviour mb, IEnumerator e)
 		{
-			if (e == null) { Debug.LogError("Coroutine '" + name + "' couldn't be started!"); return null; }
+			if (e == null) { Debug.LogError("Coroutine couldn't be started!"); return null; }
 			if (!mb.go.activeInHierarchy)
 			{
 				Debug.LogError("Coroutine couldn't be started because the the game object '" + mb.name + "' is inactive!");
 				return null;
 			}
-			Routine r = new Routine { owner = mb, name = name };
+			Routine r = new Routine { owner = mb };
 			r.stack.Push(e);
 			routines.Add(r);
 			Step(r);
 			return new Coroutine { routine = r };
 		}
 
-		internal static void StopRoutines(MonoBehaviour mb, string name)
+		internal static void StopRoutines(MonoBehaviour mb)
 		{
 			foreach (Routine r in routines)
-				if (r.owner == mb && (name == null || r.name == name)) r.done = true;
+				if (r.owner == mb) r.done = true;
 		}
 
 		// Runs the routine up to its next yield and records what it waits for.
@@ -516,7 +509,7 @@ namespace StandIn
 				if (!p.additive)
 				{
 					foreach (GameObject go in objects.ToArray())
-						if (!go.destroyed && go.transform.parentT == null && !go.keepOnLoad) DestroyObject(go);
+						if (!go.destroyed && go.transform.parentT == null) DestroyObject(go);
 					Application.loadedLevelName = p.name;
 					Application.loadedLevel = SceneIndexOf != null ? SceneIndexOf(p.name) : -1;
 				}

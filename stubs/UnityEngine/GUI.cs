@@ -15,24 +15,11 @@ namespace UnityEngine
 
 		public static void Label(Rect position, string text) { Engine.GuiTexts.Add(text); }
 
-		public static string TextField(Rect position, string text)
-		{
-			Engine.GuiTexts.Add(text);
-			return text;
-		}
-
 		// A button is pressed when the host taps its label text this frame.
 		public static bool Button(Rect position, string text)
 		{
 			Engine.GuiTexts.Add(text);
 			return text == Engine.TappedText;
-		}
-
-		public static bool RepeatButton(Rect position, string text) { return Button(position, text); }
-
-		public static bool Toggle(Rect position, bool value, string text)
-		{
-			return Button(position, text) ? !value : value;
 		}
 	}
 

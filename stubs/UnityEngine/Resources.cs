@@ -9,12 +9,10 @@ namespace UnityEngine
 		internal TextAsset(string name, byte[] bytes)
 		{
 			this.name = name;
-			this.bytes = bytes;
 			using (StreamReader reader = new StreamReader(new MemoryStream(bytes))) text = reader.ReadToEnd();
 		}
 
 		public string text { get; }
-		public byte[] bytes { get; }
 	}
 
 	public static class Resources
@@ -22,8 +20,6 @@ namespace UnityEngine
 		static readonly string[] extensions = { ".csv", ".txt", ".bytes", "" };
 
 		public static Object Load(string path) { return Load(path, typeof(Object)); }
-
-		public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
 
 		// A TextAsset when path (+ .csv/.txt/.bytes) is a file and the type allows it; otherwise a blank object of the type
 		// (none for TextAsset or no type).

@@ -51,9 +51,7 @@ namespace UnityEngine
 		}
 
 		public bool isDone { get { return done; } }
-		public float progress { get { return done ? 1f : 0f; } }
 		public string error { get { return done ? failure : null; } }
-		public byte[] bytes { get { return done ? body : new byte[0]; } }
 		public string text { get { return done ? Encoding.UTF8.GetString(body) : ""; } }
 
 		// A blank texture, named after the URL asked for, when the answer was an image.

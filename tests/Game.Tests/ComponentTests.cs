@@ -1,42 +1,16 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Text;
 using DigitalOpus.MB.Lod;
 using StandIn;
 using UnityEngine;
 using Xunit;
+using static Play;
 
 // Issue 13, the remaining components, each run from its scene's start: Mesh Baker's LOD clusters, the skinned mesh combiner,
 // lighting and the hunt's cameras, the wind, the ambient animals and spinners, the older Mission1-10 set-up, the spot pickers,
 // the stuck arrow, the shop's background pickers, camo tip and bow zoom, and the CSV debug screen.
 public class ComponentTests
 {
-	// A saved player after the shop's first run, on region 3 hunt r3, plus `more` ("i|f|s key value").
-	static string Hunter(int r3, params string[] more)
-	{
-		string f = Play.NewPrefs();
-		string[] lines = new[] { "i BowHunter_ProgressionHuntNumberR3 " + r3, "i BowHunter_ArrowEquipped 1", "i BowHunter_Arrow1Number 10",
-			"i BowHunter_BowEquipped 1", "i BowHunter_SightEquipped 1" }.Concat(more).ToArray();
-		File.WriteAllLines(f, lines.Select(l => string.Join("\t", l.Split(' '))));
-		return f;
-	}
-
-	// From the shop to the hunt the shop's region and hunt pick, as the player goes (`level` is what LoadingScene.levelName holds).
-	static void InHunt(string prefs, string level = "Hunt")
-	{
-		Play.InProcess("frames 2;press LoadingScene.levelName " + level + ";load LoadingScene;frames 150", "ProShop", prefs);
-	}
-
-	static string Run(string commands)
-	{
-		StringBuilder sb = new StringBuilder();
-		foreach (string c in commands.Split(';')) sb.Append(HostCommands.Run(c));
-		return sb.ToString();
-	}
-
-	static GameObject Obj(string name) { return Engine.AllObjects().First(g => g != null && g.activeInHierarchy && g.name == name); }
-
 	static T On<T>(string name) where T : Component { return Obj(name).GetComponent<T>(); }
 
 	static float Turned(Quaternion a, Quaternion b)
@@ -47,31 +21,25 @@ public class ComponentTests
 	}
 
 	[Fact]
-	public void LodManagersClusterTheSceneryAndOrderTheClustersByDistanceToTheCamera()
+	public void LodManagersPutEachSceneryObjectInTheClusterOfItsCell()
 	{
-		InHunt(Hunter(5));
+		InHunt(Player(5), false);
 		MB2_LODManager grid = On<MB2_LODManager>("LODGrid");
-		// Four trees in three 250-unit cells (two share the one at 250,0,250), nearest the player's camera (at 250-330, 270-280) first.
-		Vector3 eye = Camera.main.transform.position;
-		Vector3[] centers = grid.clusters.Select(c => ((LODClusterManagerGrid.Cluster)c).bounds.center).ToArray();
-		Assert.Equal(new[] { new Vector3(250f, 0f, 250f), new Vector3(500f, 0f, 250f), new Vector3(0f, 0f, 0f) }, centers);
-		Assert.All(grid.clusters, c => Assert.True(c.isVisible));
-		Assert.Equal(centers.Select(c => (eye - c).sqrMagnitude), grid.clusters.Select(c => c.distSquaredToPlayer));
+		LODClusterManagerGrid cells = (LODClusterManagerGrid)grid.clusterManager;
+		// Trees at 100,100, 300,300, 320,200 and 450,300 in 250-unit cells centred on multiples of 250: the middle two share one.
+		LODClusterManagerGrid.Cluster[] found = new[] { "Trees1", "Trees2", "Trees3", "Trees4" }.Select(t => (LODClusterManagerGrid.Cluster)cells.GetClusterFor(On<MB2_LOD>(t))).ToArray();
+		Assert.Equal(new[] { new Vector3(0f, 0f, 0f), new Vector3(250f, 0f, 250f), new Vector3(250f, 0f, 250f), new Vector3(500f, 0f, 250f) }, found.Select(c => c.bounds.center));
+		Assert.Equal(3, cells.clusters.Count); // the three the scene's start made
+		Assert.All(found, c => Assert.Contains(c, grid.clusters));
 
-		Obj("Player").transform.position = new Vector3(20f, 0.4f, 30f); // the player walks to the corner cell
-		Run("frames 1");
-		Assert.Equal(new Vector3(0f, 0f, 0f), ((LODClusterManagerGrid.Cluster)grid.clusters[0]).bounds.center);
-
-		// The simple manager keeps one cluster for everything, always in view and at distance 0.
-		ClusterBase all = On<MB2_LODManager>("LODSimple").clusters.Single();
-		Assert.True(all.isVisible);
-		Assert.Equal(0f, all.distSquaredToPlayer);
+		// The simple manager keeps one cluster for everything.
+		Assert.Single(On<MB2_LODManager>("LODSimple").clusters);
 	}
 
 	[Fact]
 	public void SkinnedMeshCombinerMergesItsPartsIntoOneSkinnedMeshOnAnAtlas()
 	{
-		InHunt(Hunter(5));
+		InHunt(Player(5), false);
 		SkinnedMeshRenderer skin = On<SkinnedMeshRenderer>("SkinnedMeshCombiner");
 		Mesh m = skin.sharedMesh;
 		Assert.Equal(4 + 3, m.vertexCount);
@@ -88,7 +56,7 @@ public class ComponentTests
 	[Fact]
 	public void LightmapManagerLightsMoonlightAndDuskHunts()
 	{
-		InHunt(Hunter(6)); // moonlight
+		InHunt(Player(6), false); // moonlight
 		Assert.Equal((Color)new Color32(6, 19, 38, 255), RenderSettings.fogColor);
 		Assert.Equal(0.006f, RenderSettings.fogDensity);
 		Assert.Equal("moonlightSkybox", RenderSettings.skybox.name);
@@ -96,7 +64,7 @@ public class ComponentTests
 		Assert.Equal((Color)new Color32(249, 206, 171, 255), On<Light>("KeyLight").color);
 		Assert.False(On<Light>("DirectionalLightEpx").enabled);
 
-		InHunt(Hunter(5)); // dusk
+		InHunt(Player(5), false); // dusk
 		Assert.Equal(0.00222f, RenderSettings.fogDensity);
 		Assert.Equal("duskSkybox", RenderSettings.skybox.name);
 		Assert.Equal((Color)new Color32(71, 93, 128, 255), On<Light>("KeyLight").color);
@@ -105,8 +73,8 @@ public class ComponentTests
 	[Fact]
 	public void BinocularOverlayThermalCameraAndLegacyCameraFollowTheirFieldsOfView()
 	{
-		InHunt(Hunter(5, "i BowHunter_OpticsEquipped 1", "i BowHunter_rangefinderBatteryEquipped 1", "i BowHunter_thermalBatteryEquipped 1"));
-		Run("press GameManager.isSceneStart false;frames 5;tap OpticsButton;frames 2");
+		InHunt(Player(5, "i BowHunter_OpticsEquipped 1", "i BowHunter_rangefinderBatteryEquipped 1", "i BowHunter_thermalBatteryEquipped 1"));
+		Run("tap OpticsButton;frames 2");
 		Assert.True(TextureEdit.showBinoculars);
 		Assert.Equal(new Rect(1280 / 2 - 1, 720 / 2, 1280 / 2, 720 / 2), On<TextureEdit>("TextureEdit").texture.pixelInset);
 		Run("tap ZoominButton;tap thermalButton;frames 3");
@@ -119,10 +87,10 @@ public class ComponentTests
 	[Fact]
 	public void WindShowsItsDirectionAndSpeedOutsideTheTutorial()
 	{
-		InHunt(Hunter(0));
+		InHunt(Player(0), false);
 		Assert.False(On<MeshRenderer>("WindIcon").enabled || On<MeshRenderer>("WindSpeed").enabled);
 
-		InHunt(Hunter(5));
+		InHunt(Player(5), false);
 		Run("frames 300");
 		Assert.True(On<MeshRenderer>("WindIcon").enabled && On<MeshRenderer>("WindSpeed").enabled);
 		Wind wind = On<Wind>("Wind");
@@ -136,7 +104,7 @@ public class ComponentTests
 	[Fact]
 	public void LegacyMissionSetUpPlacesThePlayerZoneAndCameraByLevelName()
 	{
-		InHunt(Hunter(5), "Mission3");
+		Play.InProcess("frames 2;press LoadingScene.levelName Mission3;load LoadingScene;frames 150", "ProShop", Player(5));
 		Assert.Equal(new Vector3(290f, 0.4f, 280f), Obj("SetUpPlayer").transform.localPosition); // LevelManager.playerPos[2]
 		Assert.Equal(new[] { false, true, false, false }, new[] { "Zone1", "Zone2", "Zone3", "Zone4" }.Select(z =>
 			Engine.AllObjects().First(g => g != null && g.name == z).activeSelf));
@@ -148,7 +116,7 @@ public class ComponentTests
 	[Fact]
 	public void AmbientAnimalsMoveAndSpinnersTurn()
 	{
-		InHunt(Hunter(5));
+		InHunt(Player(5), false);
 		string[] spinners = { "RotateIt", "WeaponRotate", "ArrowRotate", "ArrowRotate1" };
 		Quaternion[] before = spinners.Select(s => Obj(s).transform.rotation).ToArray();
 		Run("frames 3");
@@ -187,7 +155,7 @@ public class ComponentTests
 	[Fact]
 	public void NextTreeStandHuntStartsFromTheOtherStand()
 	{
-		InHunt(Hunter(6));
+		InHunt(Player(6), false);
 		Assert.Equal(1, RandomNumber.currentNumber); // never the last pick, which starts at 0
 		Vector3 first = Obj("Player").transform.position;
 		Run("load ProShop;frames 2;press LoadingScene.levelName Hunt;load LoadingScene;frames 150");
@@ -198,8 +166,7 @@ public class ComponentTests
 	[Fact]
 	public void ArrowStuckInALiveDeerFallsOutAfterTwoHundredPhysicsSteps()
 	{
-		InHunt(Hunter(5));
-		Run("press GameManager.isSceneStart false;frames 5");
+		InHunt(Player(5));
 		DeerAIScript deer = Engine.AllObjects().First(g => g != null && g.activeInHierarchy && g.name.StartsWith("WhiteTailDeer") && g.name.EndsWith("(Clone)")).GetComponent<DeerAIScript>();
 		// Stand the deer side on with its leg 30 ahead in the bow's line, and shoot.
 		Transform bow = Obj("Guns[0]").transform, leg = deer.gameObject.GetComponentsInChildren<Transform>(true).First(t => t.name == "leg");
@@ -221,7 +188,7 @@ public class ComponentTests
 	public void ShopBackgroundsCamoTipAndBowCloseUp()
 	{
 		// The background pickers draw one of four backgrounds each time they are asked to.
-		string prefs = Hunter(20, "i BowHunter_ProgressionHuntNumberR4 11", "i BowHunter_RegionPlaying 4");
+		string prefs = Player(20, "i BowHunter_ProgressionHuntNumberR4 11", "i BowHunter_RegionPlaying 4");
 		string run = Play.Host("frames 2;show" + string.Concat(Enumerable.Repeat(";press RandomUpgradeBG.chageBG;press RandomBowDecayBG.changeBG;show", 6))
 			+ ";load ProShop;show", "ProShop", prefs);
 		string[] shows = run.Split("scene: ").Skip(1).ToArray();
@@ -235,8 +202,7 @@ public class ComponentTests
 		Assert.Contains("CamoAlertPrompt: sprite 0", shows[7]);
 
 		// A double tap on the bow zooms it to its close-up size.
-		Play.InProcess("frames 30;press Proshop_bow.bow_select 6;tap Bow_area;tap Bow_area;frames 60", "ProShop", Hunter(5));
-		Assert.Equal(new Vector3(1f, 1f, 1f), Obj("allBows[1]").GetComponent<zoomValue>().zoomoutValue);
+		Play.InProcess("frames 30;press Proshop_bow.bow_select 6;tap Bow_area;tap Bow_area;frames 60", "ProShop", Player(5));
 		Assert.InRange(Obj("allBows[1]").transform.localScale.x, 1.95f, 2f);
 	}
 

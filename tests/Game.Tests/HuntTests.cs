@@ -2,10 +2,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using StandIn;
 using UnityEngine;
 using Xunit;
+using static Play;
 
 // Issue 9: a hunt from `load LoadingScene` to the hand-over to the result screens: set-up, aiming and shooting, deer,
 // hits and score, the in-hunt shop, pause, tutorials. The player reaches a hunt from the shop (which reads the saved
@@ -14,38 +14,11 @@ using Xunit;
 // part is in the bow's line, as the player would by turning (AimStickFindsADeerForTheRangefinderAndTheArrow shows that).
 public class HuntTests
 {
-	const string ToHunt = "frames 2;press LoadingScene.levelName Hunt;load LoadingScene;frames 150";
-	const string ToHuntStarted = ToHunt + ";press GameManager.isSceneStart false;frames 5";
-
-	// A saved player after the shop's first run: region 3 hunt `r3`, arrow 1 (10 of them), 500 OBucks, 100 gold, plus `more`
-	// ("i|f|s key value").
-	static string Player(int r3, params string[] more)
-	{
-		var lines = new List<string> { "i BowHunter_ProgressionHuntNumberR3 " + r3, "i BowHunter_ArrowEquipped 1", "i BowHunter_Arrow1Number 10",
-			"i BowHunter_OBuck 500", "i BowHunter_Gold 100", "i BowHunter_BowEquipped 1", "i BowHunter_SightEquipped 1" };
-		lines.AddRange(more);
-		return Play.Prefs(lines.Select(l => string.Join("\t", l.Split(' '))).ToArray());
-	}
-
 	static string Host(string commands, string prefs) { return Play.Host(commands, "ProShop", prefs); }
 
 	// ---- in-process: the same host code, for what only positions and the game's statics show ----
 
-	static void InHunt(string prefs, bool started = true)
-	{
-		Time.timeScale = 1f; // slow motion left by an earlier in-process hunt
-		Play.InProcess(started ? ToHuntStarted : ToHunt, "ProShop", prefs);
-	}
-
-	static string Run(string commands)
-	{
-		var sb = new StringBuilder();
-		foreach (string c in commands.Split(';')) sb.Append(HostCommands.Run(c));
-		return sb.ToString();
-	}
-
 	static IEnumerable<GameObject> Live { get { return Engine.AllObjects().Where(g => g != null && g.activeInHierarchy); } }
-	static GameObject Obj(string name) { return Live.First(g => g.name == name); }
 	static List<DeerAIScript> Deer() { return Live.Where(g => g.name.StartsWith("WhiteTailDeer") && g.name.EndsWith("(Clone)")).Select(g => g.GetComponent<DeerAIScript>()).ToList(); }
 
 	// Stands the deer side on with the named hit zone in the bow's line `distance` ahead, then aims and shoots.

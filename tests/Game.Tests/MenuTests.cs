@@ -60,7 +60,6 @@ public class MenuTests
 	[Fact]
 	public void AlertOptionSwitchesItsSpriteAndMusicOptionSetsTheShopsVolume()
 	{
-		OptionManager.alert = OptionManager.music = false;
 		string run = Play.InProcess("frames 2;press OptionManager.alert;show;press OptionManager.alert false;show;press OptionManager.music;load ProShop;frames 1", "MainMenu");
 		Assert.Matches("(?s)Alert_Button: sprite 3.*Alert_Button: sprite 1", run);
 		Assert.Equal(1f, Named("SoundCamera").GetComponent<AudioSource>().volume);

@@ -58,8 +58,8 @@ public static class Play
 		return file;
 	}
 
-	// The same host code in the test's own process, for what only the game's statics show. Statics
-	// left by an earlier in-process run stay: a test sets the ones it relies on.
+	// The same host code in the test's own process, for what only the game's statics show; each run
+	// starts from the statics a new process has.
 	public static string InProcess(string commands, string scene = null, string prefs = null, string server = null)
 	{
 		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs ?? NewPrefs());
@@ -69,10 +69,37 @@ public static class Play
 		ResetStatics();
 		StandIn.Prefs.Reload();
 		HostCommands.Start(scene);
-		var output = new System.Text.StringBuilder();
+		return Run(commands);
+	}
+
+	// More commands in the same in-process run.
+	public static string Run(string commands)
+	{
+		var output = new StringBuilder();
 		foreach (string line in commands.Split(';')) output.Append(HostCommands.Run(line));
 		return output.ToString();
 	}
+
+	// A saved player after the shop's first run: region 3 hunt `r3`, arrow 1 (10 of them), 500 OBucks, 100 gold, plus `more`
+	// ("i|f|s key value").
+	public static string Player(int r3, params string[] more)
+	{
+		var lines = new List<string> { "i BowHunter_ProgressionHuntNumberR3 " + r3, "i BowHunter_ArrowEquipped 1", "i BowHunter_Arrow1Number 10",
+			"i BowHunter_OBuck 500", "i BowHunter_Gold 100", "i BowHunter_BowEquipped 1", "i BowHunter_SightEquipped 1" };
+		lines.AddRange(more);
+		return Prefs(lines.Select(l => string.Join("\t", l.Split(' '))).ToArray());
+	}
+
+	// From the shop into the hunt its saved region and hunt pick, then (started) past the hunt's start screen.
+	public const string ToHunt = "frames 2;press LoadingScene.levelName Hunt;load LoadingScene;frames 150";
+	public const string ToHuntStarted = ToHunt + ";press GameManager.isSceneStart false;frames 5";
+
+	public static void InHunt(string prefs, bool started = true) { InProcess(started ? ToHuntStarted : ToHunt, "ProShop", prefs); }
+
+	// The active object of that name, and the first object of a type, in the in-process run's scene.
+	public static UnityEngine.GameObject Obj(string name) { return StandIn.Engine.AllObjects().First(g => g != null && g.activeInHierarchy && g.name == name); }
+
+	public static T Only<T>() where T : UnityEngine.Object { return (T)UnityEngine.Object.FindObjectsOfType(typeof(T))[0]; }
 
 	// The game's and the stand-ins' static fields as a new process has them (the engine's own
 	// bookkeeping aside), so in-process runs do not see what an earlier one left.

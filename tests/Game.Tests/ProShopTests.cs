@@ -2,10 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Text;
 using UnityEngine;
 using Xunit;
-using Object = UnityEngine.Object;
+using static Play;
 
 // Issue 8 (J5-J12, J23-J26): the pro shop, from `load ProShop` and from the main menu's way there.
 public class ProShopTests
@@ -42,16 +41,6 @@ public class ProShopTests
 	{
 		DateTime t = DateTime.Now.AddMinutes(-minutes);
 		return (t.Second == 0 ? t.AddSeconds(-1) : t).ToBinary().ToString();
-	}
-
-	static T Only<T>() where T : Object { return (T)Object.FindObjectsOfType(typeof(T))[0]; }
-
-	// More commands in the same in-process run.
-	static string More(string commands)
-	{
-		StringBuilder output = new StringBuilder();
-		foreach (string line in commands.Split(';')) output.Append(HostCommands.Run(line));
-		return output.ToString();
 	}
 
 	[Fact]
@@ -91,19 +80,19 @@ public class ProShopTests
 	{
 		Play.InProcess("frames 30;press Proshop_bow.bow_select 6;tap Bow_area;frames 20;tap Bow_area", "ProShop", Player());
 		Assert.True(Proshop_bow.ClearScreen); // two taps 20 frames apart are no double tap
-		string zoomed = More("tap Bow_area;show");
+		string zoomed = Run("tap Bow_area;show");
 		Proshop_bow viewer = Only<Proshop_bow>();
 		Assert.False(Proshop_bow.ClearScreen);
 		Assert.True(Proshop_bow.zoomin && !viewer.hunt_button.activeSelf && !viewer.InstructionText.activeSelf);
 		Assert.Same(viewer.allBows[1], viewer.Bow);
 		Assert.Contains("Body: texture allTexture[1]", zoomed);
 		Quaternion before = viewer.Bow.transform.rotation;
-		More("swipe 600 300 400 300;frames 20");
+		Run("swipe 600 300 400 300;frames 20");
 		Quaternion after = viewer.Bow.transform.rotation;
 		double turned = 2 * Math.Acos(Math.Min(1, Math.Abs(before.x * after.x + before.y * after.y + before.z * after.z + before.w * after.w))) * 180 / Math.PI;
 		Assert.True(viewer.leftSwipe);
 		Assert.InRange(turned, 0.5 * 19, 0.5 * 22); // half a degree a frame, nothing else turns it while zoomed
-		More("tap Bow_area;tap Bow_area;frames 2");
+		Run("tap Bow_area;tap Bow_area;frames 2");
 		Assert.True(Proshop_bow.ClearScreen && Proshop_bow.zoomout && viewer.hunt_button.activeSelf);
 	}
 
@@ -155,11 +144,10 @@ public class ProShopTests
 		Assert.True(hunter.HunterSelectionPanel[1].activeSelf && !hunter.HunterSelectionPanel[0].activeSelf);
 		Assert.True(hunter.MaleHairCustList.activeSelf && !hunter.MaleFaceCustList.activeSelf);
 		Assert.Equal("Left", OneFingerGestureSample.swipeDirection);
-		More("press CharacterZoomRotate.turnLeft;frames 9");
+		Run("press CharacterZoomRotate.turnLeft;frames 9");
 		Assert.Equal(5f, Only<CharacterZoomRotate>().transform.eulerAngles.y, 2);
-		More("pinch 300 200");
+		Run("pinch 300 200");
 		Assert.Equal(110f, Only<PinchZoom>().camera.fieldOfView, 2);
-		HunterSelectionManager.panelNum = 0;
 	}
 
 	[Fact]
@@ -184,14 +172,14 @@ public class ProShopTests
 		Transform carousel = Only<SnapToCenter>().transform;
 		Assert.Equal(-7.5f, carousel.localPosition.x, 1);
 		// Dragging right picks the area by where the carousel is: on its way from area 1's stop to area 4's, 2.03 left is area 2.
-		More("press SnapToCenter.currentArea 1;frames 60;press SnapToCenter.currentArea 4;frames 2;press SnapToCenter.isRight;frames 60");
+		Run("press SnapToCenter.currentArea 1;frames 60;press SnapToCenter.currentArea 4;frames 2;press SnapToCenter.isRight;frames 60");
 		Assert.Equal(2, SnapToCenter.currentArea);
 		Assert.Equal(-2.5f, carousel.localPosition.x, 1);
 		// Dragging left steps back one area a frame while the carousel is short of that area's threshold.
-		More("press SnapToCenter.isRight false;press SnapToCenter.currentArea 1;frames 60;press SnapToCenter.isLeft;press SnapToCenter.currentArea 4");
+		Run("press SnapToCenter.isRight false;press SnapToCenter.currentArea 1;frames 60;press SnapToCenter.isLeft;press SnapToCenter.currentArea 4");
 		Assert.Equal(3, SnapToCenter.currentArea);
-		Assert.Contains("Button_SouthEast: sprite 5\nButton_NorthWest: sprite 2\nButton_Texas: sprite 3\nButton_MidWest: sprite 4", More("frames 3;show")); // one area a frame, the buttons a frame later
-		More("press SnapToCenter.isLeft false");
+		Assert.Contains("Button_SouthEast: sprite 5\nButton_NorthWest: sprite 2\nButton_Texas: sprite 3\nButton_MidWest: sprite 4", Run("frames 3;show")); // one area a frame, the buttons a frame later
+		Run("press SnapToCenter.isLeft false");
 	}
 
 	[Fact]
@@ -242,7 +230,7 @@ public class ProShopTests
 		Play.InProcess("frames 2", "ProShop", Player("BowEquipped", 6, "ArrowEquipped", 3, "CamouflageEquipped", 2));
 		Assert.Equal(new[] { 6, 3, 2, 1, 1 }, new[] { WeaponSelectionButtonStatus.currentBow, WeaponSelectionButtonStatus.currentArrow,
 			WeaponSelectionButtonStatus.currentCamo, WeaponSelectionButtonStatus.currentQuiver, WeaponSelectionButtonStatus.currentRearsight });
-		More("press WeaponSelectionButtonStatus.recomendedBowNumber 9;press WeaponSelectionButtonStatus.recomendedArrowNumber 4;press WeaponSelectionButtonStatus.recomendedCamoNumber 5;"
+		Run("press WeaponSelectionButtonStatus.recomendedBowNumber 9;press WeaponSelectionButtonStatus.recomendedArrowNumber 4;press WeaponSelectionButtonStatus.recomendedCamoNumber 5;"
 			+ "press WeaponSelectionButtonStatus.changeBowScroll;press WeaponSelectionButtonStatus.changeArrowScroll;press WeaponSelectionButtonStatus.changeCamoScroll");
 		Assert.Equal(new[] { 9, 4, 5 }, new[] { WeaponSelectionButtonStatus.currentBow, WeaponSelectionButtonStatus.currentArrow, WeaponSelectionButtonStatus.currentCamo });
 		Assert.False(WeaponSelectionButtonStatus.changeBowScroll || WeaponSelectionButtonStatus.changeArrowScroll || WeaponSelectionButtonStatus.changeCamoScroll);
@@ -256,7 +244,6 @@ public class ProShopTests
 	[Fact]
 	public void BankScreenShowsOnePanelAndTakesThePacksFromTheServerWithNoPurchase()
 	{
-		PackParsers.name = null;
 		Play.InProcess("frames 3", "ProShop", Player());
 		Assert.Null(PackParsers.name); // no server: no packs
 		string prefs;
@@ -270,7 +257,6 @@ public class ProShopTests
 		Assert.Equal(new[] { false, false, true }, new[] { panels[0].activeSelf, panels[1].activeSelf, panels[2].activeSelf });
 		Assert.Contains("BowHunter_OBuck=500\n", prefs);
 		Assert.Contains("BowHunter_Gold=100\n", prefs);
-		InAppPurchaseScreen.panelNum = 0;
 	}
 
 	[Fact]
@@ -300,11 +286,9 @@ public class ProShopTests
 			(Player("AppLaunchCount", 1, "AppFirstLaunchedDate", now - 0.5f), false, 2),
 			(Player("AppLaunchCount", 1, "AppFirstLaunchedDate", now - 2, "AppRateDontShow", 1), false, 2) })
 		{
-			ProShopManager.isRatePrompt = false;
 			Assert.Contains("BowHunter_AppLaunchCount=" + launches + "\n", Play.InProcess("frames 1;prefs", "ProShop", prefs));
 			Assert.Equal(prompt, ProShopManager.isRatePrompt);
 		}
-		ProShopManager.isRatePrompt = false;
 	}
 
 	[Fact]

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using Xunit;
+using static Play;
 
 // Issue 10 (J8, J18-J20, J27): after a hunt, from `load` of the region 3 hunt scene with the flags the hunt sets.
 public class ResultTests
@@ -22,8 +23,6 @@ public class ResultTests
 
 	// What the hunt leaves when won: objective 100, heart 20, lung 10, 120 s left on the clock.
 	const string Scores = "press MissionControl.objectiveVal 100;press MissionControl.heartShotVal 20;press MissionControl.lungShotVal 10;press MissionControl.missionTime 120;";
-
-	static T Only<T>() where T : UnityEngine.Object { return (T)UnityEngine.Object.FindObjectsOfType(typeof(T))[0]; }
 
 	[Fact]
 	public void LevelWinShowsTheStatsOneASecondThenHuntPaysTheTotalAdvancesPostsAndOpensLevelSelection()

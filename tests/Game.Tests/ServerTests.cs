@@ -3,13 +3,12 @@ using System.Diagnostics;
 using System.IO;
 using Xunit;
 
-// Issue 6: the jobs that run through the game's server stand-in: version check, connectivity, player create and profile.
+// Issue 6: the jobs that run through the game's server stand-in: version check, connectivity, profile (MenuTests creates the player).
 public class ServerTests
 {
 	[Fact]
 	public void VersionCheckLetsTheIntroRunUnlessTheAnswerSaysSuccess()
 	{
-		LogoSponsorScript.movieEnd = LogoSponsorScript.fromTutorial = false; // left set by earlier in-process runs
 		using (Server server = new Server())
 			Assert.Contains("scene: AmericanSouthWestScene", Play.InProcess("frames 300;show", null, null, server.Url));
 		Assert.True(VersionChecker.parsingComplete);
@@ -17,8 +16,6 @@ public class ServerTests
 
 		string data = Path.Combine(Path.GetTempPath(), "data-" + Guid.NewGuid().ToString("N") + ".json");
 		File.WriteAllText(data, File.ReadAllText(Path.Combine(Play.Root, "stubs/GameServer/data.json")).Replace("\"current\": \"1.3\"", "\"current\": \"1.4\""));
-		Storage.APP_UPDATE_URL = "";
-		LogoSponsorScript.movieEnd = LogoSponsorScript.fromTutorial = false;
 		using (Server server = new Server(data))
 			Assert.Contains("scene: Logo&SponsorPage", Play.InProcess("frames 300;show", null, null, server.Url));
 		Assert.True(VersionChecker.updateAvailable);
@@ -36,27 +33,15 @@ public class ServerTests
 		Assert.False(CheckInternetConnection.connectedOnWeb);
 	}
 
-	// First run: intro, tutorial hunt, its end screen, back to the logo page, the player created; then the
-	// shop's update reaches the server and the main menu's profile read shows it.
+	// A saved player (one the server knows): the shop's update reaches the server and the main menu's profile read shows it.
 	[Fact]
-	public void FirstRunCreatesThePlayerAndTheProfileShowsTheShopsUpdate()
+	public void ProfileShowsTheShopsUpdate()
 	{
-		string prefs = Play.NewPrefs();
 		using (Server server = new Server())
-		{
-			PlayerJsonParser.id = 0;
-			LogoSponsorScript.movieEnd = LogoSponsorScript.fromTutorial = false;
-			string run = Play.InProcess("frames 300;press GameManager.isSceneStart false;press GameManager.isLevelUp;frames 2;press TutorialComplete.isStartHunting;frames 10;show;prefs", null, prefs, server.Url);
-			Assert.Contains("scene: MainMenu", run);
-			Assert.Contains("BowHunter_playerID=1", run);
-			Assert.Equal(1, PlayerJsonParser.id);
-			Assert.Equal(0, PlayerJsonParser.totalNormalCurrency);
-
-			Play.InProcess("frames 5;press LoadingScene.levelName MainMenu;load LoadingScene;frames 5", "ProShop", prefs, server.Url);
-			Assert.Equal(500, PlayerJsonParser.totalNormalCurrency);
-			Assert.Equal(200, PlayerJsonParser.totalPremiumCurrency);
-		}
-		File.Delete(prefs);
+			Play.InProcess("frames 5;press LoadingScene.levelName MainMenu;load LoadingScene;frames 5", "ProShop", Play.Prefs("i\tBowHunter_playerID\t901"), server.Url);
+		Assert.Equal(901, PlayerJsonParser.id);
+		Assert.Equal(500, PlayerJsonParser.totalNormalCurrency);
+		Assert.Equal(200, PlayerJsonParser.totalPremiumCurrency);
 	}
 }
 

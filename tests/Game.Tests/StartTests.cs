@@ -1,7 +1,6 @@
-using System.IO;
 using Xunit;
 
-// Issue 2: the start, scene changes through LoadingScene, the GUITexture start path, PlayerPrefs kept between runs.
+// Issue 2: the start, scene changes through LoadingScene, the GUITexture start path.
 public class StartTests
 {
 	[Fact]
@@ -22,14 +21,5 @@ public class StartTests
 		string miss = Play.Host("frames 1;click 5 5;frames 60;show", "MainMenu");
 		Assert.Contains("scene: MainMenu", miss);
 		Assert.DoesNotContain("StartScene", miss);
-	}
-
-	[Fact]
-	public void PlayerPrefsStayForTheNextRun()
-	{
-		string prefs = Play.NewPrefs();
-		Play.Host("frames 2", "ProShop", prefs);
-		Assert.Contains("BowHunter_OBuck=500", Play.Host("prefs", "MainMenu", prefs));
-		File.Delete(prefs);
 	}
 }

@@ -9,21 +9,13 @@ using Xunit;
 
 // Issue 12 (J22): tournaments against the server stand-in's tournament 7 (day 1 = today unless a test moves it):
 // discovery, the day split, a tournament hunt and its score post, the result screens and boards, the reward, the cheat.
-public class TournamentTests : IDisposable
+public class TournamentTests
 {
 	// The shop with the tournament tab chosen (its tab handler is missing), then the day's hunt in AREA.
 	const string Shop = "frames 5;load ProShop;frames 3;press MissionManager.ProgreassionHunt false;press MissionManager.TournamentHunt true";
 	static string Hunt(int area) { return ";press LoadingScene.levelName Hunt;press SnapToCenter.currentArea " + area + ";load LoadingScene;frames 5;press GameManager.isSceneStart false"; }
 	// What MissionControl raises when the hunt's clock runs out, then the encouragement message's time.
 	const string Fail = ";press EncouragementScreenScript.isLevelFailed;press GameManager.isEncouragement;frames 130";
-
-	// In-process runs leave the tournament tab chosen for later tests; put the shop's default back.
-	public void Dispose()
-	{
-		MissionManager.TournamentHunt = false;
-		MissionManager.ProgreassionHunt = true;
-		MissionManager.Hunt_type = 1;
-	}
 
 	// A player past the tutorial (progression hunt 5, camouflage 1), with the given int keys ("key", value, ...).
 	static string Prefs(params object[] pairs)

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
+using static Play;
 
 // Issue 11 (J21): the trophy room, from `load TrophyRoom` and from the level-win trophy button.
 public class TrophyTests
@@ -12,8 +13,6 @@ public class TrophyTests
 	{
 		return Play.Prefs(new[] { "i\tBowHunter_BowEquipped\t1", "i\tBowHunter_SightEquipped\t1" }.Concat(lines).ToArray());
 	}
-
-	static T Only<T>() where T : Object { return (T)Object.FindObjectsOfType(typeof(T))[0]; }
 
 	[Fact]
 	public void HeadsUnlockedFollowRegion3ProgressionBands()
