@@ -4,6 +4,7 @@ using System.IO;
 using System.Text;
 using System.Threading;
 using Xunit;
+using static Play;
 
 // Issue 10 (J8, J18-J20, J27): after a hunt, from `load` of the region 3 hunt scene with the flags the hunt sets.
 public class ResultTests
