@@ -225,9 +225,10 @@ public static class Scenes
 			// issue 13, ambience: a grazing animal, one running its route, a bull wandering about the origin, a
 			// butterfly, a spider climbing 2 up its thread and back, a deer walking off, a scrolling stream, spinners.
 			With(O("AnimalAIScript", "Transform", "AnimalAIScript"), "Transform.position", new Vector3(200f, 0f, 350f), "AnimalAIScript.waypoints.Count", 4),
-			With(O("AnimalAIScript1", "Transform", "AnimalAIScript1"), "Transform.position", new Vector3(150f, 0f, 300f), "AnimalAIScript1.waypoints.Count", 4),
-			With(O("waypoints[0]", "Transform"), "Transform.position", new Vector3(150f, 0f, 340f)), With(O("waypoints[1]", "Transform"), "Transform.position", new Vector3(190f, 0f, 340f)),
-			With(O("waypoints[2]", "Transform"), "Transform.position", new Vector3(190f, 0f, 300f)), With(O("waypoints[3]", "Transform"), "Transform.position", new Vector3(150f, 0f, 300f)),
+			// The runner (a kinematic body, off its route) passes a waypoint when it enters that waypoint's trigger box.
+			With(O("AnimalAIScript1", "Transform", "AnimalAIScript1", "BoxCollider", "Rigidbody"), "Transform.position", new Vector3(140f, 0f, 320f),
+				"AnimalAIScript1.waypoints.Count", 4, "Rigidbody.isKinematic", true),
+			Waypoint(0, 150f, 340f), Waypoint(1, 190f, 340f), Waypoint(2, 190f, 300f), Waypoint(3, 150f, 300f),
 			C("BullAI"), With(O("ButterflyScript", "Transform", "ButterflyScript"), "Transform.position", new Vector3(260f, 1f, 300f)),
 			With(O("SpiderScript", "Transform", "SpiderScript"), "Transform.position", new Vector3(240f, 1f, 300f), "SpiderScript.endPosition", new Vector3(240f, 3f, 300f)),
 			With(O("WhiteTailDeerAI", "Transform", "WhiteTailDeerAI"), "Transform.position", new Vector3(300f, -0.5f, 400f)),
@@ -251,6 +252,11 @@ public static class Scenes
 			// After the result screens: LevelWin/LevelFailed set its flag and load the next scene in the same
 			// frame, so it must update later in that frame to send the level status.
 			C("LevelEndPosters")));
+	}
+
+	static SceneObject Waypoint(int i, float x, float z)
+	{
+		return With(O("waypoints[" + i + "]", "Transform", "BoxCollider"), "Transform.position", new Vector3(x, 0f, z), "BoxCollider.isTrigger", true);
 	}
 
 	// J15: the player (the tutorial's spot when no set-up moves it) with the FPS camera and the bow the arrows
@@ -291,10 +297,18 @@ public static class Scenes
 				Hidden(O("Prefabs")),
 				// An arrow stuck where it hit: it alerts deer near it, sounds and frames its deer.
 				Under(Also(With(O("StuckArrow", "StuckedArrowScript", "AS_SoundOnHit", "AudioSource", "AS_RagdollReplace"), "AS_RagdollReplace.LootAtObject", null),
-					Names("arrows", 18)), "Prefabs") },
+					Names("arrows", 18)), "Prefabs"),
+				// The baits ThrowFood throws: a body tagged Food (a deer touching it eats it) with a low box on the ground.
+				Food("Saltlick"), Food("corn") },
 			TutorialDeer()),
 			Deer("WhiteTailDeerBuck", 150f, "Prefabs", Join(Names("AllDeerPrefab", 11), Names("AllMuleBuckPrefab", 11), "stuffToPlace[1]"))),
 			Deer("WhiteTailDeerDoe", 110f, "Prefabs", Join(Names("AllDoePrefabs", 10), Names("AllMuleDoePrefab", 10), "stuffToPlace[0]")));
+	}
+
+	static SceneObject Food(string name)
+	{
+		return Under(Tagged(With(O(name, "Food", "Rigidbody", "BoxCollider"), "BoxCollider.center", new Vector3(0f, 0.15f, 0f),
+			"BoxCollider.size", new Vector3(0.5f, 0.3f, 0.5f)), "Food"), "Prefabs");
 	}
 
 	// J3: the tutorial's deer, side on, 40 ahead of the player; GamePlayTutorial shows it.

@@ -59,6 +59,7 @@ namespace StandIn
 				fixedAccumulator -= fixedStep;
 				Time.deltaTime = fixedStep;
 				CallAll("FixedUpdate");
+				Physics.Step(fixedStep);
 			}
 			Time.deltaTime = dt;
 
@@ -386,12 +387,12 @@ namespace StandIn
 			Console.Error.WriteLine(c.GetType().Name + "." + name + ": " + e);
 		}
 
-		internal static void SendMessage(GameObject go, string name, SendMessageOptions options)
+		internal static void SendMessage(GameObject go, string name, SendMessageOptions options, params object[] args)
 		{
 			bool received = false;
 			if (go.activeInHierarchy)
 				foreach (Component c in go.components.ToArray())
-					if (c is MonoBehaviour && !c.destroyed && Call(c, name)) received = true;
+					if (c is MonoBehaviour && !c.destroyed && Call(c, name, args)) received = true;
 			if (!received && options == SendMessageOptions.RequireReceiver)
 				Debug.LogError("SendMessage " + name + " has no receiver!");
 		}

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's physics: colliders are boxes for raycasts and overlap tests; a Rigidbody keeps its values, nothing is simulated.
+// Stand-in for UnityEngine's physics: colliders are boxes for raycasts and overlap tests; a rigidbody moves by its velocity, falls onto the collider below it, and new contacts send OnCollisionEnter/OnTriggerEnter. Nothing else is simulated.
 using System;
 using System.Collections.Generic;
 using StandIn;
@@ -27,6 +27,7 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled { get; set; } = true;
+		public bool isTrigger { get; set; }
 
 		internal virtual Vector3 BoxCenter { get { return new Vector3(0f, 0f, 0f); } }
 		internal virtual Vector3 BoxSize { get { return new Vector3(1f, 1f, 1f); } }
@@ -113,6 +114,28 @@ namespace UnityEngine
 			return (point - closest).magnitude <= radius;
 		}
 
+		// Separating-axis test of two boxes (touching counts as overlapping).
+		internal bool Overlaps(Collider other)
+		{
+			Vector3 c1, c2;
+			Vector3[] a1, a2;
+			Box(out c1, out a1);
+			other.Box(out c2, out a2);
+			List<Vector3> axes = new List<Vector3>(a1);
+			axes.AddRange(a2);
+			foreach (Vector3 u in a1)
+				foreach (Vector3 w in a2) axes.Add(Vector3.Cross(u, w));
+			foreach (Vector3 n in axes)
+			{
+				if (Dot(n, n) < 1e-12f) continue;
+				float r = 0f;
+				foreach (Vector3 a in a1) r += Math.Abs(Dot(a, n));
+				foreach (Vector3 a in a2) r += Math.Abs(Dot(a, n));
+				if (Math.Abs(Dot(c2 - c1, n)) > r * 1.0001f) return false;
+			}
+			return true;
+		}
+
 		internal static float Dot(Vector3 a, Vector3 b) { return a.x * b.x + a.y * b.y + a.z * b.z; }
 	}
 
@@ -158,6 +181,81 @@ namespace UnityEngine
 			foreach (GameObject go in Engine.AllObjects())
 				foreach (Component c in go.components.ToArray())
 					if (c is T t && !t.destroyed) yield return t;
+		}
+
+		static readonly Vector3 gravity = new Vector3(0f, -9.81f, 0f);
+		// Per collider of a rigidbody's object, the colliders it overlapped after the last step.
+		static Dictionary<Collider, HashSet<Collider>> contacts = new Dictionary<Collider, HashSet<Collider>>();
+
+		// One physics step, after FixedUpdate: non-kinematic bodies move and fall, then every contact
+		// that is new since the last step sends its message to both objects.
+		internal static void Step(float dt)
+		{
+			List<Rigidbody> bodies = new List<Rigidbody>(All<Rigidbody>());
+			foreach (Rigidbody rb in bodies)
+				if (!rb.isKinematic && rb.gameObject.activeInHierarchy) Move(rb, dt);
+			Dictionary<Collider, HashSet<Collider>> was = contacts;
+			contacts = new Dictionary<Collider, HashSet<Collider>>();
+			List<Collider> active = new List<Collider>(Active());
+			foreach (Rigidbody rb in bodies)
+				foreach (Collider c in active)
+				{
+					if (rb.destroyed || (object)c.gameObject != rb.gameObject) continue;
+					HashSet<Collider> now = contacts[c] = new HashSet<Collider>();
+					foreach (Collider o in active)
+					{
+						if (Own(rb, o) || !c.Overlaps(o)) continue;
+						now.Add(o);
+						if (!Had(was, c, o) && !Had(was, o, c) && !Had(contacts, o, c)) Enter(c, o);
+					}
+				}
+		}
+
+		static bool Had(Dictionary<Collider, HashSet<Collider>> d, Collider a, Collider b) { return d.TryGetValue(a, out HashSet<Collider> s) && s.Contains(b); }
+
+		static void Enter(Collider a, Collider b)
+		{
+			if (a.isTrigger || b.isTrigger)
+			{
+				Engine.SendMessage(a.gameObject, "OnTriggerEnter", SendMessageOptions.DontRequireReceiver, b);
+				Engine.SendMessage(b.gameObject, "OnTriggerEnter", SendMessageOptions.DontRequireReceiver, a);
+			}
+			else
+			{
+				Engine.SendMessage(a.gameObject, "OnCollisionEnter", SendMessageOptions.DontRequireReceiver, new Collision { gameObject = b.gameObject });
+				Engine.SendMessage(b.gameObject, "OnCollisionEnter", SendMessageOptions.DontRequireReceiver, new Collision { gameObject = a.gameObject });
+			}
+		}
+
+		// Moves by the velocity; gravity pulls while there is room below. Reaching the collider below,
+		// the body lands there and comes to rest; with no collider below it, it does not fall.
+		static void Move(Rigidbody rb, float dt)
+		{
+			float room = -1f;
+			foreach (Collider c in Active())
+			{
+				RaycastHit h;
+				if (!c.isTrigger && !Own(rb, c) && c.Hit(rb.transform.position, Vector3.down, float.PositiveInfinity, out h) && (room < 0f || h.distance < room))
+					room = h.distance;
+			}
+			Vector3 v = rb.velocity;
+			if (room > 1e-4f) v = v + gravity * dt;
+			Vector3 move = v * dt;
+			if (move.y < 0f && -move.y >= Math.Max(room, 0f))
+			{
+				move.y = -Math.Max(room, 0f);
+				v = room < 0f ? new Vector3(v.x, 0f, v.z) : new Vector3(0f, 0f, 0f);
+			}
+			rb.velocity = v;
+			rb.transform.position = rb.transform.position + move;
+		}
+
+		// Whether the collider is on the body's object or below it in the hierarchy.
+		static bool Own(Rigidbody rb, Collider c)
+		{
+			for (Transform t = c.transform; (object)t != null; t = t.parentT)
+				if ((object)t == rb.transform) return true;
+			return false;
 		}
 
 		static IEnumerable<Collider> Active()

@@ -155,10 +155,9 @@ public class ComponentTests
 		// 10 degrees a second (RotateIt, WeaponRotate) and 9600 (the arrows: 480 degrees in three frames, 120 from where they were).
 		Assert.Equal(new[] { 0.5f, 0.5f, 120f, 120f }, spinners.Select((s, i) => (float)Math.Round(Turned(before[i], Obj(s).transform.rotation), 2)));
 
-		Vector3 route = Obj("waypoints[0]").transform.position;
 		Transform runner = Obj("AnimalAIScript1").transform, deer = Obj("WhiteTailDeerAI").transform, fly = Obj("ButterflyScript").transform;
 		Transform spider = Obj("SpiderScript").transform;
-		float far = Vector3.Distance(runner.position, route), low = 99f, high = -99f;
+		float low = 99f, high = -99f;
 		Vector3 deer0 = deer.position, deer1 = deer0, fly0 = fly.position;
 		for (int i = 1; i <= 250; i++)
 		{
@@ -169,7 +168,7 @@ public class ComponentTests
 		}
 		Assert.True(On<Animation>("AnimalAIScript").IsPlaying("idle") && On<AnimalAIScript>("AnimalAIScript").mapIcon.activeSelf);
 		Assert.True(AnimalAIScript1.startRunning && On<Animation>("AnimalAIScript1").IsPlaying("run"));
-		Assert.True(Vector3.Distance(runner.position, route) < far - 10f, runner.position.ToString()); // running to its first waypoint
+		Assert.True(runner.position.x > 185f, runner.position.ToString()); // through its first waypoint's trigger (x 150) and on to the next (x 190)
 		Assert.True(On<Animation>("BullAI").IsPlaying("walk"));
 		Assert.True(Vector3.Distance(Obj("BullAI").transform.position, new Vector3(0f, 1f, 0f)) < 8.5f); // wandering about the origin
 		Assert.Equal(fly0.z, fly.position.z); // the butterfly drifts in its own plane
@@ -178,10 +177,10 @@ public class ComponentTests
 		Assert.InRange(high, 2.95f, 3.05f); // the spider climbs two up its thread and back down
 		Assert.InRange(low, 0.95f, 1.05f);
 
-		// ProFlares: the flare turns with the FPS camera; the body is pulled toward the player.
+		// ProFlares: the flare turns with the FPS camera; the body falls and is pulled toward the player.
 		Assert.Equal(Obj("FPSCamera").transform.rotation, Obj("CopyRotationValue").transform.localRotation);
-		Vector3 pull = On<Rigidbody>("AddForceToTarget").velocity, toPlayer = Obj("Player").transform.position - Obj("AddForceToTarget").transform.position;
-		Assert.True((pull.normalized - toPlayer.normalized).magnitude < 0.001f);
+		Vector3 player = Obj("Player").transform.position; // the body started at 250,10,350 (the scene's spot)
+		Assert.True(Vector3.Distance(Obj("AddForceToTarget").transform.position, player) < Vector3.Distance(new Vector3(250f, 10f, 350f), player) - 30f);
 	}
 
 	[Fact]
@@ -205,6 +204,7 @@ public class ComponentTests
 		Transform bow = Obj("Guns[0]").transform, leg = deer.gameObject.GetComponentsInChildren<Transform>(true).First(t => t.name == "leg");
 		deer.transform.rotation = bow.rotation * Quaternion.Euler(0f, 90f, 0f);
 		deer.transform.position = bow.position + bow.forward * 30f - (leg.TransformPoint(leg.GetComponent<BoxCollider>().center) - deer.transform.position);
+		HuntTests.Stand(deer.transform);
 		Run("tap zoom;tap shootButton;frames 30");
 		Assert.Equal(100 - 41, deer.healthNow); // a leg hit
 		Assert.False(deer.isDead);

@@ -56,7 +56,16 @@ public class HuntTests
 		deer.transform.rotation = bow.rotation * Quaternion.Euler(0f, 90f, 0f);
 		Vector3 offset = z.TransformPoint(z.GetComponent<BoxCollider>().center) - deer.transform.position;
 		deer.transform.position = bow.position + bow.forward * distance - offset;
+		Stand(deer.transform);
 		Run("tap zoom;tap shootButton;frames 30");
+	}
+
+	// Puts the deer on the ground and raises or lowers the player by as much, so the part in the bow's line stays there.
+	internal static void Stand(Transform deer)
+	{
+		Vector3 drop = Vector3.up * (deer.position.y - Obj("final1_terrain").GetComponent<Collider>().bounds.max.y);
+		deer.position = deer.position - drop;
+		Obj("Player").transform.position = Obj("Player").transform.position - drop;
 	}
 
 	// ---- J13/J14: set-up ----
@@ -219,7 +228,7 @@ public class HuntTests
 		ShootAt(deer[0], "neck");
 		Assert.True(deer[0].isDead);
 		Run("frames 520");
-		ShootAt(deer[1], "lung");
+		ShootAt(deer[1], "lung", 20f); // nearer than the first, which lies where it fell
 		Run("frames 5");
 		Assert.True(deer[1].isDead);
 		Assert.Equal(1, GameManager.deerKilled);
@@ -298,17 +307,44 @@ public class HuntTests
 	[Fact]
 	public void StampedeFailsWhenSixDeerEscape()
 	{
-		// Hunt 13 is a stampede from a tree stand: the waves start with the hunt; six escapes end it.
-		InHunt(Player(13));
-		Run("frames 250");
+		// Stampede deer turn to their targets only while bait is out (ThrowFood.canThrow false), and a tree stand stampede
+		// turns ThrowFood off before its Start, so the flag stays as the hunt before left it: corn thrown in hunt 12, which
+		// is then skipped. Hunt 13's deer drop from their spawn onto the ground, run to their targets and escape; six end it.
+		InHunt(Player(12, "i BowHunter_CornEquipped 1", "i BowHunter_Gold 1000"));
+		Run("tap cornButton;frames 5;tap pauseButton;frames 2;press PauseScreen.isSkipHuntButton;frames 2;press PauseScreen.isSkipNowButton;frames 3;"
+			+ ToHuntStarted);
 		Assert.True(DeerAIScript.isStampedeHunt);
-		Assert.Contains(Deer(), d => d.follow_target);
-		Run("press stampade.deer_destroyed 5;frames 5");
+		for (int i = 0; i < 100 && stampade.deer_destroyed < 5; i++) Run("frames 60");
+		Assert.Equal(5, stampade.deer_destroyed);
 		Assert.False(EncouragementScreenScript.isLevelFailed);
-		Run("press stampade.deer_destroyed 6;frames 5");
+		for (int i = 0; i < 100 && stampade.deer_destroyed < 6; i++) Run("frames 10");
+		Run("frames 5");
 		Assert.True(GameManager.isEncouragement);
 		Run("frames 130");
 		Assert.True(GameManager.isLevelFailed);
+	}
+
+	// J14: from a tree stand, thrown corn lands on the ground ahead; the nearest deer walks to it and eats it, and once it
+	// has eaten the next bait can be thrown.
+	[Fact]
+	public void ThrownCornDrawsADeerThatEatsItThenTheNextCanBeThrown()
+	{
+		InHunt(Player(6, "i BowHunter_CornEquipped 2"));
+		Run("frames 150;tap cornButton;frames 150");
+		Food corn = ThrowFood.food.GetComponent<Food>();
+		Vector3 spot = corn.transform.position, player = Obj("Player").transform.position;
+		Assert.Equal(Obj("final1_terrain").GetComponent<Collider>().bounds.max.y, spot.y, 3);
+		Assert.True(new Vector2(spot.x - player.x, spot.z - player.z).magnitude > 15f, spot.ToString());
+		DeerAIScript deer = Deer().Single(d => d.isFollowing);
+		for (int i = 0; i < 100 && corn != null; i++) Run("frames 60");
+		Assert.True(corn.eaten);
+		Assert.True(Vector3.Distance(deer.transform.position, spot) < 2f);
+		Assert.False(ThrowFood.canThrow);
+		Run("frames 330");
+		Assert.True(ThrowFood.canThrow);
+		Run("tap cornButton;frames 5");
+		Assert.Equal(0, ThrowFood.cornNumber);
+		Assert.NotSame(corn.gameObject, ThrowFood.food);
 	}
 
 	// ---- J16: in-hunt shop ----
