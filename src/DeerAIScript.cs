@@ -1669,7 +1669,7 @@ public class DeerAIScript : MonoBehaviour {
             targetPosition = new Vector3(targetObject.transform.position.x, 0, targetObject.transform.position.z);
         }
 
-        if (ThrowFood.canThrow == false && isPlayerOnTreestand)
+        if ((ThrowFood.canThrow == false && isPlayerOnTreestand) || follow_target)
         {
 
             Quaternion targetRotation = Quaternion.LookRotation(targetPosition - transform.position);
