@@ -208,7 +208,7 @@ public static class Scenes
 			// day board's parse is started by TournamentLevelFailed.Start or by the score post's completion,
 			// and the per-day boards (their reader is missing) sit with the overall score page.
 			C("TournamentFakeScoreList"), // the fill-in rows the board parsers pad with
-			Hidden(O("TournamentWinScreen", "TournamentScorePost", "TournamentLeaderboardParser")),
+			Hidden(O("TournamentWinScreen", "TournamentLevelWin", "TournamentScorePost", "TournamentLeaderboardParser")),
 			Hidden(O("TournamentFailScreen", "TournamentLevelFailed", "TournamentLeaderboardParser", "TournamentPlayerRankParser")),
 			Hidden(O("OverAllTournamentScorePage", "TournamentOverAllHunt",
 				"TournamentLeaderboardParserDay1", "TournamentLeaderboardParserDay2", "TournamentLeaderboardpaserDay3")),

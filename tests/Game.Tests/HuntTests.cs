@@ -37,7 +37,7 @@ public class HuntTests
 		Play.InProcess(started ? ToHuntStarted : ToHunt, "ProShop", prefs);
 	}
 
-	static string Run(string commands)
+	internal static string Run(string commands)
 	{
 		var sb = new StringBuilder();
 		foreach (string c in commands.Split(';')) sb.Append(HostCommands.Run(c));
@@ -46,10 +46,10 @@ public class HuntTests
 
 	static IEnumerable<GameObject> Live { get { return Engine.AllObjects().Where(g => g != null && g.activeInHierarchy); } }
 	static GameObject Obj(string name) { return Live.First(g => g.name == name); }
-	static List<DeerAIScript> Deer() { return Live.Where(g => g.name.StartsWith("WhiteTailDeer") && g.name.EndsWith("(Clone)")).Select(g => g.GetComponent<DeerAIScript>()).ToList(); }
+	internal static List<DeerAIScript> Deer() { return Live.Where(g => g.name.StartsWith("WhiteTailDeer") && g.name.EndsWith("(Clone)")).Select(g => g.GetComponent<DeerAIScript>()).ToList(); }
 
 	// Stands the deer side on with the named hit zone in the bow's line `distance` ahead, then aims and shoots.
-	static void ShootAt(DeerAIScript deer, string zone, float distance = 30f)
+	internal static void ShootAt(DeerAIScript deer, string zone, float distance = 30f)
 	{
 		Transform bow = Obj("Guns[0]").transform;
 		Transform z = deer.gameObject.GetComponentsInChildren<Transform>(true).First(t => t.name == zone);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
@@ -114,16 +115,14 @@ public class TournamentTests : IDisposable
 			Assert.InRange(Pref(run, "BowHunter_TournamentDay" + (k / 5 + 1) + "Hunt" + (k % 5 + 1)), ranges[k, 0], ranges[k, 1]);
 	}
 
-	// Day 2's hunt: tree stand, 8-point bucks, dusk, two lung-or-heart kills; won, its score posted, the day's board read.
+	// Day 2's hunt: tree stand, 8-point bucks, dusk, two lung-or-heart kills; won, and the win screen posts its score at 2X.
 	[Fact]
 	public void TournamentHuntTakesTheDaysHuntAndPostsItsScore()
 	{
 		string data = Data(-1), prefs = Prefs("BowHunter_playerID", 5);
 		using (Server server = new Server(data))
 		{
-			string run = Play.InProcess(Shop + ";show" + Hunt(3) + ";frames 5;show;press EncouragementScreenScript.isLevelUp;press GameManager.isEncouragement;frames 130"
-				+ ";press TournamentScorePost.tournamentScorePostUrl http://scores.example/admin/api-tournament/score?json={\"id\":\"5\",\"tournament_id\":\"7\",\"day\":\"2\",\"score\":\"3100\"}"
-				+ ";press TournamentScorePost.postTournamentScore;frames 4", "MainMenu", prefs, server.Url);
+			string run = Play.InProcess(Shop + ";show" + Hunt(3) + ";frames 5;show;press EncouragementScreenScript.isLevelUp;press GameManager.isEncouragement;frames 130", "MainMenu", prefs, server.Url);
 			Assert.Contains("thermalAlert: sprite 7", run); // the shop recommends the thermal for the day's lung-or-heart kills
 			Assert.Contains("objectiveText: Take two 8-point bucks with lung or heart shots", run);
 			Assert.True(DeerAIScript.isPlayerOnTreestand);
@@ -133,12 +132,34 @@ public class TournamentTests : IDisposable
 			Assert.Equal("lung-or-heart", MissionControl.kill_type);
 			Assert.Equal(2, MissionControl.kill_quantity);
 
-			// Won: the win screen's score post (its URL comes from missing code), then the day's board it starts.
-			Assert.Contains("GET /admin/api-tournament/score?json=%7B%22id%22:%225%22,%22tournament_id%22:%227%22,%22day%22:%222%22,%22score%22:%223100%22%7D -> 200", server.Log);
-			Assert.Equal(new[] { "Uglyduck", "BluZoo", "Player 5", "Spock", "Ridge Runner" }, TournamentLeaderboardParser.names);
+			int score = MissionControl.currentTime / 6 * 2;
+			Assert.Contains("/admin/api-tournament/score?json={\"id\":\"5\",\"tournament_id\":\"7\",\"day\":\"2\",\"score\":\"" + score + "\"} -> 200",
+				server.WaitFor("\"day\":\"2\""));
 		}
 		File.Delete(prefs);
 		File.Delete(data);
+	}
+
+	// Issue 21: day 1's first hunt won by a heart shot: the hunt's score (objective, heart shot, a sixth of the seconds left)
+	// is posted, the day's board shows it among the others' in order, the stored totals hold it and the next hunt is the 2nd.
+	[Fact]
+	public void WonHuntIsScoredPostedAndShownOnTheDaysBoard()
+	{
+		string prefs = Prefs("BowHunter_playerID", 5, "BowHunter_TTournamentHuntNum", 1);
+		using (Server server = new Server())
+		{
+			Play.InProcess(Shop + Hunt(3) + ";frames 150", "MainMenu", prefs, server.Url);
+			HuntTests.ShootAt(HuntTests.Deer()[0], "heart");
+			string run = HuntTests.Run("frames 900;show;prefs");
+			int score = MissionControl.objectiveVal + 50 + MissionControl.currentTime / 6;
+			Assert.Contains("huntScore: " + score + "\n", run);
+			Assert.Contains("\"day\":\"1\",\"score\":\"" + score + "\"}", server.WaitFor("\"score\":"));
+			Assert.Equal(new[] { "hawk--", "Ridge Runner", "MaxMike", "Doe Eyes", "Player 5" }, Regex.Matches(run, "topPlayerNames\\[\\d\\]: (.*)").Select(m => m.Groups[1].Value));
+			Assert.Equal(new[] { 1762, 1650, 1610, 1200, score }, Regex.Matches(run, "topPlayerScores\\[\\d\\]: (.*)").Select(m => int.Parse(m.Groups[1].Value)));
+			Assert.Equal(new[] { 2, score, score, score }, new[] { Pref(run, "BowHunter_TTournamentHuntNum"),
+				Pref(run, "BowHunter_TournamentDay1Score"), Pref(run, "BowHunter_PresentTournamentScoreDay1"), Pref(run, "BowHunter_Tournament1ScoreTemp") });
+		}
+		File.Delete(prefs);
 	}
 
 	// The failed hunt's screen: day multiplier, the day's top five (two real rows padded with three fill-ins and
