@@ -19,10 +19,10 @@ public class HuntTests
 	// ---- in-process: the same host code, for what only positions and the game's statics show ----
 
 	static IEnumerable<GameObject> Live { get { return Engine.AllObjects().Where(g => g != null && g.activeInHierarchy); } }
-	static List<DeerAIScript> Deer() { return Live.Where(g => g.name.StartsWith("WhiteTailDeer") && g.name.EndsWith("(Clone)")).Select(g => g.GetComponent<DeerAIScript>()).ToList(); }
+	internal static List<DeerAIScript> Deer() { return Live.Where(g => g.name.StartsWith("WhiteTailDeer") && g.name.EndsWith("(Clone)")).Select(g => g.GetComponent<DeerAIScript>()).ToList(); }
 
 	// Stands the deer side on with the named hit zone in the bow's line `distance` ahead, then aims and shoots.
-	static void ShootAt(DeerAIScript deer, string zone, float distance = 30f)
+	internal static void ShootAt(DeerAIScript deer, string zone, float distance = 30f)
 	{
 		Transform bow = Obj("Guns[0]").transform;
 		Transform z = deer.gameObject.GetComponentsInChildren<Transform>(true).First(t => t.name == zone);
