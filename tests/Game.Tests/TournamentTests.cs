@@ -162,6 +162,23 @@ public class TournamentTests : IDisposable
 		File.Delete(prefs);
 	}
 
+	// The day's last hunt (day 1 has two) won after a first win of 300: the win screen gives way to the overall page with
+	// the day's total, and the hunt number stays.
+	[Fact]
+	public void LastHuntOfTheDayOpensTheOverallPageWithTheDaysTotal()
+	{
+		string prefs = Prefs("BowHunter_TournamentDay1Now", 1, "BowHunter_TTournamentHuntNum", 2, "BowHunter_TournamentDay1Score", 300, "BowHunter_PresentTournamentScoreDay1", 300);
+		using (Server server = new Server())
+		{
+			string run = Play.InProcess(Shop + Hunt(3) + ";frames 5;press EncouragementScreenScript.isLevelUp;press GameManager.isEncouragement;frames 400;show;prefs", "MainMenu", prefs, server.Url);
+			int total = 300 + Pref(run, "BowHunter_Tournament1ScoreTemp"); // the first win's 300 and this hunt's score
+			Assert.Contains("FirstDayScoreTextMesh: " + total + "\nSecondDayScoreTextMesh: 0\nThirdDayScoreTextMesh: 0\nTotalScoreTextMesh: " + total, run);
+			Assert.Equal(total, Pref(run, "BowHunter_TournamentDay1Score"));
+			Assert.Equal(2, Pref(run, "BowHunter_TTournamentHuntNum"));
+		}
+		File.Delete(prefs);
+	}
+
 	// The failed hunt's screen: day multiplier, the day's top five (two real rows padded with three fill-ins and
 	// sorted; none on day 3, all five fill-ins), the day's badge in shop and hunt, and the overall page's prizes.
 	[Fact]
