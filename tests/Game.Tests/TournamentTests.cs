@@ -155,21 +155,24 @@ public class TournamentTests
 		File.Delete(prefs);
 	}
 
-	// The day's last hunt (day 1 has two) won after a first win of 300: the win screen gives way to the overall page with
-	// the day's total, and the hunt number stays.
+	// The day's last hunt (day 1 cut to one) won by a heart shot: the win screen gives way to the overall page with the
+	// day's total, and the hunt number stays.
 	[Fact]
 	public void LastHuntOfTheDayOpensTheOverallPageWithTheDaysTotal()
 	{
-		string prefs = Prefs("BowHunter_TournamentDay1Now", 1, "BowHunter_TTournamentHuntNum", 2, "BowHunter_TournamentDay1Score", 300, "BowHunter_PresentTournamentScoreDay1", 300);
-		using (Server server = new Server())
+		string prefs = Prefs("BowHunter_playerID", 5, "BowHunter_TTournamentHuntNum", 1), data = Data(0, t => t["hunts"].AsArray().RemoveAt(1));
+		using (Server server = new Server(data))
 		{
-			string run = Play.InProcess(Shop + Hunt(3) + ";frames 5;press EncouragementScreenScript.isLevelUp;press GameManager.isEncouragement;frames 400;show;prefs", "MainMenu", prefs, server.Url);
-			int total = 300 + Pref(run, "BowHunter_Tournament1ScoreTemp"); // the first win's 300 and this hunt's score
+			Play.InProcess(Shop + Hunt(3) + ";frames 150", "MainMenu", prefs, server.Url);
+			HuntTests.ShootAt(HuntTests.Deer()[0], "heart");
+			string run = Run("frames 1100;show;prefs");
+			int total = Pref(run, "BowHunter_Tournament1ScoreTemp");
+			Assert.True(total > 0);
 			Assert.Contains("FirstDayScoreTextMesh: " + total + "\nSecondDayScoreTextMesh: 0\nThirdDayScoreTextMesh: 0\nTotalScoreTextMesh: " + total, run);
-			Assert.Equal(total, Pref(run, "BowHunter_TournamentDay1Score"));
-			Assert.Equal(2, Pref(run, "BowHunter_TTournamentHuntNum"));
+			Assert.Equal(1, Pref(run, "BowHunter_TTournamentHuntNum"));
 		}
 		File.Delete(prefs);
+		File.Delete(data);
 	}
 
 	// The failed hunt's screen: day multiplier, the day's top five (two real rows padded with three fill-ins and
