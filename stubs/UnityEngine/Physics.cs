@@ -192,11 +192,11 @@ namespace UnityEngine
 		internal static void Step(float dt)
 		{
 			List<Rigidbody> bodies = new List<Rigidbody>(All<Rigidbody>());
+			List<Collider> active = new List<Collider>(Active());
 			foreach (Rigidbody rb in bodies)
-				if (!rb.isKinematic && rb.gameObject.activeInHierarchy) Move(rb, dt);
+				if (!rb.isKinematic && rb.gameObject.activeInHierarchy) Move(rb, dt, active);
 			Dictionary<Collider, HashSet<Collider>> was = contacts;
 			contacts = new Dictionary<Collider, HashSet<Collider>>();
-			List<Collider> active = new List<Collider>(Active());
 			foreach (Rigidbody rb in bodies)
 				foreach (Collider c in active)
 				{
@@ -229,10 +229,10 @@ namespace UnityEngine
 
 		// Moves by the velocity; gravity pulls while there is room below. Reaching the collider below,
 		// the body lands there and comes to rest; with no collider below it, it does not fall.
-		static void Move(Rigidbody rb, float dt)
+		static void Move(Rigidbody rb, float dt, List<Collider> active)
 		{
 			float room = -1f;
-			foreach (Collider c in Active())
+			foreach (Collider c in active)
 			{
 				RaycastHit h;
 				if (!c.isTrigger && !Own(rb, c) && c.Hit(rb.transform.position, Vector3.down, float.PositiveInfinity, out h) && (room < 0f || h.distance < room))

@@ -102,8 +102,7 @@ public class MenuTests
 			Assert.DoesNotContain("Tournament Hunt", shows[3]);
 			Assert.DoesNotContain("Tournament Hunt", shows[4]);
 		}
-		string data = Path.Combine(Path.GetTempPath(), "data-" + Guid.NewGuid().ToString("N") + ".json");
-		File.WriteAllText(data, File.ReadAllText(Path.Combine(Play.Root, "stubs/GameServer/data.json")).Replace("\"start_day_offset\": 0", "\"start_day_offset\": 5"));
+		string data = Play.ServerData(d => d["tournament"]["start_day_offset"] = 5);
 		using (Server server = new Server(data))
 			Assert.DoesNotContain("Tournament Hunt", Play.Host("frames 200;show", "MainMenu", null, server.Url));
 		File.Delete(data);

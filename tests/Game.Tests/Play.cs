@@ -8,6 +8,8 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
+using System.Text.Json;
+using System.Text.Json.Nodes;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -55,6 +57,16 @@ public static class Play
 	{
 		string file = NewPrefs();
 		File.WriteAllText(file, string.Join("\n", lines) + "\n");
+		return file;
+	}
+
+	// A copy of the server stand-in's data file (stubs/GameServer/data.json), changed as given.
+	public static string ServerData(Action<JsonNode> change)
+	{
+		JsonNode data = JsonNode.Parse(File.ReadAllText(Path.Combine(Root, "stubs/GameServer/data.json")), null, new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip });
+		change(data);
+		string file = Path.Combine(Path.GetTempPath(), "data-" + Guid.NewGuid().ToString("N") + ".json");
+		File.WriteAllText(file, data.ToJsonString());
 		return file;
 	}
 

@@ -25,9 +25,7 @@ public class ServerTests
 	// A data file for the server stand-in whose current version (1.4) is above the game's (1.3).
 	static string NewerVersionData()
 	{
-		string data = Path.Combine(Path.GetTempPath(), "data-" + Guid.NewGuid().ToString("N") + ".json");
-		File.WriteAllText(data, File.ReadAllText(Path.Combine(Play.Root, "stubs/GameServer/data.json")).Replace("\"current\": \"1.3\"", "\"current\": \"1.4\""));
-		return data;
+		return Play.ServerData(data => data["version"]["current"] = "1.4");
 	}
 
 	// Issue 18: with an update available the first scene opens the store page and goes on to neither the tutorial

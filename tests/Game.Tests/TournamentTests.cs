@@ -30,12 +30,11 @@ public class TournamentTests
 	// The server's data with the tournament starting startDayOffset days from today, then changed as given.
 	static string Data(int startDayOffset, Action<JsonNode> change = null)
 	{
-		JsonNode data = JsonNode.Parse(File.ReadAllText(Path.Combine(Play.Root, "stubs/GameServer/data.json")), null, new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip });
-		data["tournament"]["start_day_offset"] = startDayOffset;
-		change?.Invoke(data["tournament"]);
-		string file = Path.Combine(Path.GetTempPath(), "tournament-" + Guid.NewGuid().ToString("N") + ".json");
-		File.WriteAllText(file, data.ToJsonString());
-		return file;
+		return ServerData(data =>
+		{
+			data["tournament"]["start_day_offset"] = startDayOffset;
+			change?.Invoke(data["tournament"]);
+		});
 	}
 
 	static int Pref(string output, string key)
