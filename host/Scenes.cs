@@ -176,7 +176,8 @@ public static class Scenes
 			With(O("LevelManager", "LevelManager", "stampade"), "LevelManager.playerPos", new Vector3[] {
 				new Vector3(250f, 0.4f, 280f), new Vector3(270f, 0.4f, 280f), new Vector3(290f, 0.4f, 280f), new Vector3(310f, 0.4f, 280f),
 				new Vector3(330f, 0.4f, 280f), new Vector3(250f, 0.4f, 270f), new Vector3(270f, 0.4f, 270f), new Vector3(290f, 0.4f, 270f),
-				new Vector3(310f, 0.4f, 270f), new Vector3(330f, 0.4f, 270f) }),
+				new Vector3(310f, 0.4f, 270f), new Vector3(330f, 0.4f, 270f) },
+				"stampade.deer", "WhiteTailDeerBuck"), // a stampede's deer when its type is not in stampade's switch: the plain buck, not the tutorial deer
 			// J15: the aim stick turns the player (x) and tilts the FPS camera (y), at the 1x speed.
 			With(Also(O("RightJoystick", "EasyJoystick"), "RightJoyStick", "joystickRight", "aimJoystick"),
 				"EasyJoystick.XAxisTransform", "Player", "EasyJoystick.YAxisTransform", "FPSCamera", "EasyJoystick.speed", new Vector2(26f, 26f)),

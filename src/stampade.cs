@@ -37,9 +37,9 @@ public class stampade : MonoBehaviour {
 		// over from an earlier hunt.
 		deer_destroyed = 0;
 		
-		// ProgressionHuntNumberR3 is one-based, so hunt 1 reads DeerType[0]. A type not listed
-		// below leaves deer as it was set in the inspector.
-		string MissionHuntDeer = ProgressionHuntManagerR3.DeerType[ProShopManager.ProgressionHuntNumberR3-1].Trim();
+		// The row is the current region's (R4 in area 4, R3 otherwise); the hunt numbers are one-based,
+		// so hunt 1 reads DeerType[0]. A type not listed below leaves deer as it was set in the inspector.
+		string MissionHuntDeer = SnapToCenter.currentArea == 4 ? ProgressionHuntManagerR4.DeerType[ProShopManager.ProgressionHuntNumberR4-1].Trim() : ProgressionHuntManagerR3.DeerType[ProShopManager.ProgressionHuntNumberR3-1].Trim();
 		
 		switch(MissionHuntDeer)
 		{

@@ -293,17 +293,21 @@ public class HuntTests
 	[Fact]
 	public void StampedeFailsWhenSixDeerEscape()
 	{
-		// Hunt 13's deer drop from their spawn onto the ground, run to their targets and escape; six end it.
-		InHunt(Player(13));
-		Assert.True(DeerAIScript.isStampedeHunt);
-		for (int i = 0; i < 100 && stampade.deer_destroyed < 5; i++) Run("frames 60");
-		Assert.Equal(5, stampade.deer_destroyed);
-		Assert.False(EncouragementScreenScript.isLevelFailed);
-		for (int i = 0; i < 100 && stampade.deer_destroyed < 6; i++) Run("frames 10");
-		Run("frames 5");
-		Assert.True(GameManager.isEncouragement);
-		Run("frames 130");
-		Assert.True(GameManager.isLevelFailed);
+		// Hunt 13's deer drop from their spawn onto the ground, run to their targets and escape; six end it. Region 4's
+		// hunt 15 does the same for a player who has won region 3's hunt 40 (its hunt number is back to 1).
+		foreach (string prefs in new[] { Player(13), Player(1, "s Region4Unlocked true", "i BowHunter_RegionPlaying 4", "i BowHunter_ProgressionHuntNumberR4 15") })
+		{
+			InHunt(prefs);
+			Assert.True(DeerAIScript.isStampedeHunt);
+			for (int i = 0; i < 100 && stampade.deer_destroyed < 5; i++) Run("frames 60");
+			Assert.Equal(5, stampade.deer_destroyed);
+			Assert.False(EncouragementScreenScript.isLevelFailed);
+			for (int i = 0; i < 100 && stampade.deer_destroyed < 6; i++) Run("frames 10");
+			Run("frames 5");
+			Assert.True(GameManager.isEncouragement);
+			Run("frames 130");
+			Assert.True(GameManager.isLevelFailed);
+		}
 	}
 
 	// J14: from a tree stand, thrown corn lands on the ground ahead; the nearest deer walks to it and eats it, and once it
