@@ -3,9 +3,10 @@
  * MissionControl raises isLevelUp or isLevelFailed here together with GameManager.isEncouragement,
  * which shows the encouragement message. After it has been up for ResultDelayFrames frames,
  * Update raises GameManager's matching flag (the tournament ones in a tournament hunt, type 4) so
- * GameManager switches to the level-win or level-failed screen, and clears its own flag (for a
- * tournament also GameManager.isEncouragement, which GameManager tests before its tournament
- * screens). Frames
+ * GameManager switches to the level-win or level-failed screen (for a tournament it also clears
+ * GameManager.isEncouragement, which GameManager tests before its tournament screens). It hands
+ * the end on once: MissionControl raises its flag again every few physics steps, and the flag
+ * stays up, as it holds the clock and the buy-time shop under the result screens. Frames
  * are counted, not seconds, so a time scale left at 0 cannot hold the message up.
  */
 using UnityEngine;
@@ -24,13 +25,11 @@ public class EncouragementScreenScript : MonoBehaviour {
 			return;
 		}
 		shownFrames++;
-		if(shownFrames < ResultDelayFrames)
+		if(shownFrames != ResultDelayFrames)
 			return;
-		shownFrames = 0;
 
 		if(isLevelUp)
 		{
-			isLevelUp = false;
 			if(MissionManager.Hunt_type == 4)
 			{
 				GameManager.isTournamentWin = true;
@@ -41,7 +40,6 @@ public class EncouragementScreenScript : MonoBehaviour {
 		}
 		else
 		{
-			isLevelFailed = false;
 			if(MissionManager.Hunt_type == 4)
 			{
 				GameManager.isTournamentFailed = true;

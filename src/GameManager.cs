@@ -147,6 +147,7 @@ public class GameManager:MonoBehaviour
 		
 		isTournamentWin = false;
 		isTournamentFailed = false;
+		showOverAllHuntScorePage = false;
 		
 		// Tutorial Logic
 		

@@ -155,7 +155,7 @@ public class TournamentTests
 	}
 
 	// The day's last hunt (day 1 cut to one) won by a heart shot: the win screen gives way to the overall page with the
-	// day's total, and the hunt number stays.
+	// day's total, the hunt number stays, and the page stays up while the kill count still holds (issue 27).
 	[Fact]
 	public void LastHuntOfTheDayOpensTheOverallPageWithTheDaysTotal()
 	{
@@ -169,7 +169,24 @@ public class TournamentTests
 			Assert.True(total > 0);
 			Assert.Contains("FirstDayScoreTextMesh: " + total + "\nSecondDayScoreTextMesh: 0\nThirdDayScoreTextMesh: 0\nTotalScoreTextMesh: " + total, run);
 			Assert.Equal(1, Pref(run, "BowHunter_TTournamentHuntNum"));
+			string held = Run("frames 600;where TournamentWinScreen;where OverAllTournamentScorePage");
+			Assert.Contains("TournamentWinScreen: inactive", held);
+			Assert.Contains("OverAllTournamentScorePage: active", held);
 		}
+		File.Delete(prefs);
+		File.Delete(data);
+	}
+
+	// Issue 27: a hunt failed in the same session after the overall page shows the failed screen with the day's board.
+	[Fact]
+	public void FailedHuntAfterTheOverallPageShowsTheFailedScreen()
+	{
+		string prefs = Prefs("BowHunter_TTournamentHuntNum", 1), data = Data(0, t => t["hunts"].AsArray().RemoveAt(1)), run;
+		using (Server server = new Server(data))
+			run = Play.Host(Shop + Hunt(3) + ";press EncouragementScreenScript.isLevelUp;press GameManager.isEncouragement;frames 320;where OverAllTournamentScorePage"
+				+ ";press TournamentOverAllHunt.isHuntButton;" + Shop + Hunt(3) + Fail + ";where TournamentFailScreen;where OverAllTournamentScorePage;show", "MainMenu", prefs, server.Url);
+		Assert.Matches("(?s)OverAllTournamentScorePage: active.*TournamentFailScreen: active.*OverAllTournamentScorePage: inactive", run);
+		Assert.Contains("top1PlayerName: hawk--\ntop1PlayerRank: 1\ntop1PlayerScore: 1762", run);
 		File.Delete(prefs);
 		File.Delete(data);
 	}
