@@ -166,14 +166,8 @@ public class ComponentTests
 	public void ArrowStuckInALiveDeerFallsOutAfterTwoHundredPhysicsSteps()
 	{
 		InHunt(Player(5));
-		DeerAIScript deer = Engine.AllObjects().First(g => g != null && g.activeInHierarchy && g.name.StartsWith("WhiteTailDeer") && g.name.EndsWith("(Clone)")).GetComponent<DeerAIScript>();
-		// Stand the deer side on with its leg 30 ahead in the bow's line, and shoot.
-		Transform bow = Obj("Guns[0]").transform, leg = deer.gameObject.GetComponentsInChildren<Transform>(true).First(t => t.name == "leg");
-		deer.transform.rotation = bow.rotation * Quaternion.Euler(0f, 90f, 0f);
-		deer.transform.position = bow.position + bow.forward * 30f - (leg.TransformPoint(leg.GetComponent<BoxCollider>().center) - deer.transform.position);
-		HuntTests.Stand(deer.transform);
-		Run("tap zoom;tap shootButton;frames 30");
-		Assert.Equal(100 - 41, deer.healthNow); // a leg hit
+		DeerAIScript deer = HuntTests.Deer()[0];
+		HuntTests.ShootAt(deer, "leg");
 		Assert.False(deer.isDead);
 		Assert.True(deer.arrowStuck);
 		Assert.Single(deer.GetComponentsInChildren<StuckedArrowScript>());

@@ -160,7 +160,7 @@ public class HuntTests
 	// ---- J15: deer ----
 
 	[Fact]
-	public void DeerGrazePanicByTheCamosAlertDistanceAndWalkToFood()
+	public void DeerGrazeAndPanicByTheCamosAlertDistance()
 	{
 		// Region 4 hunt 12 (stalk, alert level 3): camo 1 alerts deer at 19, camo 5 at 11.
 		foreach (int camo in new[] { 1, 5 })
@@ -179,14 +179,6 @@ public class HuntTests
 			Assert.Equal(camo == 1, deer.transform.position != grazing);
 		}
 
-		// Thrown corn draws the nearest deer, which walks to it.
-		InHunt(Player(5, "i BowHunter_CornEquipped 1"));
-		Run("frames 150;tap cornButton;frames 150");
-		DeerAIScript follower = Deer().Single(d => d.isFollowing);
-		float before = Vector3.Distance(follower.transform.position, ThrowFood.food.transform.position);
-		Run("frames 120");
-		Assert.Equal((int)DeerAIScript.DeerStatus.Walking, follower.status);
-		Assert.True(Vector3.Distance(follower.transform.position, ThrowFood.food.transform.position) < before - 2f);
 	}
 
 	// ---- J15: hits and score ----

@@ -70,7 +70,7 @@ public class LegacyUiTests
 	[Fact]
 	public void GlowAnimationStepsThroughItsThirtyOneTexturesEveryTenFrames()
 	{
-		string prefs = Play.Prefs("i\tBowHunter_BowEquipped\t1", "i\tBowHunter_SightEquipped\t1"); // back from the shop
+		string prefs = Play.Prefs("i BowHunter_BowEquipped 1", "i BowHunter_SightEquipped 1"); // back from the shop
 		Play.InProcess("frames 25", "TrophyRoom", prefs);
 		Assert.Equal("GlowTexture[2]", On<Renderer>("Glow1").material.mainTexture.name);
 		Play.InProcess("frames 315", "TrophyRoom", prefs);

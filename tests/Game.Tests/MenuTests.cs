@@ -43,7 +43,7 @@ public class MenuTests
 	[Fact]
 	public void LaterLaunchesCreateTheMissingPlayerOnceAndThenKeepIt()
 	{
-		string prefs = Play.Prefs("i\tBowHunter_FirstTimePlayed\t2", "i\tBowHunter_FirstTimeTutorial\t1");
+		string prefs = Play.Prefs("i BowHunter_FirstTimePlayed 2", "i BowHunter_FirstTimeTutorial 1");
 		using (Server server = new Server())
 		{
 			string retry = Play.Host("frames 10;show;prefs", null, prefs, server.Url);

@@ -52,11 +52,11 @@ public static class Play
 		}
 	}
 
-	// A new PlayerPrefs file holding the given lines (type i, f or s, key and value, tab-separated).
+	// A new PlayerPrefs file holding the given lines ("i|f|s key value": type int, float or string, key and value).
 	public static string Prefs(params string[] lines)
 	{
 		string file = NewPrefs();
-		File.WriteAllText(file, string.Join("\n", lines) + "\n");
+		File.WriteAllText(file, string.Join("\n", lines.Select(l => string.Join("\t", l.Split(' ', 3)))) + "\n");
 		return file;
 	}
 
@@ -92,14 +92,13 @@ public static class Play
 		return output.ToString();
 	}
 
-	// A saved player after the shop's first run: region 3 hunt `r3`, arrow 1 (10 of them), 500 OBucks, 100 gold, plus `more`
-	// ("i|f|s key value").
+	// A saved player after the shop's first run: region 3 hunt `r3`, arrow 1 (10 of them), 500 OBucks, 100 gold, plus `more`.
 	public static string Player(int r3, params string[] more)
 	{
 		var lines = new List<string> { "i BowHunter_ProgressionHuntNumberR3 " + r3, "i BowHunter_ArrowEquipped 1", "i BowHunter_Arrow1Number 10",
 			"i BowHunter_OBuck 500", "i BowHunter_Gold 100", "i BowHunter_BowEquipped 1", "i BowHunter_SightEquipped 1" };
 		lines.AddRange(more);
-		return Prefs(lines.Select(l => string.Join("\t", l.Split(' '))).ToArray());
+		return Prefs(lines.ToArray());
 	}
 
 	// From the shop into the hunt its saved region and hunt pick, then (started) past the hunt's start screen.

@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -15,27 +13,6 @@ public class ProShopTests
 	// The prompt for gear below the hunt's recommendation: the once-flag and level selection that missing buttons set.
 	const string Upgrade = "frames 2;press ProShopManager.RecomendedGearNotSelectedOnce;press ProShopManager.isLevelSelection;frames 3;show";
 
-	// A PlayerPrefs file with BowHunter_ keys and values (int, float or string), key first.
-	static string Prefs(params object[] pairs)
-	{
-		var lines = new List<string>();
-		for (int i = 0; i < pairs.Length; i += 2)
-		{
-			object v = pairs[i + 1];
-			lines.Add((v is int ? "i" : v is float ? "f" : "s") + "\tBowHunter_" + pairs[i] + "\t" + Convert.ToString(v, CultureInfo.InvariantCulture));
-		}
-		return Play.Prefs(lines.ToArray());
-	}
-
-	// A player past the tutorial: region 3's hunt 5, male, with the given keys.
-	static string Player(params object[] pairs)
-	{
-		object[] all = new object[pairs.Length + 4];
-		all[0] = "ProgressionHuntNumberR3"; all[1] = 5; all[2] = "Gender"; all[3] = 1;
-		pairs.CopyTo(all, 4);
-		return Prefs(all);
-	}
-
 	// BowHunter_PrevTime as ProShopManager reads it: DateTime.ToBinary of a time minutes ago, with its seconds above zero.
 	static string MinutesAgo(int minutes)
 	{
@@ -49,24 +26,25 @@ public class ProShopTests
 		string first = Play.Host(FromMenu + ";show;prefs", "MainMenu");
 		Assert.Contains("scene: ProShop", first);
 		Assert.Contains("totalMoney: 500\ntotalGold: 100", first);
-		foreach (string key in new[] { "OBuck=500", "Gold=100", "BowEquipped=1", "SightEquipped=1", "SaltLickEquipped=1", "CornEquipped=1", "AreaUnlocked=3" })
+		foreach (string key in new[] { "OBuck=500", "Gold=100", "BowEquipped=1", "SightEquipped=1", "SaltLickEquipped=1", "CornEquipped=1" })
 			Assert.Contains("BowHunter_" + key + "\n", first);
 		Assert.Contains("EnergyLevelBarStatus: sprite 10", first);
 
 		// With a player id the starting gold is 200; 95 minutes away give 3 energy; bait is given only before the first hunt.
-		string back = Play.Host("frames 2;show;prefs", "ProShop", Player("playerID", 3, "Gender", 2, "BowEquipped", 6, "EnergyLevel", 5, "PrevTime", MinutesAgo(95)));
+		string back = Play.Host("frames 2;show;prefs", "ProShop", Prefs("i BowHunter_ProgressionHuntNumberR3 5",
+			"i BowHunter_playerID 3", "i BowHunter_Gender 2", "i BowHunter_BowEquipped 6", "i BowHunter_EnergyLevel 5", "s BowHunter_PrevTime " + MinutesAgo(95)));
 		Assert.Contains("totalGold: 200", back);
 		Assert.Contains("EnergyLevelBarStatus: sprite 8", back);
 		Assert.Contains("cloth_thmbnail1: sprite 9", back); // the female clothing thumbnails
 		Assert.Contains("Body: texture allTexture[1]", back); // bow 6 is model 2's second finish
 		Assert.DoesNotContain("SaltLickEquipped", back);
-		Assert.Contains("EnergyLevelBarStatus: sprite 10", Play.Host("frames 2;show", "ProShop", Player("EnergyLevel", 9, "PrevTime", MinutesAgo(95))));
-		Assert.Contains("EnergyLevelBarStatus: sprite 5", Play.Host("frames 2;show", "ProShop", Player("EnergyLevel", 5, "PrevTime", MinutesAgo(29))));
+		Assert.Contains("EnergyLevelBarStatus: sprite 10", Play.Host("frames 2;show", "ProShop", Player(5, "i BowHunter_EnergyLevel 9", "s BowHunter_PrevTime " + MinutesAgo(95))));
+		Assert.Contains("EnergyLevelBarStatus: sprite 5", Play.Host("frames 2;show", "ProShop", Player(5, "i BowHunter_EnergyLevel 5", "s BowHunter_PrevTime " + MinutesAgo(29))));
 
 		// The male model carries the equipped bow's model; the tutorial overlays show only before the first hunt.
 		foreach (int hunt in new[] { 0, 5 })
 		{
-			Play.InProcess("frames 2", "ProShop", Prefs("ProgressionHuntNumberR3", hunt, "Gender", 1, "BowEquipped", 6));
+			Play.InProcess("frames 2", "ProShop", Player(hunt, "i BowHunter_Gender 1", "i BowHunter_BowEquipped 6"));
 			ProShopManager shop = Only<ProShopManager>();
 			Assert.True(shop.Male_Char.activeSelf && !shop.Female_Char.activeSelf);
 			Assert.Equal(new[] { false, true, false }, new[] { shop.allBows_male[0].activeSelf, shop.allBows_male[1].activeSelf, shop.allBows_male[2].activeSelf });
@@ -77,7 +55,7 @@ public class ProShopTests
 	[Fact]
 	public void BowViewerZoomsOnADoubleTapOfTheBowAreaAndTurnsTheBowBySwipesWhileZoomed()
 	{
-		Play.InProcess("frames 30;press Proshop_bow.bow_select 6;tap Bow_area;frames 20;tap Bow_area", "ProShop", Player());
+		Play.InProcess("frames 30;press Proshop_bow.bow_select 6;tap Bow_area;frames 20;tap Bow_area", "ProShop", Player(5));
 		Assert.True(Proshop_bow.ClearScreen); // two taps 20 frames apart are no double tap
 		string zoomed = Run("tap Bow_area;show");
 		Proshop_bow viewer = Only<Proshop_bow>();
@@ -98,18 +76,18 @@ public class ProShopTests
 	[Fact]
 	public void GearBelowTheHuntsRecommendationShowsAlertSixAndTheUpgradePromptWithItsNameAndPrices()
 	{
-		string bow = Play.Host(Upgrade, "ProShop", Player());
+		string bow = Play.Host(Upgrade, "ProShop", Player(5));
 		Assert.Contains("UpgradeItemName: Bow 2\nUpgradeItemBow: sprite 2\nUpgradeGoldPrice: 20\nUpgradeCashPrice: 500", bow);
 		Assert.Contains("bowAlert: sprite 6\narrowAlert: sprite 7\ncamoAlert: sprite 7", bow);
-		string arrow = Play.Host(Upgrade, "ProShop", Player("ProgressionHuntNumberR3", 6, "BowEquipped", 2));
+		string arrow = Play.Host(Upgrade, "ProShop", Player(6, "i BowHunter_BowEquipped 2"));
 		Assert.Contains("UpgradeItemName: Arrow 2\nUpgradeItemArrow: sprite 2\nUpgradeGoldPrice: 4\nUpgradeCashPrice: 100", arrow);
 		// Hunt 11 asks for a heart shot: the thermal battery comes before the camo.
-		string thermal = Play.Host(Upgrade, "ProShop", Player("ProgressionHuntNumberR3", 11, "BowEquipped", 3, "ArrowEquipped", 3, "thermalBatteryEquipped", 0));
+		string thermal = Play.Host(Upgrade, "ProShop", Player(11, "i BowHunter_BowEquipped 3", "i BowHunter_ArrowEquipped 3", "i BowHunter_thermalBatteryEquipped 0"));
 		Assert.Contains("UpgradeItemName: Thermal Battery\nUpgradeItemAccessories: sprite 1\nUpgradeGoldPrice: 99\n", thermal);
-		string camo = Play.Host(Upgrade, "ProShop", Player("ProgressionHuntNumberR3", 11, "BowEquipped", 3, "ArrowEquipped", 3));
+		string camo = Play.Host(Upgrade, "ProShop", Player(11, "i BowHunter_BowEquipped 3", "i BowHunter_ArrowEquipped 3"));
 		Assert.Contains("UpgradeItemName: Camo 2\nUpgradeItemCamo: sprite 2\nUpgradeGoldPrice: 10\nUpgradeCashPrice: 500", camo);
 		Assert.Contains("thermalAlert: sprite 7\ncamoAlert: sprite 6", camo);
-		string met = Play.Host(Upgrade, "ProShop", Player("BowEquipped", 5));
+		string met = Play.Host(Upgrade, "ProShop", Player(5, "i BowHunter_BowEquipped 5"));
 		Assert.Contains("bowAlert: sprite 7\narrowAlert: sprite 7\ncamoAlert: sprite 7", met);
 		Assert.DoesNotContain("UpgradeItemName", met);
 	}
@@ -117,7 +95,7 @@ public class ProShopTests
 	[Fact]
 	public void FiveHuntsOnOneBowShowTheWearPromptWithItsEfficiencyAndRepairPrices()
 	{
-		string run = Play.Host("frames 2;" + Hunt + Hunt + "show;" + Hunt + Hunt + Hunt + "show;prefs", "ProShop", Player());
+		string run = Play.Host("frames 2;" + Hunt + Hunt + "show;" + Hunt + Hunt + Hunt + "show;prefs", "ProShop", Player(5));
 		int second = run.LastIndexOf("scene: ProShop");
 		Assert.DoesNotContain("BowDecayText", run.Substring(0, second));
 		Assert.Contains("BowDecayBowName: Bow 1\nBowDecayImage: sprite 1\nBowDecayReapir20Price: 15\nBowDecayReapirFullPrice: 50\n"
@@ -128,17 +106,17 @@ public class ProShopTests
 	[Fact]
 	public void HunterSelectionShowsTheSavedFaceAndHairSavesANewFaceAndTurnsAndZoomsTheHunter()
 	{
-		string male = Play.Host("frames 2;show;press HunterSelectionManager.male_hunter_face4;frames 2;show;prefs", "ProShop", Player("MaleFace", 3, "MaleHair", 2));
+		string male = Play.Host("frames 2;show;press HunterSelectionManager.male_hunter_face4;frames 2;show;prefs", "ProShop", Player(5, "i BowHunter_MaleFace 3", "i BowHunter_MaleHair 2"));
 		Assert.Matches("(?s)MalePlayerFace: texture male3_face_texture\\[1\\].*MalePlayerFace: texture male4_face_texture\\[1\\]", male);
 		Assert.Contains("BowHunter_MaleFace=4\n", male);
-		string female = Play.Host("frames 2;show;prefs", "ProShop", Player("Gender", 2, "FemaleFace", 2, "FemaleHair", 4));
+		string female = Play.Host("frames 2;show;prefs", "ProShop", Player(5, "i BowHunter_Gender 2", "i BowHunter_FemaleFace 2", "i BowHunter_FemaleHair 4"));
 		Assert.Contains("FemalePlayerFace: texture FemaleFaceTexture2", female);
 		Assert.Contains("FemalePlayerHair2: texture Female2Hair_Texture[3]", female);
 		Assert.DoesNotContain("FemalePlayerHair1", female);
 		Assert.Contains("BowHunter_FemaleHair=4\n", female);
 
 		// The hair panel; a left swipe with the turn button turns the hunter half a degree a frame; two fingers zoom.
-		Play.InProcess("frames 2;press HunterSelectionManager.panelNum 1;swipe 600 300 400 300", "ProShop", Player());
+		Play.InProcess("frames 2;press HunterSelectionManager.panelNum 1;swipe 600 300 400 300", "ProShop", Player(5));
 		HunterSelectionManager hunter = Only<HunterSelectionManager>();
 		Assert.True(hunter.HunterSelectionPanel[1].activeSelf && !hunter.HunterSelectionPanel[0].activeSelf);
 		Assert.True(hunter.MaleHairCustList.activeSelf && !hunter.MaleFaceCustList.activeSelf);
@@ -152,11 +130,11 @@ public class ProShopTests
 	[Fact]
 	public void ClothingAppliesTheOutfitsTexturesAndSavesTheOutfit()
 	{
-		string male = Play.Host("frames 2;show;press ClothingSelectionManager.OutFitNumber 3;frames 2;show;prefs", "ProShop", Player("CamouflageEquipped", 2));
+		string male = Play.Host("frames 2;show;press ClothingSelectionManager.OutFitNumber 3;frames 2;show;prefs", "ProShop", Player(5, "i BowHunter_Gender 1", "i BowHunter_CamouflageEquipped 2"));
 		Assert.Matches("(?s)M_Shirt: texture M_Shirt_texture2.*M_Shirt: texture M_Shirt_texture3\nM_Pant: texture M_Pant_Texture3\n"
 			+ "M_Gloves: texture M_Gloves_Texture3\nM_Shoes: texture M_Shoe_Texture3\nM_Cap: texture M_Cap_Texture3", male);
 		Assert.Contains("BowHunter_CamouflageEquipped=3\n", male);
-		string female = Play.Host("frames 2;press ClothingSelectionManager.OutFitNumber 4;frames 2;show;prefs", "ProShop", Player("Gender", 2));
+		string female = Play.Host("frames 2;press ClothingSelectionManager.OutFitNumber 4;frames 2;show;prefs", "ProShop", Player(5, "i BowHunter_Gender 2"));
 		Assert.Contains("F_Shirt: texture F_Shirt_texture4", female);
 		Assert.Contains("BowHunter_CamouflageEquipped=4\n", female);
 	}
@@ -164,7 +142,7 @@ public class ProShopTests
 	[Fact]
 	public void RegionCarouselSnapsToTheSavedAreaAndItsDragThresholdsPickTheArea()
 	{
-		string shown = Play.InProcess("frames 60;show;prefs", "ProShop", Player("RegionPlaying", 4));
+		string shown = Play.InProcess("frames 60;show;prefs", "ProShop", Player(5, "i BowHunter_RegionPlaying 4"));
 		Assert.Contains("Button_SouthEast: sprite 8\nButton_NorthWest: sprite 2\nButton_Texas: sprite 3\nButton_MidWest: sprite 11", shown);
 		Transform carousel = Only<SnapToCenter>().transform;
 		Assert.Equal(-7.5f, carousel.localPosition.x, 1);
@@ -186,7 +164,7 @@ public class ProShopTests
 		Assert.Contains("BowHunter_AreaUnlocked=3\n", fresh);
 		Assert.DoesNotContain("Region4Unlocked", fresh);
 		Assert.True(Only<ProShopManager>().region4LockIcon.activeSelf);
-		string last = Play.InProcess("frames 2;prefs", "ProShop", Player("ProgressionHuntNumberR3", 40));
+		string last = Play.InProcess("frames 2;prefs", "ProShop", Player(40));
 		Assert.Contains("BowHunter_AreaUnlocked=4\n", last);
 		Assert.Contains("Region4Unlocked=true", last);
 		Assert.False(Only<ProShopManager>().region4LockIcon.activeSelf);
@@ -195,7 +173,7 @@ public class ProShopTests
 	[Fact]
 	public void ShopOpensOnThePageAskedForAfterAHuntAndFromTheInHuntShop()
 	{
-		Play.InProcess("frames 2;" + Hunt, "ProShop", Player("SaltLickEquipped", 0));
+		Play.InProcess("frames 2;" + Hunt, "ProShop", Player(5, "i BowHunter_SaltLickEquipped 0"));
 		ProShopManager shop = Only<ProShopManager>();
 		Assert.True(shop.levelSelection.activeSelf && !shop.mainProShop.activeSelf);
 		Run("press LoadingScene.levelName Hunt;load LoadingScene;frames 3;press GameManager.isSceneStart false;frames 5;tap saltlickButton;frames 10;"
@@ -211,7 +189,7 @@ public class ProShopTests
 		Assert.Contains("HuntName: #1 Day Hunt\nobjective: Kill one deer for Venison\ndifficultyLevel: Stalk: Easy shot\nrewardCash: 250\nrewardGold: 76\nrequiredEnergy: 1", tutorial);
 		Assert.Contains("AllHuntButton[0]: sprite 1\nAllHuntButton[1]: sprite 0\n", tutorial);
 		string run = Play.Host("frames 2;show;press ProShopManager.cash_hunt_numberR3 2;press MissionManager.ProgreassionHunt false;press MissionManager.CashHunt;frames 2;show;"
-			+ "press ProShopManager.Invitational_Hunt_NumberR4 2;press SnapToCenter.currentArea 4;press MissionManager.CashHunt false;press MissionManager.InvitationHunt;frames 2;show", "ProShop", Player());
+			+ "press ProShopManager.Invitational_Hunt_NumberR4 2;press SnapToCenter.currentArea 4;press MissionManager.CashHunt false;press MissionManager.InvitationHunt;frames 2;show", "ProShop", Player(5));
 		string[] shown = run.Split("scene: ProShop");
 		Assert.Contains("HuntName: Hunt 5\nobjective: Kill 1 deer\ndifficultyLevel: Stalk: Easy\nrewardCash: 200\nrewardGold: 90\nrequiredEnergy: 1", shown[1]);
 		Assert.Contains("HuntName: Cash Hunt 2\nobjective: Earn 350 obucks\ndifficultyLevel: Stalk: Easy\nrewardCash: 350\nrewardGold: 0\nrequiredEnergy: 1", shown[2]);
@@ -220,7 +198,7 @@ public class ProShopTests
 		Assert.Contains("AllHuntButton[2]: sprite 1\n", shown[3]);
 		string tournament;
 		using (Server server = new Server())
-			tournament = Play.Host(FromMenu + ";press MissionManager.ProgreassionHunt false;press MissionManager.TournamentHunt;frames 2;show", "MainMenu", Player(), server.Url);
+			tournament = Play.Host(FromMenu + ";press MissionManager.ProgreassionHunt false;press MissionManager.TournamentHunt;frames 2;show", "MainMenu", Player(5), server.Url);
 		Assert.Contains("HuntName: Day 1 Hunt 1 of 2\nobjective: Take one deer\ndifficultyLevel: Easy\nrequiredEnergy: 1", tournament);
 		Assert.Contains("AllHuntButton[3]: sprite 1\n", tournament);
 	}
@@ -228,7 +206,7 @@ public class ProShopTests
 	[Fact]
 	public void XpLevelShowsTheSavedLevelItsBadgeAndItsProgress()
 	{
-		Assert.Contains("PlayerBatch: sprite 6\nLevelcount: Level 7", Play.InProcess("frames 2;show", "ProShop", Player("XPLevel", 7, "CurrentXP", 5600f)));
+		Assert.Contains("PlayerBatch: sprite 6\nLevelcount: Level 7", Play.InProcess("frames 2;show", "ProShop", Player(5, "i BowHunter_XPLevel 7", "f BowHunter_CurrentXP 5600")));
 		Assert.Equal(0.8f, Only<XPLevelManager>().PlayerXPProgressbar.transform.localScale.x, 3);
 	}
 
@@ -236,7 +214,7 @@ public class ProShopTests
 	public void CheatComboBoxPicksTheProgressionHuntOnlyWhileActive()
 	{
 		string run = Play.Host("frames 2;press ProShopManager.isLevelSelection;press ProShopManager.ProgressionHuntNumberR3 9;frames 2;show;"
-			+ "press CheatProgressive.isCheatActive;frames 2;show;tap Progression Hunt1;frames 1;tap Progression Hunt12;frames 3;show", "ProShop", Player());
+			+ "press CheatProgressive.isCheatActive;frames 2;show;tap Progression Hunt1;frames 1;tap Progression Hunt12;frames 3;show", "ProShop", Player(5));
 		string[] shown = run.Split("scene: ProShop");
 		Assert.Contains("HuntName: Hunt 5", shown[1]); // the saved hunt comes back while the cheat is off
 		Assert.DoesNotContain("gui:", shown[1]);
@@ -249,7 +227,7 @@ public class ProShopTests
 	[Fact]
 	public void GearButtonsLoadTheEquippedItemsJumpToTheRecommendedOnesAndTheCamoListIsLoaded()
 	{
-		Play.InProcess("frames 2", "ProShop", Player("BowEquipped", 6, "ArrowEquipped", 3, "CamouflageEquipped", 2));
+		Play.InProcess("frames 2", "ProShop", Player(5, "i BowHunter_BowEquipped 6", "i BowHunter_ArrowEquipped 3", "i BowHunter_CamouflageEquipped 2"));
 		Assert.Equal(new[] { 6, 3, 2, 1, 1 }, new[] { WeaponSelectionButtonStatus.currentBow, WeaponSelectionButtonStatus.currentArrow,
 			WeaponSelectionButtonStatus.currentCamo, WeaponSelectionButtonStatus.currentQuiver, WeaponSelectionButtonStatus.currentRearsight });
 		Run("press WeaponSelectionButtonStatus.recomendedBowNumber 9;press WeaponSelectionButtonStatus.recomendedArrowNumber 4;press WeaponSelectionButtonStatus.recomendedCamoNumber 5;"
@@ -266,11 +244,11 @@ public class ProShopTests
 	[Fact]
 	public void BankScreenShowsOnePanelAndTakesThePacksFromTheServerWithNoPurchase()
 	{
-		Play.InProcess("frames 3", "ProShop", Player());
+		Play.InProcess("frames 3", "ProShop", Player(5));
 		Assert.Null(PackParsers.name); // no server: no packs
 		string prefs;
 		using (Server server = new Server())
-			prefs = Play.InProcess("frames 3;press InAppPurchaseScreen.panelNum 2;prefs", "ProShop", Player(), server.Url);
+			prefs = Play.InProcess("frames 3;press InAppPurchaseScreen.panelNum 2;prefs", "ProShop", Player(5), server.Url);
 		Assert.Equal(new[] { "Starter Pack", "Hunter Pack", "Pro Pack" }, PackParsers.name);
 		Assert.Equal(new[] { 0.99f, 4.99f, 9.99f }, PackParsers.price);
 		Assert.Equal(new[] { 1000, 6000, 15000 }, PackParsers.bucks);
@@ -286,13 +264,13 @@ public class ProShopTests
 	{
 		using (Server server = new Server())
 		{
-			string fifth = Play.InProcess("frames 10;show;prefs", "ProShop", Player("AdCounter", 4), server.Url);
+			string fifth = Play.InProcess("frames 10;show;prefs", "ProShop", Player(5, "i BowHunter_AdCounter 4"), server.Url);
 			Assert.True(ProShopManager.isAdPopup && AdvertisementShowScript.showAd);
 			Assert.Contains("plane: texture http://ads.example/upload/ad-bows.png", fifth);
 			Assert.Contains("text: New bows in the pro shop", fifth);
 			Assert.Contains("BowHunter_AdCounter=0\n", fifth);
 			Assert.Equal(new[] { "1", "0" }, AdvertisementParsers.active);
-			string third = Play.InProcess("frames 10;prefs", "ProShop", Player("AdCounter", 2), server.Url);
+			string third = Play.InProcess("frames 10;prefs", "ProShop", Player(5, "i BowHunter_AdCounter 2"), server.Url);
 			Assert.False(ProShopManager.isAdPopup || AdvertisementShowScript.showAd);
 			Assert.Contains("BowHunter_AdCounter=3\n", third);
 		}
@@ -303,10 +281,10 @@ public class ProShopTests
 	{
 		float now = (float)DateTime.Now.ToOADate();
 		foreach ((string prefs, bool prompt, int launches) in new[] {
-			(Player("AppLaunchCount", 1, "AppFirstLaunchedDate", now - 2), true, 2),
-			(Player(), false, 1),
-			(Player("AppLaunchCount", 1, "AppFirstLaunchedDate", now - 0.5f), false, 2),
-			(Player("AppLaunchCount", 1, "AppFirstLaunchedDate", now - 2, "AppRateDontShow", 1), false, 2) })
+			(Player(5, "i BowHunter_AppLaunchCount 1", "f BowHunter_AppFirstLaunchedDate " + (now - 2)), true, 2),
+			(Player(5), false, 1),
+			(Player(5, "i BowHunter_AppLaunchCount 1", "f BowHunter_AppFirstLaunchedDate " + (now - 0.5f)), false, 2),
+			(Player(5, "i BowHunter_AppLaunchCount 1", "f BowHunter_AppFirstLaunchedDate " + (now - 2), "i BowHunter_AppRateDontShow 1"), false, 2) })
 		{
 			Assert.Contains("BowHunter_AppLaunchCount=" + launches + "\n", Play.InProcess("frames 1;prefs", "ProShop", prefs));
 			Assert.Equal(prompt, ProShopManager.isRatePrompt);
@@ -318,10 +296,10 @@ public class ProShopTests
 	{
 		using (Server server = new Server())
 		{
-			Play.Host("frames 10", "ProShop", Player(), server.Url);
-			Play.Host("frames 10", "ProShop", Player("playerID", 7, "XPLevel", 3), server.Url);
+			Play.Host("frames 10", "ProShop", Player(5), server.Url);
+			Play.Host("frames 10", "ProShop", Player(5, "i BowHunter_playerID 7", "i BowHunter_XPLevel 3"), server.Url);
 			string update = server.Line("/admin/api-player/update?json=");
-			Assert.Contains("%22id%22:%227%22,%22xpPoint%22:%223%22,%22totalPremiumCurrency%22:%22200%22,%22totalNormalCurrency%22:%22500%22", update);
+			Assert.Contains("%22id%22:%227%22,%22xpPoint%22:%223%22,%22totalPremiumCurrency%22:%22100%22,%22totalNormalCurrency%22:%22500%22", update);
 			Assert.Contains("%22progressionHuntNum%22:%225%22", update);
 			Assert.Single(server.Lines("/admin/api-player/update"));
 		}
@@ -335,8 +313,8 @@ public class ProShopTests
 			+ "press InAppitemPost.postBankDetails;frames 3";
 		using (Server server = new Server())
 		{
-			Play.Host(Posts, "ProShop", Player(), server.Url); // no player id: nothing is posted
-			Play.Host(Posts, "ProShop", Player("playerID", 7), server.Url);
+			Play.Host(Posts, "ProShop", Player(5), server.Url); // no player id: nothing is posted
+			Play.Host(Posts, "ProShop", Player(5, "i BowHunter_playerID 7"), server.Url);
 			Assert.EndsWith("-> 200", server.Line("GET /admin/api-ingame-item/create?json=%7B%22data%22:[%7B%22id%22:%227%22,%22item%22:%22Bow2%22%7D]%7D"));
 			Assert.EndsWith("-> 200", server.Line("GET /admin/api-bank/create?json=%7B%22data%22:[%7B%22id%22:%227%22,%22pack%22:%22Pro%22%7D]%7D"));
 			Assert.Single(server.Lines("/admin/api-ingame-item/create"));

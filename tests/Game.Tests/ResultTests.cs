@@ -30,7 +30,7 @@ public class ResultTests
 		using (Server server = new Server())
 		{
 			run = Play.InProcess(Hunt(5, 1) + Scores + "press GameManager.isLevelUp;frames 90;show;frames 600;show;press LevelWin.isHuntButton;frames 6;show;prefs",
-				"ProShop", Play.Prefs("i\tBowHunter_playerID\t7"), server.Url);
+				"ProShop", Play.Prefs("i BowHunter_playerID 7"), server.Url);
 			Assert.Matches("level-status/create\\?json=\\{\"data\":\\[\\{\"id\":\"7\",\"levelwin\":\"true\",\"region\":\"1\",\"hunt_type\":\"progression\",\"progression_hunt_num\":\"6\".*\"normal_currency_won\":\"150\".* -> 200",
 				server.WaitFor("level-status"));
 		}
@@ -64,7 +64,7 @@ public class ResultTests
 		Assert.Contains("BowHunter_CurrentXP=0", cash); // a cash hunt earns no XP
 
 		string invitational = Play.Host(Hunt(5, 3, "press ProShopManager.Invitational_Hunt_NumberR3 2;") + Scores + "press GameManager.isLevelUp;frames 3;press LevelWin.isHuntButton;frames 6;prefs",
-			"ProShop", Play.Prefs("i\tBowHunter_XPLevel\t5"));
+			"ProShop", Play.Prefs("i BowHunter_XPLevel 5"));
 		Assert.Contains("BowHunter_InvitationalHunt2PlayedR3=1", invitational);
 		Assert.Contains("BowHunter_OBuck=500", invitational);
 		Assert.Contains("BowHunter_CurrentXP=400", invitational); // the invitational hunt's own XP reward
@@ -106,7 +106,7 @@ public class ResultTests
 
 		using (Server server = new Server())
 		{
-			string cash = Play.Host(Hunt(5, 2, "press ProShopManager.cash_hunt_numberR3 3;") + fail + "press LevelFailed.isHuntButton;frames 6;prefs", "ProShop", Play.Prefs("i\tBowHunter_playerID\t7"), server.Url);
+			string cash = Play.Host(Hunt(5, 2, "press ProShopManager.cash_hunt_numberR3 3;") + fail + "press LevelFailed.isHuntButton;frames 6;prefs", "ProShop", Play.Prefs("i BowHunter_playerID 7"), server.Url);
 			Assert.Contains("BowHunter_OBuck=510", cash);
 			Assert.Matches("\"levelwin\":\"false\",\"region\":\"1\",\"hunt_type\":\"cash\".*\"normal_currency_won\":\"10\"", server.WaitFor("level-status"));
 		}
@@ -119,7 +119,7 @@ public class ResultTests
 		Assert.False(ProShopManager.isLevelSelection);
 
 		// Hunt 5's skip price is 10: with 10 gold the skip is refused; the 10 is paid and the screen stays.
-		string refused = Play.Host(Hunt(5, 1) + fail + "press LevelFailed.isSkipHuntButton;frames 6;show;prefs", "ProShop", Play.Prefs("i\tBowHunter_Gold\t10"));
+		string refused = Play.Host(Hunt(5, 1) + fail + "press LevelFailed.isSkipHuntButton;frames 6;show;prefs", "ProShop", Play.Prefs("i BowHunter_Gold 10"));
 		Assert.Contains("scene: AmericanSouthWestScene", refused);
 		Assert.Contains("BowHunter_Gold=10", refused);
 		Assert.Contains("BowHunter_OBuck=510", refused);
@@ -130,7 +130,7 @@ public class ResultTests
 	public void LevelUpRaisesTheLevelPaysItsBandAndTheLevelFourPromptGivesFive300grArrows()
 	{
 		string run = Play.Host(Hunt(5, 1) + "press GameManager.isLevelUp;frames 5;prefs;frames 600;show;frames 100;show;prefs",
-			"ProShop", Play.Prefs("i\tBowHunter_XPLevel\t3", "f\tBowHunter_CurrentXP\t1450"));
+			"ProShop", Play.Prefs("i BowHunter_XPLevel 3", "f BowHunter_CurrentXP 1450"));
 		string[] shown = run.Split("scene: ");
 		foreach (string s in new[] { "BowHunter_XPLevel=4", "BowHunter_CurrentXP=1540", "BowHunter_Gold=110", "BowHunter_OBuck=700", "BowHunter_Arrow2Number=5" })
 			Assert.Contains(s, run);
@@ -147,16 +147,16 @@ public class ResultTests
 		for (int i = 0; i < bands.GetLength(0); i++)
 		{
 			string prefs = Play.InProcess(Hunt(5, 1) + "press GameManager.isLevelUp;frames 5;prefs", "ProShop",
-				Play.Prefs("i\tBowHunter_XPLevel\t" + (bands[i, 0] - 1), "f\tBowHunter_CurrentXP\t" + (bands[i, 1] - 50)));
+				Play.Prefs("i BowHunter_XPLevel " + (bands[i, 0] - 1), "f BowHunter_CurrentXP " + (bands[i, 1] - 50)));
 			Assert.Contains("BowHunter_XPLevel=" + bands[i, 0] + "\n", prefs);
 			Assert.Contains("BowHunter_Gold=" + (100 + bands[i, 2]) + "\n", prefs);
 			Assert.Contains("BowHunter_OBuck=" + (500 + bands[i, 3]) + "\n", prefs);
 		}
 
-		string seven = Play.InProcess(Hunt(5, 1) + "press GameManager.isLevelUp;frames 720;show;prefs", "ProShop", Play.Prefs("i\tBowHunter_XPLevel\t6", "f\tBowHunter_CurrentXP\t5200"));
+		string seven = Play.InProcess(Hunt(5, 1) + "press GameManager.isLevelUp;frames 720;show;prefs", "ProShop", Play.Prefs("i BowHunter_XPLevel 6", "f BowHunter_CurrentXP 5200"));
 		Assert.Contains("ArrowAwardtext: Five 350gr arrows!", seven);
 		Assert.Contains("BowHunter_Arrow3Number=5", seven);
-		string ten = Play.InProcess(Hunt(5, 1) + "press GameManager.isLevelUp;frames 720;show;prefs", "ProShop", Play.Prefs("i\tBowHunter_XPLevel\t9", "f\tBowHunter_CurrentXP\t11200"));
+		string ten = Play.InProcess(Hunt(5, 1) + "press GameManager.isLevelUp;frames 720;show;prefs", "ProShop", Play.Prefs("i BowHunter_XPLevel 9", "f BowHunter_CurrentXP 11200"));
 		Assert.Contains("LevelText: Level 10 - ", ten);
 		Assert.Contains("AndText:  \n", ten);
 		Assert.DoesNotContain("Arrow2Number", ten);

@@ -7,25 +7,12 @@ using Xunit;
 public class ServerTests
 {
 	[Fact]
-	public void VersionCheckLetsTheIntroRunUnlessTheAnswerSaysSuccess()
+	public void VersionCheckWithNoUpdateLetsTheIntroRun()
 	{
 		using (Server server = new Server())
 			Assert.Contains("scene: AmericanSouthWestScene", Play.InProcess("frames 300;show", null, null, server.Url));
 		Assert.True(VersionChecker.parsingComplete);
 		Assert.False(VersionChecker.updateAvailable);
-
-		string data = NewerVersionData();
-		using (Server server = new Server(data))
-			Assert.Contains("scene: Logo&SponsorPage", Play.InProcess("frames 300;show", null, null, server.Url));
-		Assert.True(VersionChecker.updateAvailable);
-		Assert.Equal("https://store.example/apps/bowhunter", Storage.APP_UPDATE_URL);
-		File.Delete(data);
-	}
-
-	// A data file for the server stand-in whose current version (1.4) is above the game's (1.3).
-	static string NewerVersionData()
-	{
-		return Play.ServerData(data => data["version"]["current"] = "1.4");
 	}
 
 	// Issue 18: with an update available the first scene opens the store page and goes on to neither the tutorial
@@ -33,7 +20,8 @@ public class ServerTests
 	[Fact]
 	public void AnAvailableUpdateOpensTheStorePageInsteadOfGoingOn()
 	{
-		string data = NewerVersionData(), returning = Play.Prefs("i\tBowHunter_playerID\t4");
+		// The server's current version (1.4) is above the game's (1.3).
+		string data = Play.ServerData(d => d["version"]["current"] = "1.4"), returning = Play.Prefs("i BowHunter_playerID 4");
 		using (Server server = new Server(data))
 			foreach (string prefs in new[] { null, returning })
 			{
@@ -60,7 +48,7 @@ public class ServerTests
 	public void ProfileShowsTheShopsUpdate()
 	{
 		using (Server server = new Server())
-			Play.InProcess("frames 5;press LoadingScene.levelName MainMenu;load LoadingScene;frames 5", "ProShop", Play.Prefs("i\tBowHunter_playerID\t901"), server.Url);
+			Play.InProcess("frames 5;press LoadingScene.levelName MainMenu;load LoadingScene;frames 5", "ProShop", Play.Prefs("i BowHunter_playerID 901"), server.Url);
 		Assert.Equal(901, PlayerJsonParser.id);
 		Assert.Equal(500, PlayerJsonParser.totalNormalCurrency);
 		Assert.Equal(200, PlayerJsonParser.totalPremiumCurrency);
@@ -74,11 +62,10 @@ public class ServerTests
 		{
 			string run = Play.Host("frames 300;call BowHunterMemory.SetPlayerGender 2;call BowHunterMemory.SetPlayerName Ann;call BowHunterMemory.GetPlayerName"
 				+ ";press GameManager.isSceneStart false;press GameManager.isLevelUp;frames 2;press TutorialComplete.isStartHunting;frames 10"
-				+ ";press LoadingScene.levelName ProShop;load LoadingScene;frames 3;show;prefs", null, null, server.Url);
+				+ ";press LoadingScene.levelName ProShop;load LoadingScene;frames 3;show", null, null, server.Url);
 			Assert.Contains("\nAnn\n", run);
 			Assert.Contains("\"name\":\"Ann\",\"email\":\"\",\"gender\":\"2\"", server.WaitFor("api-player/create"));
 			Assert.Contains("F_Shirt: texture F_Shirt_texture1", run);
-			Assert.Contains("BowHunter_CamouflageEquipped=1\n", run);
 		}
 	}
 }

@@ -31,7 +31,7 @@ public class StartTests
 		Assert.Contains("MainMenuMoveScript: active position (0.0, 0.0, 0.0) rotation (7.0, 213.0, 0.0) scale (1.0, 1.0, 1.0)\n"
 			+ "MainMenuMoveScript: active position (0.0, 0.0, 0.0) rotation (7.0, 223.0, 0.0) scale (1.0, 1.0, 1.0)\n", menu);
 		string shop = Play.Host("frames 2;where UpgradePrompt;press ProShopManager.RecomendedGearNotSelectedOnce;press ProShopManager.isLevelSelection;frames 3;where UpgradePrompt",
-			"ProShop", Play.Prefs("i\tBowHunter_ProgressionHuntNumberR3\t5"));
+			"ProShop", Play.Prefs("i BowHunter_ProgressionHuntNumberR3 5"));
 		Assert.Matches("UpgradePrompt: inactive .*\nUpgradePrompt: active ", shop);
 	}
 
@@ -39,7 +39,7 @@ public class StartTests
 	[Fact]
 	public void QuittingInAHuntWithEnergyBelowTenSavesTheEndTime()
 	{
-		string prefs = Play.Prefs("i\tBowHunter_ProgressionHuntNumberR3\t5", "i\tBowHunter_EnergyLevel\t4");
+		string prefs = Play.Prefs("i BowHunter_ProgressionHuntNumberR3 5", "i BowHunter_EnergyLevel 4");
 		Play.Host("frames 2;press LoadingScene.levelName Hunt;press SnapToCenter.currentArea 3;load LoadingScene;frames 3", "ProShop", prefs);
 		Assert.Matches("s\tBowHunter_PrevTime\t-?\\d+\n", File.ReadAllText(prefs));
 		File.Delete(prefs);

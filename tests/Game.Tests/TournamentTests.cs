@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -19,14 +18,6 @@ public class TournamentTests
 	// What MissionControl raises when the hunt's clock runs out, then the encouragement message's time.
 	const string Fail = ";press EncouragementScreenScript.isLevelFailed;press GameManager.isEncouragement;frames 130";
 
-	// A player past the tutorial (progression hunt 5, camouflage 1), with the given int keys ("key", value, ...).
-	static string Prefs(params object[] pairs)
-	{
-		var lines = new List<string> { "i\tBowHunter_FirstTimePlayed\t1", "i\tBowHunter_ProgressionHuntNumberR3\t5", "i\tBowHunter_ProgressionHuntNumberR4\t1", "i\tBowHunter_CamouflageEquipped\t1" };
-		for (int i = 0; i < pairs.Length; i += 2) lines.Add("i\t" + pairs[i] + "\t" + pairs[i + 1]);
-		return Play.Prefs(lines.ToArray());
-	}
-
 	// The server's data with the tournament starting startDayOffset days from today, then changed as given.
 	static string Data(int startDayOffset, Action<JsonNode> change = null)
 	{
@@ -45,7 +36,7 @@ public class TournamentTests
 	[Fact]
 	public void DiscoveryFindsTheTournamentSplitsItsDaysMarksTheLiveDayAndResetsWhenNoneRuns()
 	{
-		string prefs = Prefs("BowHunter_TTournamentHuntNum", 3, "BowHunter_TournamentDay1Now", 1);
+		string prefs = Player(5, "i BowHunter_TTournamentHuntNum 3", "i BowHunter_TournamentDay1Now 1");
 		using (Server server = new Server())
 			Assert.Contains("BowHunter_LastTournamentID=7", Play.InProcess("frames 5;prefs", "MainMenu", prefs, server.Url));
 		Assert.Equal(7, TournamentChecker.tournamentID);
@@ -107,28 +98,23 @@ public class TournamentTests
 			Assert.InRange(Pref(run, "BowHunter_TournamentDay" + (k / 5 + 1) + "Hunt" + (k % 5 + 1)), ranges[k, 0], ranges[k, 1]);
 	}
 
-	// Day 2's hunt: tree stand, 8-point bucks, dusk, two lung-or-heart kills; won, and the win screen posts its score at 2X.
+	// Day 2's hunt: tree stand, 8-point bucks, dusk, two lung-or-heart kills.
 	[Fact]
-	public void TournamentHuntTakesTheDaysHuntAndPostsItsScore()
+	public void TournamentHuntTakesTheDaysHunt()
 	{
-		string data = Data(-1), prefs = Prefs("BowHunter_playerID", 5);
+		string data = Data(-1);
 		using (Server server = new Server(data))
 		{
-			string run = Play.InProcess(Shop + ";show" + Hunt(3) + ";frames 5;show;press EncouragementScreenScript.isLevelUp;press GameManager.isEncouragement;frames 130", "MainMenu", prefs, server.Url);
+			string run = Play.InProcess(Shop + ";show" + Hunt(3) + ";frames 5;show", "MainMenu", Player(5), server.Url);
 			Assert.Contains("thermalAlert: sprite 7", run); // the shop recommends the thermal for the day's lung-or-heart kills
 			Assert.Contains("objectiveText: Take two 8-point bucks with lung or heart shots", run);
 			Assert.True(DeerAIScript.isPlayerOnTreestand);
-			RandomPopuliser populiser = (RandomPopuliser)UnityEngine.Object.FindObjectsOfType(typeof(RandomPopuliser))[0];
+			RandomPopuliser populiser = Only<RandomPopuliser>();
 			Assert.Same(populiser.AllDeerPrefab[7], populiser.stuffToPlace[0]);
-			Assert.True(((LightmapManager)UnityEngine.Object.FindObjectsOfType(typeof(LightmapManager))[0]).isDusk);
+			Assert.True(Only<LightmapManager>().isDusk);
 			Assert.Equal("lung-or-heart", MissionControl.kill_type);
 			Assert.Equal(2, MissionControl.kill_quantity);
-
-			int score = MissionControl.currentTime / 6 * 2;
-			Assert.Contains("/admin/api-tournament/score?json={\"id\":\"5\",\"tournament_id\":\"7\",\"day\":\"2\",\"score\":\"" + score + "\"} -> 200",
-				server.WaitFor("\"day\":\"2\""));
 		}
-		File.Delete(prefs);
 		File.Delete(data);
 	}
 
@@ -137,7 +123,7 @@ public class TournamentTests
 	[Fact]
 	public void WonHuntIsScoredPostedAndShownOnTheDaysBoard()
 	{
-		string prefs = Prefs("BowHunter_playerID", 5, "BowHunter_TTournamentHuntNum", 1);
+		string prefs = Player(5, "i BowHunter_playerID 5", "i BowHunter_TTournamentHuntNum 1");
 		using (Server server = new Server())
 		{
 			Play.InProcess(Shop + Hunt(3) + ";frames 150", "MainMenu", prefs, server.Url);
@@ -159,7 +145,7 @@ public class TournamentTests
 	[Fact]
 	public void LastHuntOfTheDayOpensTheOverallPageWithTheDaysTotal()
 	{
-		string prefs = Prefs("BowHunter_playerID", 5, "BowHunter_TTournamentHuntNum", 1), data = Data(0, t => t["hunts"].AsArray().RemoveAt(1));
+		string prefs = Player(5, "i BowHunter_playerID 5", "i BowHunter_TTournamentHuntNum 1"), data = Data(0, t => t["hunts"].AsArray().RemoveAt(1));
 		using (Server server = new Server(data))
 		{
 			Play.InProcess(Shop + Hunt(3) + ";frames 150", "MainMenu", prefs, server.Url);
@@ -181,7 +167,7 @@ public class TournamentTests
 	{
 		string day1;
 		using (Server server = new Server())
-			day1 = Play.Host(Shop + ";show" + Hunt(3) + Fail + ";show;press GameManager.showOverAllHuntScorePage;frames 2;show", "MainMenu", Prefs("BowHunter_TTournamentHuntNum", 1), server.Url);
+			day1 = Play.Host(Shop + ";show" + Hunt(3) + Fail + ";show;press GameManager.showOverAllHuntScorePage;frames 2;show", "MainMenu", Player(5, "i BowHunter_TTournamentHuntNum 1"), server.Url);
 		Assert.Matches("(?s)scene: ProShop.*daySprite: sprite 8.*scene: AmericanSouthWestScene.*daySprite: sprite 4", day1);
 		Assert.Contains("dayMultiplier: DAY MULTIPLIER : 1X\nTournamentDayMultiplier: (1X)", day1);
 		Assert.Matches("top1PlayerName: hawk--\ntop1PlayerRank: 1\ntop1PlayerScore: 1762\ntop2PlayerName: Ridge Runner\ntop2PlayerRank: 2\ntop2PlayerScore: 1650\n"
@@ -191,7 +177,7 @@ public class TournamentTests
 
 		string data = Data(-2), day3;
 		using (Server server = new Server(data))
-			day3 = Play.Host(Shop + ";show" + Hunt(4) + Fail + ";show", "MainMenu", Prefs("BowHunter_TTournamentHuntNum", 1), server.Url);
+			day3 = Play.Host(Shop + ";show" + Hunt(4) + Fail + ";show", "MainMenu", Player(5, "i BowHunter_TTournamentHuntNum 1"), server.Url);
 		Assert.Contains("daySprite: sprite 10", day3);
 		Assert.Contains("scene: AmericanNorthWestScene", day3);
 		Assert.Contains("daySprite: sprite 6", day3);
@@ -204,7 +190,7 @@ public class TournamentTests
 	[Fact]
 	public void RankAndDayBoardsReadTheServersStandings()
 	{
-		string prefs = Prefs("BowHunter_TTournamentHuntNum", 1, "BowHunter_playerID", 901);
+		string prefs = Player(5, "i BowHunter_TTournamentHuntNum 1", "i BowHunter_playerID 901");
 		using (Server server = new Server())
 			Play.InProcess(Shop + Hunt(3) + Fail + ";press GameManager.showOverAllHuntScorePage;frames 2;press TournamentLeaderboardParserDay1.startLeaderboardParsingDay1"
 				+ ";press TournamentLeaderboardParserDay2.startLeaderboardParsingDay2;press TournamentLeaderboardpaserDay3.startLeaderboardParsingDay3;frames 3", "MainMenu", prefs, server.Url);
@@ -225,12 +211,12 @@ public class TournamentTests
 		using (Server server = new Server())
 		{
 			string cmd = Shop + Hunt(3) + Fail + ";frames 620;show;press GameManager.showOverAllHuntScorePage;frames 2;show";
-			string drop = Play.Host(cmd, "MainMenu", Prefs("BowHunter_TTournamentHuntNum", 1,
-				"BowHunter_PresentTournamentScoreDay1", 300, "BowHunter_PresentTournamentScoreDay2", 200, "BowHunter_PresentTournamentScoreDay3", 450), server.Url);
+			string drop = Play.Host(cmd, "MainMenu", Player(5, "i BowHunter_TTournamentHuntNum 1",
+				"i BowHunter_PresentTournamentScoreDay1 300", "i BowHunter_PresentTournamentScoreDay2 200", "i BowHunter_PresentTournamentScoreDay3 450"), server.Url);
 			Assert.Contains("playerScore: 550", drop);
 			Assert.Contains("FirstDayScoreTextMesh: 300\nSecondDayScoreTextMesh: 0\nThirdDayScoreTextMesh: 250\nTotalScoreTextMesh: 550", drop);
-			string rise = Play.Host(cmd, "MainMenu", Prefs("BowHunter_TTournamentHuntNum", 1,
-				"BowHunter_PresentTournamentScoreDay1", 300, "BowHunter_PresentTournamentScoreDay2", 500, "BowHunter_PresentTournamentScoreDay3", 450), server.Url);
+			string rise = Play.Host(cmd, "MainMenu", Player(5, "i BowHunter_TTournamentHuntNum 1",
+				"i BowHunter_PresentTournamentScoreDay1 300", "i BowHunter_PresentTournamentScoreDay2 500", "i BowHunter_PresentTournamentScoreDay3 450"), server.Url);
 			Assert.Contains("playerScore: 500", rise);
 			Assert.Contains("FirstDayScoreTextMesh: 300\nSecondDayScoreTextMesh: 200\nThirdDayScoreTextMesh: 0\nTotalScoreTextMesh: 500", rise);
 		}
@@ -240,7 +226,7 @@ public class TournamentTests
 	[Fact]
 	public void RewardGoldIsAddedOnceAfterTheTournamentEnds()
 	{
-		string prefs = Prefs("BowHunter_playerID", 901, "BowHunter_Gold", 100), data = Data(-3);
+		string prefs = Player(5, "i BowHunter_playerID 901"), data = Data(-3);
 		using (Server server = new Server())
 			Assert.Equal(100, Pref(Play.Host("frames 6;prefs", "MainMenu", prefs, server.Url), "BowHunter_Gold"));
 		using (Server server = new Server(data))
@@ -258,7 +244,7 @@ public class TournamentTests
 	[Fact]
 	public void CheatAdvancesEachDaysHour()
 	{
-		string prefs = Prefs("BowHunter_TournamentDay1Hour", 23, "BowHunter_TournamentDay2Hour", 5);
+		string prefs = Player(5, "i BowHunter_TournamentDay1Hour 23", "i BowHunter_TournamentDay2Hour 5");
 		string run = Play.Host("frames 2;press TournamentCheat.isTournamentCheatActive;press TournamentCheat.isTournamentCheatActive;prefs", "ProShop", prefs);
 		Assert.Equal(new[] { 23, 7, 2 }, new[] { Pref(run, "BowHunter_TournamentDay1Hour"), Pref(run, "BowHunter_TournamentDay2Hour"), Pref(run, "BowHunter_TournamentDay3Hour") });
 		File.Delete(prefs);

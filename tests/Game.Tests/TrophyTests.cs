@@ -1,5 +1,4 @@
 using System.IO;
-using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
@@ -8,29 +7,23 @@ using static Play;
 // Issue 11 (J21): the trophy room, from `load TrophyRoom` and from the level-win trophy button.
 public class TrophyTests
 {
-	// A PlayerPrefs file: a player who has been through the shop (bow and sight 1 equipped), plus the given lines.
-	static string Prefs(params string[] lines)
-	{
-		return Play.Prefs(new[] { "i\tBowHunter_BowEquipped\t1", "i\tBowHunter_SightEquipped\t1" }.Concat(lines).ToArray());
-	}
-
 	[Fact]
 	public void HeadsUnlockedFollowRegion3ProgressionBands()
 	{
 		int[,] bands = { { 0, 1 }, { 3, 1 }, { 4, 2 }, { 8, 2 }, { 9, 3 }, { 11, 3 }, { 12, 4 }, { 14, 4 }, { 15, 5 }, { 20, 5 }, { 21, 6 }, { 25, 6 }, { 26, 7 }, { 40, 7 } };
 		for (int i = 0; i < bands.GetLength(0); i++)
 		{
-			string show = Play.InProcess("frames 2;show", "TrophyRoom", Prefs("i\tBowHunter_ProgressionHuntNumberR3\t" + bands[i, 0]));
+			string show = Play.InProcess("frames 2;show", "TrophyRoom", Player(bands[i, 0]));
 			Assert.True(bands[i, 1] == Regex.Matches(show, @"HeadAndAntlers\[\d\]").Count, "hunt " + bands[i, 0] + ":\n" + show);
 			Assert.Equal(bands[i, 1], Regex.Matches(show, @"\nAntlers\[\d\]").Count);
 		}
-		Assert.Contains("playerName: Wild Bill's", Play.InProcess("frames 2;show", "TrophyRoom", Prefs()));
+		Assert.Contains("playerName: Wild Bill's", Play.InProcess("frames 2;show", "TrophyRoom", Player(0)));
 	}
 
 	[Fact]
 	public void LevelWinTrophyButtonOpensTheRoomWithBadgeGearAndName()
 	{
-		string prefs = Prefs("i\tBowHunter_ProgressionHuntNumberR3\t5", "i\tBowHunter_XPLevel\t7", "s\tBowHunter_AvatarName\tAnn");
+		string prefs = Player(5, "i BowHunter_XPLevel 7", "s BowHunter_AvatarName Ann");
 		string run = Play.Host("frames 2;press LoadingScene.levelName Hunt;press SnapToCenter.currentArea 3;load LoadingScene;frames 3;"
 			+ "press GameManager.isSceneStart false;press GameManager.isLevelUp;frames 2;press LevelWin.isTrophyButton;frames 6;show", "ProShop", prefs);
 		string room = run.Substring(run.IndexOf("scene: TrophyRoom"));
@@ -46,7 +39,7 @@ public class TrophyTests
 	[Fact]
 	public void PlacingAHeadShowsItSavesItAndANewStartShowsItAgain()
 	{
-		string prefs = Prefs();
+		string prefs = Player(0);
 		string placed = Play.InProcess("frames 2;press TrophyRoomManager.Place3Clicked;press TrophyRoomManager.clickedBaseNumber 3;"
 			+ "press TrophyRoomManager.spriteId 7;press TrophyRoomManager.ChangeHeadAntlerImage;show;prefs;"
 			+ "tap Position3;press TrophyRoomScript.selectedItemIndex 5;press TrophyRoomScript.buttonClicked;show", "TrophyRoom", prefs);
@@ -69,9 +62,9 @@ public class TrophyTests
 	[Fact]
 	public void RegionsBeyondAreaUnlockedAreLockedWithTheirButtonsOff()
 	{
-		foreach (string line in new[] { "", "i\tBowHunter_AreaUnlocked\t4" })
+		foreach (string line in new[] { "", "i BowHunter_AreaUnlocked 4" })
 		{
-			Play.InProcess("frames 2", "TrophyRoom", Prefs(line));
+			Play.InProcess("frames 2", "TrophyRoom", Player(0, line));
 			TrophyRegionSelection regions = Only<TrophyRegionSelection>();
 			GameObject[] r = { regions.Region1, regions.Region2, regions.Region3, regions.Region4 };
 			for (int i = 0; i < 4; i++)
@@ -89,7 +82,7 @@ public class TrophyTests
 		string run;
 		using (Server server = new Server())
 			run = Play.Host("frames 3;press TrophyRoomManager.isFacebookTrophy;press TrophyRoomScript.isFacebookTrophy;frames 65;"
-				+ "press TrophyRoomManager.close_facebook_prompt;press TrophyRoomScript.close_facebook_prompt;frames 40", "TrophyRoom", Prefs(), server.Url);
+				+ "press TrophyRoomManager.close_facebook_prompt;press TrophyRoomScript.close_facebook_prompt;frames 40", "TrophyRoom", Player(0), server.Url);
 		Assert.Contains("FB.API: POST me/photos image=InteractiveConsole.png message=Hello! This is my Trophy Room in BowHunter2017\n", run);
 		Assert.Contains("FB.API: POST me/photos image=InteractiveConsole.png message=Hello! This is my Trophy Room in BowHunter2015\n", run);
 	}
