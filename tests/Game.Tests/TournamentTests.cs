@@ -167,7 +167,7 @@ public class TournamentTests
 	[Fact]
 	public void FailedHuntAfterTheOverallPageShowsTheFailedScreen()
 	{
-		string prefs = Prefs("BowHunter_TTournamentHuntNum", 1), data = Data(0, t => t["hunts"].AsArray().RemoveAt(1)), run;
+		string prefs = Player(5, "i BowHunter_TTournamentHuntNum 1"), data = Data(0, t => t["hunts"].AsArray().RemoveAt(1)), run;
 		using (Server server = new Server(data))
 			run = Play.Host(Shop + Hunt(3) + ";press EncouragementScreenScript.isLevelUp;press GameManager.isEncouragement;frames 320;where OverAllTournamentScorePage"
 				+ ";press TournamentOverAllHunt.isHuntButton;" + Shop + Hunt(3) + Fail + ";where TournamentFailScreen;where OverAllTournamentScorePage;show", "MainMenu", prefs, server.Url);
