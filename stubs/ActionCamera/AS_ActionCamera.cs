@@ -35,13 +35,14 @@ public class AS_ActionCamera : MonoBehaviour
 				Time.timeScale = 1f;
 			}
 		}
-		if (InAction)
+		if (InAction || actionLeft > 0)
 		{
 			if (ObjectLookAt)
 			{
 				transform.LookAt(ObjectLookAt.transform.position);
 			}
-			actionLeft -= realDelta;
+			// An action whose InAction was cleared (a new arrow shot) ends as one whose time ran out.
+			actionLeft = InAction ? actionLeft - realDelta : 0;
 			if (actionLeft <= 0)
 			{
 				InAction = false;

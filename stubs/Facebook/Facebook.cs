@@ -1,4 +1,4 @@
-// Stand-in for the Facebook SDK (FB, FBResult, Facebook.HttpMethod): a local sign-in with no network; every callback is called at once.
+// Stand-in for the Facebook SDK (FB, FBResult, Facebook.HttpMethod): a local sign-in with no network; the login answers on a later frame, every other callback at once.
 using Facebook;
 using UnityEngine;
 
@@ -22,12 +22,17 @@ public sealed class FB
 		onInitComplete?.Invoke();
 	}
 
-	// Logs a local user in with the asked permissions, printing one line.
+	// Logs a local user in with the asked permissions, printing one line; as a sign-in service does,
+	// the user is logged in and the callback answered on a later frame.
 	public static void Login(string scope = "", FacebookDelegate callback = null)
 	{
 		System.Console.WriteLine("FB.Login: " + scope);
-		IsLoggedIn = true;
-		callback?.Invoke(new FBResult("logged in with " + scope, null));
+		GameObject answer = new GameObject("FB.Login answer");
+		answer.AddComponent<FBLoginAnswer>().answer = () =>
+		{
+			IsLoggedIn = true;
+			callback?.Invoke(new FBResult("logged in with " + scope, null));
+		};
 	}
 
 	public static void Logout()
@@ -56,6 +61,18 @@ public sealed class FB
 		}
 		System.Console.WriteLine("FB.API: " + posted);
 		callback?.Invoke(new FBResult(text, null));
+	}
+}
+
+// Answers a login in its first Update, then goes away.
+class FBLoginAnswer : MonoBehaviour
+{
+	internal System.Action answer;
+
+	void Update()
+	{
+		Destroy(gameObject);
+		answer();
 	}
 }
 

@@ -73,7 +73,8 @@ public class ResultTests
 	[Fact]
 	public void LevelWinShareSendsTheScreenshotToFacebookOnlyWhenOnline()
 	{
-		const string share = "press GameManager.isLevelUp;frames 3;press LevelWin.isShareButton;frames 2";
+		// The first press signs in (the login answers a frame later, so that press posts nothing); the second posts.
+		const string share = "press GameManager.isLevelUp;frames 3;press LevelWin.isShareButton;frames 2;press LevelWin.isShareButton;frames 2";
 		Assert.DoesNotContain("FB.API", Play.Host(Hunt(5, 1) + share, "ProShop")); // no server: offline
 
 		using (Server server = new Server())
