@@ -68,7 +68,7 @@ public class AdvertisementParsers : MonoBehaviour {
             j = new JSONObject(JSON);
 
             dict = Json.Deserialize(JSON) as IDictionary;
-            if( j.GetField("error") != null ){
+            if( dict == null || j.GetField("error") != null ){
                 Debug.Log("isError");
             }else{
                 IList list = (IList)dict["data"];
@@ -135,6 +135,7 @@ public class AdvertisementParsers : MonoBehaviour {
                     AdvertisementShowScript.adNum = i;
                     parsingComplete = false;
                     StartCoroutine(SetAdImage1(i));
+                    break;
                 }
             }
 
