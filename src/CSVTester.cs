@@ -65,6 +65,7 @@ public class CSVTester : MonoBehaviour
             RenderTexture.active = null; // added to avoid errors
             Destroy(rt);
             byte[] bytes = screenShot.EncodeToPNG();
+            Destroy(screenShot);
             string filename = ScreenShotName(resWidth, resHeight);
             System.IO.File.WriteAllBytes(filename, bytes);
             Debug.Log(string.Format("Took screenshot to: {0}", filename));
