@@ -78,33 +78,31 @@ public class CammoCSVReader : MonoBehaviour {
             camoCost.goldPrice = camoObj.GoldPrice;
             if(camoObj.Region == 0) // region3
             {
-                // This check sits outside the else-if chain below. A matching id gets both prices
-                // zeroed and is stored under "1". An id such as "12" is then also stored under "2"
-                // with the same zeroed values, because CamoCost is a struct and each Add stores a
-                // copy.
+                // This check starts the else-if chain below. A matching id gets both prices
+                // zeroed and is stored under "1" only.
                 if (camoObj.CammoId.Contains("1"))
                 {
                     camoCost.oBuckPrice = 0;
                     camoCost.goldPrice = 0;
-                    // Dictionary.Add throws on a repeated key, so a second region-0 row whose id
-                    // contains the same checked digit ends the load at that row.
-                    cammoCostDict.Add("1", camoCost);
+                    // A later region-0 row whose id contains the same checked digit replaces
+                    // the earlier entry.
+                    cammoCostDict["1"] = camoCost;
                 }
-                if (camoObj.CammoId.Contains("2"))
+                else if (camoObj.CammoId.Contains("2"))
                 {
-                    cammoCostDict.Add("2", camoCost);
+                    cammoCostDict["2"] = camoCost;
                 }
                 else if (camoObj.CammoId.Contains("3"))
                 {
-                    cammoCostDict.Add("3", camoCost);
+                    cammoCostDict["3"] = camoCost;
                 }
                 else if (camoObj.CammoId.Contains("4"))
                 {
-                    cammoCostDict.Add("4", camoCost);
+                    cammoCostDict["4"] = camoCost;
                 }
                 else if (camoObj.CammoId.Contains("5"))
                 {
-                    cammoCostDict.Add("5", camoCost);
+                    cammoCostDict["5"] = camoCost;
                 }
             }
         }
