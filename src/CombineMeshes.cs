@@ -57,7 +57,7 @@ public class CombineMeshes : MonoBehaviour
 
                 // Submesh s is paired with material s, so a renderer whose material count differs
                 // from its submesh count is skipped.
-                if (meshRenderer.materials.Length != meshFilter.sharedMesh.subMeshCount)
+                if (meshRenderer.sharedMaterials.Length != meshFilter.sharedMesh.subMeshCount)
                 {
                     Debug.LogError("Mismatch between material count and submesh count. Is this the correct MeshRenderer?");
                     continue;
@@ -77,9 +77,9 @@ public class CombineMeshes : MonoBehaviour
                     combineInstanceArrays.Add(new ArrayList());
 
                     CombineInstance combineInstance = new CombineInstance();
-                    // Vertices are baked into world coordinates, which this object's renderer then
-                    // draws relative to its own transform.
-                    combineInstance.transform = meshRenderer.transform.localToWorldMatrix;
+                    // Vertices are baked into this object's local coordinates, so its renderer
+                    // draws them at their original world positions.
+                    combineInstance.transform = transform.worldToLocalMatrix * meshRenderer.transform.localToWorldMatrix;
                     combineInstance.subMeshIndex = s;
                     combineInstance.mesh = meshFilter.sharedMesh;
 
