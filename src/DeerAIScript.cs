@@ -297,7 +297,7 @@ public class DeerAIScript : MonoBehaviour {
         // A small cube at local (0, 1.158, 2.126) serves as a marker in front of the head. Its
         // renderer and collider are turned off, so it is never seen and never takes part in
         // raycasts or collisions.
-        cube = Instantiate(GameObject.CreatePrimitive(PrimitiveType.Cube), new Vector3(0, 1.158f, 2.126f), Quaternion.identity) as GameObject;
+        cube = GameObject.CreatePrimitive(PrimitiveType.Cube);
         cube.transform.parent = this.transform;
         cube.transform.localPosition = new Vector3(0, 1.158f, 2.126f);
         cube.transform.localScale = new Vector3(0.1f,0.1f, 0.1f);
@@ -474,9 +474,11 @@ public class DeerAIScript : MonoBehaviour {
                         {
                             globalPanicDistance = 15;
                         } else {
-                            // alertType must parse as an integer here. A level outside 1 to 10
+                            // An alertType that is not an integer, or a level outside 1 to 10,
                             // leaves globalPanicDistance unchanged.
-                            switch (int.Parse(alertType)) {
+                            int alertLevelNum;
+                            int.TryParse(alertType, out alertLevelNum);
+                            switch (alertLevelNum) {
 
                             case 1:
                                 globalPanicDistance = cammoObject.Deer_alert1_distance;
@@ -536,6 +538,8 @@ public class DeerAIScript : MonoBehaviour {
             deerVelocity = GetComponent<Rigidbody>().velocity;
 
             GetComponent<Rigidbody>().velocity = Vector3.zero;
+
+            GetComponent<Rigidbody>().isKinematic = true;
         }
 
         if (Time.timeScale == 1f && isSlow) {
@@ -1048,12 +1052,12 @@ public class DeerAIScript : MonoBehaviour {
                         if (!isDead)
                         {
                             DeerDeath();
+                            GameManager.actualDeerKilled++;
                         }
                         
                         deerDeathCounter = 0;
                         startHitCount = false;
                         isDead = true;
-                        GameManager.actualDeerKilled++;
 
                         arrowStuck = false;
                         deerHit = false;
@@ -1684,7 +1688,7 @@ public class DeerAIScript : MonoBehaviour {
         // Within 10 units of the first stampede target, the deer switches to the second one. Once
         // both refer to the same object, reaching within 10 units on the ground plane removes the
         // deer and counts it in stampade.deer_destroyed.
-        if (Vector3.Distance(targetPosition, transform.position) < 10)
+        if (Vector3.Distance(new Vector3(targetPosition.x, transform.position.y, targetPosition.z), transform.position) < 10)
         {
             if (targetObject != targetObject2)
             {
