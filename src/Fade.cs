@@ -18,8 +18,11 @@ public class Fade : MonoBehaviour {
 	
 	public void OnGUI () 
 	{
-		alpha += fadeDir * fadeSpeed * (Time.deltaTime);
-		alpha = Mathf.Clamp01(alpha);
+		if (Event.current.type == EventType.Repaint)
+		{
+			alpha += fadeDir * fadeSpeed * (Time.deltaTime);
+			alpha = Mathf.Clamp01(alpha);
+		}
 		GUI.color = new Color (0f,0f,0f,alpha);
 		GUI.depth = drawDepth;
 		GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),fadeOutTexture);

@@ -23,6 +23,16 @@ namespace UnityEngine
 		}
 	}
 
+	public enum EventType { Repaint = 7 }
+
+	// The host runs one OnGUI pass a frame, and it is the repaint.
+	public sealed class Event
+	{
+		public static Event current { get; } = new Event();
+
+		public EventType type { get { return EventType.Repaint; } }
+	}
+
 	public class GUIContent
 	{
 		public GUIContent(string text) { this.text = text; }
