@@ -177,7 +177,7 @@ public class FullTournamentParser : MonoBehaviour
 			// The reply is read twice: JSONObject only checks for an error field, and MiniJSON
 			// supplies the dictionaries walked below.
 			dict = (IDictionary)Json.Deserialize (JSON); 
-			if (j.GetField ("error") != null) {
+			if (j.GetField ("error") != null || dict == null) {
 					
 			} else {
 
@@ -367,13 +367,13 @@ public class FullTournamentParser : MonoBehaviour
 		
 			
 							// Gold amounts are sorted highest first, so awards 50, 200 and 100
-							// become 200, 100, 50 whatever the entries' order; at least three
-							// awards are assumed to be present.
+							// become 200, 100, 50 whatever the entries' order; a slot without an
+							// award keeps its earlier value.
 							golds = golds.OrderByDescending (x => x).ToList ();
 		
-							firstPrizeGold = golds [0].ToString ();
-							secondPrizeGold = golds [1].ToString ();
-							thirdPrizeGold = golds [2].ToString ();
+							if (golds.Count > 0) firstPrizeGold = golds [0].ToString ();
+							if (golds.Count > 1) secondPrizeGold = golds [1].ToString ();
+							if (golds.Count > 2) thirdPrizeGold = golds [2].ToString ();
 
 						}
 						//	End
