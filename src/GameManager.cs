@@ -227,7 +227,7 @@ public class GameManager:MonoBehaviour
 		OverAllTournamentScorePage.SetActive(false);
 				
 		// Once the SaltLick tutorial has been shown, don't show it again
-		if(PlayerPrefs.HasKey("SaltCornTutorialShown"))
+		if(PlayerPrefs.GetString("SaltCornTutorialShown") == "true")
 		{
 			showSaltLickTutorial = false;
 		}
@@ -236,6 +236,7 @@ public class GameManager:MonoBehaviour
 	IEnumerator TakeScreenshot()
 	{
         // compensate for GUI motion while the coroutine latency lags
+        float prevTimeScale = Time.timeScale;
         Time.timeScale = 0.0f;
 
         // wait for frame to finish so we get proper screenshot
@@ -246,6 +247,7 @@ public class GameManager:MonoBehaviour
         // capture the screen
         tex.ReadPixels(new Rect(0, 0, width, height), 0, 0);
         tex.Apply();
+        Time.timeScale = prevTimeScale;
  
 		// The short wait lets the captured texture settle before the share camera shows it.
 		StartCoroutine(ShowSharePrompt(.1f));
