@@ -257,6 +257,7 @@ public class GamePlayTutorial : MonoBehaviour {
 				if(tutorialCounter > 200)
 				{
 					StartCoroutine(ShowThermal(2.0f));
+					tutorialCounter=0;
 				}
 			}
 		}
