@@ -244,7 +244,7 @@ public static class Scenes
 				"AddForceToTarget.target", "Player", "AddForceToTarget.force", 1f),
 			// issue 13, the older Mission1-10 set-up (it acts when LoadingScene.levelName is "Mission1".."Mission10"):
 			// the player's spot from LevelManager.playerPos, one of four zones, the deer lists, and a camera (off: the
-			// hunt's cameras are the rig's) at one of five spots, its field of view widened to the horizontal angle.
+			// hunt's cameras are the rig's) at one of five spots, its horizontal angle kept as the aspect changes.
 			With(O("SetUpPlayer", "SetUpPlayer"), "SetUpPlayer.LevelManagerObj", "LevelManager"), C("ZoneManager"), C("level_deerSetUp"),
 			With(O("MissionCamera", "Camera", "SetUpCamera", "HorizontalFOV"), "Camera.enabled", false,
 				"SetUpCamera.cameraPos", new System.Collections.Generic.List<Vector3> { new Vector3(250f, 2f, 250f), new Vector3(260f, 2f, 250f),

@@ -1,6 +1,6 @@
 /*
  * Works out the horizontal angle that matches the camera's starting vertical field of view and
- * aspect once, then writes that angle to the camera every frame.
+ * aspect once, then keeps that horizontal angle every frame by setting the matching vertical field of view.
  */
 using UnityEngine;
 
@@ -22,6 +22,6 @@ public class HorizontalFOV : MonoBehaviour {
 	void Update () {
 		
 		Debug.Log("Pixel "+camera.pixelWidth+" "+camera.pixelHeight+" field of view "+hFOV+" "+vFOVrad);
-		camera.fieldOfView = hFOV;
+		camera.fieldOfView = Mathf.Atan(Mathf.Tan(hFOVrad * 0.5f) / camera.aspect) * 2 * Mathf.Rad2Deg;
 	}
 }
