@@ -8,6 +8,7 @@
  */
 using UnityEngine;
 using System.Collections.Generic;
+using System.Globalization;
 
 public class HuntListStringCSVR3 : MonoBehaviour {
 	
@@ -269,7 +270,7 @@ public class HuntListStringCSVR3 : MonoBehaviour {
 			data1 = CashHuntCashTime[j].Trim();
 			
 			// Without a dot there is one part, decimalString stays empty, and TryParse fails and
-			// leaves val2 at 0, so "3" becomes "3:0" and then "3:00".
+			// leaves val2 at 0, so "3" becomes "3:00".
 			string []parts = data1.Split('.');
 			if(parts.Length == 2)
 			{
@@ -277,18 +278,18 @@ public class HuntListStringCSVR3 : MonoBehaviour {
 			}
 			
 			float val2;
-			float.TryParse(decimalString, out val2);
+			float.TryParse(decimalString, NumberStyles.Float, CultureInfo.InvariantCulture, out val2);
 			
-			val2 = val2 * 60;
+			val2 = Mathf.Round(val2 * 60);
 			
 			
 			// parts[0] is kept as written, so the minute digits are never parsed.
 			CashHuntCashTime[j] = parts[0] + ":" + val2;
 			
-			// Zero seconds prints as a single 0, so a second 0 is appended to give two digits.
-			if(val2 == 0)
+			// Seconds below ten print as one digit, so a leading 0 is added to give two digits.
+			if(val2 < 10)
 			{
-				CashHuntCashTime[j] = CashHuntCashTime[j] + "0";
+				CashHuntCashTime[j] = parts[0] + ":0" + val2;
 			}
 		}
 	}
@@ -314,16 +315,16 @@ public class HuntListStringCSVR3 : MonoBehaviour {
 			}
 			
 			float val2;
-			float.TryParse(decimalString, out val2);
+			float.TryParse(decimalString, NumberStyles.Float, CultureInfo.InvariantCulture, out val2);
 			
-			val2 = val2 * 60;
+			val2 = Mathf.Round(val2 * 60);
 			
 			
 			InvitationalHuntTime[j] = parts[0] + ":" + val2;
 			
-			if(val2 == 0)
+			if(val2 < 10)
 			{
-				InvitationalHuntTime[j] = InvitationalHuntTime[j] + "0";
+				InvitationalHuntTime[j] = parts[0] + ":0" + val2;
 			}
 		}
 	}
