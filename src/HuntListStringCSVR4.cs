@@ -8,6 +8,7 @@
  */
 using UnityEngine;
 using System.Collections.Generic;
+using System.Globalization;
 
 public class HuntListStringCSVR4 : MonoBehaviour {
 	
@@ -286,7 +287,7 @@ public class HuntListStringCSVR4 : MonoBehaviour {
 			
 			float val2;
 			// A failed parse leaves val2 at 0, which the check below turns into "00".
-			float.TryParse(decimalString, out val2);
+			float.TryParse(decimalString, NumberStyles.Float, CultureInfo.InvariantCulture, out val2);
 			
 			val2 = val2 * 60;
 			
@@ -323,7 +324,7 @@ public class HuntListStringCSVR4 : MonoBehaviour {
 			}
 			
 			float val2;
-			float.TryParse(decimalString, out val2);
+			float.TryParse(decimalString, NumberStyles.Float, CultureInfo.InvariantCulture, out val2);
 			
 			val2 = val2 * 60;
 			
