@@ -326,6 +326,9 @@ public class HunterSelectionManager : MonoBehaviour {
 			}
 		}	
 		if (gender == 2){
+			if (selected_hair >= 1 && selected_hair <= 4){
+				BowHunterMemory.SetFemaleHair(selected_hair);
+			}
 			if (selected_face == 1){
 				BowHunterMemory.SetFemaleFace(1);						
 				// Only the hair object that matches the chosen face is left active. The selected
@@ -366,8 +369,8 @@ public class HunterSelectionManager : MonoBehaviour {
 				}	
 				else if (selected_hair == 2)
 				{
-					// Only hair choices 2 and 4 with face 2 are saved to BowHunterMemory. Every
-					// other female hair combination is shown but not stored.
+					// The female hair choice is saved to BowHunterMemory at the top of this block
+					// for every face.
 					BowHunterMemory.SetFemaleHair(2);
 					FemalePlayerHair2.renderer.material.mainTexture = Female2Hair_Texture[1];
 				}
