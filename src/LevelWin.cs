@@ -118,7 +118,14 @@ public class LevelWin : MonoBehaviour {
 		{
 			// Hunt numbers are 1-based, so the table index is the number minus one. A hunt number
 			// of 0 throws an IndexOutOfRangeException here.
-			xpAward.text = ProgressionHuntManagerR3.ProgressionHuntReward_XP[ProShopManager.ProgressionHuntNumberR3-1];
+			if(SnapToCenter.currentArea == 4)
+			{
+				xpAward.text = ProgressionHuntManagerR4.ProgressionHuntReward_XP[ProShopManager.ProgressionHuntNumberR4-1];
+			}
+			else
+			{
+				xpAward.text = ProgressionHuntManagerR3.ProgressionHuntReward_XP[ProShopManager.ProgressionHuntNumberR3-1];
+			}
 
 			// When the current level has more than 100 XP left, 100 is taken off the gap.
 			// Otherwise the gap is measured to the next entry of XPLevelList. That entry is parsed
@@ -405,7 +412,7 @@ public class LevelWin : MonoBehaviour {
 
 		// Hunt number 40 is the last one in a region. The static isCongratulateScreenShowing flag
 		// stops the screen from reopening after it has been closed. Start resets that flag.
-		if(ProShopManager.ProgressionHuntNumberR3 == 40 || ProShopManager.ProgressionHuntNumberR4 == 40)
+		if((SnapToCenter.currentArea == 3 && ProShopManager.ProgressionHuntNumberR3 == 40) || (SnapToCenter.currentArea == 4 && ProShopManager.ProgressionHuntNumberR4 == 40))
 		{
 			if(MissionManager.ProgreassionHunt && !isCongratulateScreenShowing)
 			{
@@ -477,6 +484,7 @@ public class LevelWin : MonoBehaviour {
 					
 					ProShopManager.StoreProgressionHuntNumberR4(ProShopManager.ProgressionHuntNumberR4);
 				}
+			}
 
 				// Results are only posted when online and when a player ID other than 0 exists.
 				// The post itself is made by LevelEndPosters once its flag is set.
@@ -499,11 +507,13 @@ public class LevelWin : MonoBehaviour {
 						}
 						else if(MissionManager.Hunt_type == 3)
 						{
-							LevelEndPosters.levelEndDetailsUrl = "http://game-api.example/admin/api-player-level-status/create?json={\"data\":[{\"id\":\""+BowHunterMemory.GetPlayerID()+"\",\"levelwin\":\"true\",\"region\":\""+1+"\",\"hunt_type\":\"invitational\",\"progression_hunt_num\":\""+ProShopManager.ProgressionHuntNumberR3+"\",\"cash_hunt_num\":\""+ProShopManager.cash_hunt_numberR3+"\",\"invitational_hunt_num\":\""+ProShopManager.Invitational_Hunt_NumberR3+"\",\"premium_currency_won\":\""+0+"\",\"normal_currency_won\":\""+(MissionControl.objectiveVal+MissionControl.heartShotVal+MissionControl.lungShotVal+int.Parse(GetTimeBonus())).ToString()+"\",\"xp_earned\":\""+HuntListStringCSVR3.InvitationalHuntXPReward[ProShopManager.Invitational_Hunt_NumberR3-1]+"\",\"largest_kill\":\""+HitSizeCalculator.largestKill.ToString()+"\",\"longest_kill\":\""+HitSizeCalculator.longestRangeKill.ToString()+"\",\"valid_kills\":\""+GameManager.deerKilled.ToString()+"\",\"arrows_fired\":\""+PlayerControlScript.arrowsFired.ToString()+"\",\"arrows_broken\":\""+(PlayerControlScript.arrowsFired/2).ToString()+"\",\"apikey\":\"YOUR_API_KEY\"}]}";
+							LevelEndPosters.levelEndDetailsUrl = "http://game-api.example/admin/api-player-level-status/create?json={\"data\":[{\"id\":\""+BowHunterMemory.GetPlayerID()+"\",\"levelwin\":\"true\",\"region\":\""+1+"\",\"hunt_type\":\"invitational\",\"progression_hunt_num\":\""+ProShopManager.ProgressionHuntNumberR3+"\",\"cash_hunt_num\":\""+ProShopManager.cash_hunt_numberR3+"\",\"invitational_hunt_num\":\""+ProShopManager.Invitational_Hunt_NumberR3+"\",\"premium_currency_won\":\""+0+"\",\"normal_currency_won\":\""+(MissionControl.objectiveVal+MissionControl.heartShotVal+MissionControl.lungShotVal+int.Parse(GetTimeBonus())).ToString()+"\",\"xp_earned\":\""+xpAward.text+"\",\"largest_kill\":\""+HitSizeCalculator.largestKill.ToString()+"\",\"longest_kill\":\""+HitSizeCalculator.longestRangeKill.ToString()+"\",\"valid_kills\":\""+GameManager.deerKilled.ToString()+"\",\"arrows_fired\":\""+PlayerControlScript.arrowsFired.ToString()+"\",\"arrows_broken\":\""+(PlayerControlScript.arrowsFired/2).ToString()+"\",\"apikey\":\"YOUR_API_KEY\"}]}";
 						}
 					}
 				}
 
+			if(MissionManager.Hunt_type == 1)
+			{
 				// Loading goes through LoadingScene, which reads levelName to know where to go
 				// next. levelName must be set before LoadLevel is called.
 				LoadingScene.levelName = "ProShop";
@@ -832,7 +842,6 @@ public class LevelWin : MonoBehaviour {
 			CongratulateScreen.SetActive(false);
 		}
 
-		// The trophy path only uses the R3 counters, whatever the current area is.
 		if(isTrophyButton)
 		{
 			isTrophyButton = false;
@@ -851,6 +860,25 @@ public class LevelWin : MonoBehaviour {
 				ProShopManager.increaseProgressionCash = true;
 				ProShopManager.IncreaseProgressionCash(MissionControl.objectiveVal+MissionControl.heartShotVal+MissionControl.lungShotVal+int.Parse(GetTimeBonus()));
 
+				if(SnapToCenter.currentArea == 4)
+				{
+					ProShopManager.PrevProgressionHuntNumberR4 = ProShopManager.ProgressionHuntNumberR4;
+					if(ProShopManager.ProgressionHuntNumberR4 < 40)
+					{
+						ProShopManager.ProgressionHuntNumberR4 ++;
+					}
+					else
+					{
+						ProShopManager.ProgressionHuntNumberR4 = 1;
+						BowHunterMemory.SetProgressionHuntNumberR4(1);
+					}
+
+					ProShopManager.store_progressionHuntNumberR4 = true;
+
+					ProShopManager.StoreProgressionHuntNumberR4(ProShopManager.ProgressionHuntNumberR4);
+				}
+				else
+				{
 				ProShopManager.PrevProgressionHuntNumberR3 = ProShopManager.ProgressionHuntNumberR3;
 				if(ProShopManager.ProgressionHuntNumberR3 < 40)
 				{
@@ -865,10 +893,105 @@ public class LevelWin : MonoBehaviour {
 				ProShopManager.store_progressionHuntNumberR3 = true;
 				
 				ProShopManager.StoreProgressionHuntNumberR3(ProShopManager.ProgressionHuntNumberR3);
+				}
 			}
 			
 			if(MissionManager.Hunt_type == 2)
 			{
+				if(SnapToCenter.currentArea == 4)
+				{
+					if(ProShopManager.cash_hunt_numberR4 == 1)
+					{
+						ProShopManager.CashHunt1PlayedR4 = true;
+						BowHunterMemory.SetCashHunt1PlayedR4(1);
+					}
+
+					if(ProShopManager.cash_hunt_numberR4 == 2)
+					{
+						ProShopManager.CashHunt2PlayedR4 = true;
+						BowHunterMemory.SetCashHunt2PlayedR4(1);
+					}
+
+					if(ProShopManager.cash_hunt_numberR4 == 3)
+					{
+						ProShopManager.CashHunt3PlayedR4 = true;
+						BowHunterMemory.SetCashHunt3PlayedR4(1);
+					}
+
+					if(ProShopManager.cash_hunt_numberR4 == 4)
+					{
+						ProShopManager.CashHunt4PlayedR4 = true;
+						BowHunterMemory.SetCashHunt4PlayedR4(1);
+					}
+
+					if(ProShopManager.cash_hunt_numberR4 == 5)
+					{
+						ProShopManager.CashHunt5PlayedR4 = true;
+						BowHunterMemory.SetCashHunt5PlayedR4(1);
+					}
+
+					if(ProShopManager.cash_hunt_numberR4 == 6)
+					{
+						ProShopManager.CashHunt6PlayedR4 = true;
+						BowHunterMemory.SetCashHunt6PlayedR4(1);
+					}
+
+					if(ProShopManager.cash_hunt_numberR4 == 7)
+					{
+						ProShopManager.CashHunt7PlayedR4 = true;
+						BowHunterMemory.SetCashHunt7PlayedR4(1);
+					}
+
+					if(ProShopManager.cash_hunt_numberR4 == 8)
+					{
+						ProShopManager.CashHunt8PlayedR4 = true;
+						BowHunterMemory.SetCashHunt8PlayedR4(1);
+					}
+
+					if(ProShopManager.cash_hunt_numberR4 == 9)
+					{
+						ProShopManager.CashHunt9PlayedR4 = true;
+						BowHunterMemory.SetCashHunt9PlayedR4(1);
+					}
+
+					if(ProShopManager.cash_hunt_numberR4 == 10)
+					{
+						ProShopManager.CashHunt10PlayedR4 = true;
+						BowHunterMemory.SetCashHunt10PlayedR4(1);
+					}
+
+					if(ProShopManager.cash_hunt_numberR4 == 11)
+					{
+						ProShopManager.CashHunt11PlayedR4 = true;
+						BowHunterMemory.SetCashHunt11PlayedR4(1);
+					}
+
+					if(ProShopManager.cash_hunt_numberR4 == 12)
+					{
+						ProShopManager.CashHunt12PlayedR4 = true;
+						BowHunterMemory.SetCashHunt12PlayedR4(1);
+					}
+
+					if(ProShopManager.cash_hunt_numberR4 == 13)
+					{
+						ProShopManager.CashHunt13PlayedR4 = true;
+						BowHunterMemory.SetCashHunt13PlayedR4(1);
+					}
+
+					if(ProShopManager.cash_hunt_numberR4 == 14)
+					{
+						ProShopManager.CashHunt14PlayedR4 = true;
+						BowHunterMemory.SetCashHunt14PlayedR4(1);
+					}
+
+					if(ProShopManager.cash_hunt_numberR4 == 15)
+					{
+						ProShopManager.CashHunt15PlayedR4 = true;
+						BowHunterMemory.SetCashHunt15PlayedR4(1);
+					}
+				}
+				else
+				{
 				if(ProShopManager.cash_hunt_numberR3 == 1)
 				{
 					ProShopManager.CashHunt1PlayedR3 = true;
@@ -958,6 +1081,7 @@ public class LevelWin : MonoBehaviour {
 					ProShopManager.CashHunt15PlayedR3 = true;
 					BowHunterMemory.SetCashHunt15PlayedR3(1);
 				}
+				}
 
 				MissionManager.ProgreassionHunt = true;
 
@@ -967,26 +1091,58 @@ public class LevelWin : MonoBehaviour {
 			
 			if(MissionManager.Hunt_type == 3)
 			{
-				// On this path the played flags are set in memory only; they are not written to
-				// storage.
+				// On this path the played flags are set in memory and written to storage.
+				if(SnapToCenter.currentArea == 4)
+				{
+					if(ProShopManager.Invitational_Hunt_NumberR4 == 1)
+					{
+						ProShopManager.InvitationalHunt1PlayedR4 = true;
+						BowHunterMemory.SetInvitationalHunt1PlayedR4(1);
+					}
+
+					if(ProShopManager.Invitational_Hunt_NumberR4 == 2)
+					{
+						ProShopManager.InvitationalHunt2PlayedR4 = true;
+						BowHunterMemory.SetInvitationalHunt2PlayedR4(1);
+					}
+
+					if(ProShopManager.Invitational_Hunt_NumberR4 == 3)
+					{
+						ProShopManager.InvitationalHunt3PlayedR4 = true;
+						BowHunterMemory.SetInvitationalHunt3PlayedR4(1);
+					}
+
+					if(ProShopManager.Invitational_Hunt_NumberR4 == 4)
+					{
+						ProShopManager.InvitationalHunt4PlayedR4 = true;
+						BowHunterMemory.SetInvitationalHunt4PlayedR4(1);
+					}
+				}
+				else
+				{
 				if(ProShopManager.Invitational_Hunt_NumberR3 == 1)
 				{
 					ProShopManager.InvitationalHunt1PlayedR3 = true;
+					BowHunterMemory.SetInvitationalHunt1PlayedR3(1);
 				}
 				
 				if(ProShopManager.Invitational_Hunt_NumberR3 == 2)
 				{
 					ProShopManager.InvitationalHunt2PlayedR3 = true;
+					BowHunterMemory.SetInvitationalHunt2PlayedR3(1);
 				}
 				
 				if(ProShopManager.Invitational_Hunt_NumberR3 == 3)
 				{
 					ProShopManager.InvitationalHunt3PlayedR3 = true;
+					BowHunterMemory.SetInvitationalHunt3PlayedR3(1);
 				}
 				
 				if(ProShopManager.Invitational_Hunt_NumberR3 == 4)
 				{
 					ProShopManager.InvitationalHunt4PlayedR3 = true;
+					BowHunterMemory.SetInvitationalHunt4PlayedR3(1);
+				}
 				}
 				
 				MissionManager.ProgreassionHunt = true;
