@@ -158,6 +158,8 @@ public class LightmapManager : MonoBehaviour {
 			}
 			else if(!isNight && isDay && !isDawn && ! isDusk)
 			{
+				RenderSettings.skybox = middaySkybox;
+				grassMaterial.mainTexture = grassMiddayTexture;
 				DirectionalLightEpx.GetComponent<Light>().enabled = true;
 			}
 			else if(!isNight && !isDay && isDawn && ! isDusk)
