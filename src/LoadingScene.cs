@@ -126,6 +126,14 @@ public class LoadingScene : MonoBehaviour {
 		}
 	}
 	
+	private void OnApplicationPause(bool pauseStatus)
+	{
+		if(pauseStatus)
+		{
+			OnPauseApplication ();
+		}
+	}
+
 	public void OnPauseApplication()
 	{
 		if(ProShopManager.PlayerEnergyLevel < 10)
