@@ -16,7 +16,7 @@ public class MainMenu : MonoBehaviour {
 		isLoading = false;
 	}
 	
-	void FixedUpdate () {
+	void Update () {
 		if(Input.GetMouseButtonDown(0)){
 			if(startButton.HitTest(Input.mousePosition)){
 				// isLoading blocks further clicks during the delay.
