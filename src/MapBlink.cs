@@ -22,8 +22,8 @@ public class MapBlink : MonoBehaviour {
 	
 	void Update () {
 		
-		// When the deer count no longer matches the icons, the icons are fetched again and a new
-		// blink coroutine starts. Each one runs forever, so the coroutines can stack up.
+		// When the deer count no longer matches the icons, the icons are fetched again and the
+		// blink coroutine starts if it is not already running. It runs forever, so it starts only once.
 		if(GameManager.isSceneStart == false)
 		{
 			if(mapIcons.Length != ThrowFood.deers.Count && actionCamera.camera.enabled == false)
@@ -31,7 +31,11 @@ public class MapBlink : MonoBehaviour {
 				mapIcons = GameObject.FindGameObjectsWithTag ("mapIcon");
 				mapArrows = GameObject.Find ("_MapArrows");
 				playerIcon = GameObject.Find ("Icon0");
-				StartCoroutine(StartBlink());
+				if(setIcons == false)
+				{
+					StartCoroutine(StartBlink());
+					setIcons = true;
+				}
 				
 			}
 			else if(setIcons == false)
