@@ -387,9 +387,8 @@ public class MissionControl : MonoBehaviour {
 		{
 			
 			// objectiveVal is the share of the target earned, floored; with levelMoney 150 and
-			// target 100 it is 1. A target of 0, as in invitational hunts, divides by zero in
-			// float and gives infinity.
-			objectiveVal = Mathf.FloorToInt(Storage.levelMoney/levelTargetVal);
+			// target 100 it is 1. A target of 0, as in invitational hunts, leaves it at 0.
+			objectiveVal = levelTargetVal > 0 ? Mathf.FloorToInt(Storage.levelMoney/levelTargetVal) : 0;
 			
 			EncouragementScreenScript.isLevelFailed = true;
 			
