@@ -269,8 +269,9 @@ public class OpticsScript : MonoBehaviour
 			crosshair.SetActive(false);
 			binoculars.SetActive(false);
 			TextureEdit.showBinoculars = false;
-			// Clearing this flag makes the next viewing draw a fresh distance error.
+			// Clearing these flags makes the next viewing draw a fresh distance error.
 			RayDistance.isRandomDamp = false;
+			isRandomDamp = false;
 		}
 
 		if(zoomin)
