@@ -54,7 +54,7 @@ public class PackParsers : MonoBehaviour {
 				JSON = www.text.ToString ();
 				j = new JSONObject (JSON);
 				dict = (IDictionary)Json.Deserialize (JSON); 
-				if (j.GetField ("error") != null) {
+				if (dict == null || j.GetField ("error") != null) {
 					Debug.Log ("isError");
 				} else {
 
