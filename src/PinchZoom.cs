@@ -1,6 +1,7 @@
 /*
  * With exactly two touches, turns the change in distance between the fingers since the last frame
- * into a change of the camera's field of view, clamped to 0.1–179.9 degrees.
+ * into a change of the camera's field of view, clamped to 0.1–179.9 degrees, or of its orthographic
+ * size when the camera is orthographic.
  */
 using UnityEngine;
 
@@ -37,11 +38,22 @@ public class PinchZoom : MonoBehaviour {
 			// Find the difference in the distances between each frame.
 			float deltaMagnitudeDiff = prevTouchDeltaMag - touchDeltaMag;
 
+			if (camera.orthographic)
+			{
+				// Change the orthographic size based on the change in distance between the touches.
+				camera.orthographicSize += deltaMagnitudeDiff * orthoZoomSpeed;
+				
+				// Make sure the orthographic size never drops below 0.1.
+				camera.orthographicSize = Mathf.Max(camera.orthographicSize, 0.1f);
+			}
+			else
+			{
 				// Change the field of view based on the change in distance between the touches.
 				camera.fieldOfView += deltaMagnitudeDiff * perspectiveZoomSpeed;
 				
 				// Clamp the field of view to make sure it's between 0.1 and 179.9.
 				camera.fieldOfView = Mathf.Clamp(camera.fieldOfView, 0.1f, 179.9f);
+			}
 
 		}
 	}

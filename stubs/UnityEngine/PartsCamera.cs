@@ -5,6 +5,8 @@ namespace UnityEngine
 	public sealed class Camera : Behaviour
 	{
 		public float fieldOfView { get; set; } = 60f;
+		public bool orthographic { get; set; }
+		public float orthographicSize { get; set; } = 5f;
 		public RenderTexture targetTexture { get; set; }
 
 		public float pixelWidth { get { return Screen.width; } }

@@ -20,6 +20,7 @@ namespace UnityEngine
 			return value;
 		}
 
+		public static float Max(float a, float b) { return a > b ? a : b; }
 		public static float Clamp01(float value) { return Clamp(value, 0f, 1f); }
 
 		public static float Lerp(float from, float to, float t) { return from + (to - from) * Clamp01(t); }
