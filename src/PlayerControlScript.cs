@@ -126,7 +126,7 @@ public class PlayerControlScript : MonoBehaviour {
 		//You need to divide this number by 10, becz it has 10 textures.
 		total_thermal_battery_time = total_thermal_battery_time/10;
 		
-		thermalBatteryCounter = ProShopManager.thermalBatteryCount;
+		thermalBatteryCounter = 0;
 		thermalButtonClicked = false;
 		
 		
@@ -495,9 +495,9 @@ public class PlayerControlScript : MonoBehaviour {
 				thermalCamera.SetActive(true);
 				
 				// Thermal drain: total_thermal_battery_time is 45 / 10 = 4.5. The counter grows by
-				// deltaTime / 4.5 and must reach 4.5, so each battery frame lasts about 4.5 × 4.5
-				// = 20.25 seconds of thermal use.
-				thermalBatteryCounter += Time.deltaTime / total_thermal_battery_time;
+				// deltaTime and must reach 4.5, so each battery frame lasts about 4.5 seconds of
+				// thermal use.
+				thermalBatteryCounter += Time.deltaTime;
 				
 				
 				
