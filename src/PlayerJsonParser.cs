@@ -72,7 +72,7 @@ public class PlayerJsonParser : MonoBehaviour {
 								JSON = www.text.ToString ();
 								j = new JSONObject (JSON);
 								dict = (IDictionary)Json.Deserialize (JSON); 
-								if (j.GetField ("error") != null) {
+								if (dict == null || j.GetField ("error") != null) {
 										Debug.Log ("isError");
 								} else {
 
