@@ -20,6 +20,7 @@ public class PlayerMoveScript : MonoBehaviour {
 	private float RotateCoef ;
 	
 	private float originalRotation;
+	private float originalPitch;
 	public float Sensitivity = 1.5f;
 	
 	float sensitivityX=1500;
@@ -42,6 +43,7 @@ public class PlayerMoveScript : MonoBehaviour {
 		
 		RotateCoef=0.5f;
 		originalRotation=transform.rotation.eulerAngles.y;
+		originalPitch=transform.localRotation.eulerAngles.x;
 	}
 	
 	void FixedUpdate () {
@@ -75,6 +77,6 @@ public class PlayerMoveScript : MonoBehaviour {
         rotationY = Mathf.Clamp (rotationY, minimumY, maximumY);
         
         transform.rotation = Quaternion.Slerp(transform.rotation,
-            Quaternion.Euler(transform.localRotation.x-rotationY,originalRotation + rotationX, 0), 0.1f);
+            Quaternion.Euler(originalPitch-rotationY,originalRotation + rotationX, 0), 0.1f);
 	}
 }
