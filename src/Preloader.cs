@@ -1,6 +1,6 @@
 /*
  * Plays a looping loading animation by swapping GUI textures, one step every playRate Update
- * calls. On the third completed pass it loads level_int if that level has finished streaming.
+ * calls. From the third completed pass on it loads level_int once that level has finished streaming.
  */
 using UnityEngine;
 public class Preloader : MonoBehaviour {
@@ -43,7 +43,7 @@ public class Preloader : MonoBehaviour {
 			
 			if (framePointer == texture.Length - 1){
 				process_count ++;
-				if (process_count == 3){
+				if (process_count >= 3){
 					if (Application.GetStreamProgressForLevel(level_int) == 1f){
 						Application.LoadLevel(level_int);
 					}
