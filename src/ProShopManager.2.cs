@@ -446,10 +446,9 @@ public partial class ProShopManager : MonoBehaviour
 		// The stored long is a DateTime.ToBinary value, not a tick count or Unix time.
 		prevTime = DateTime.FromBinary(tempInt);	
 		
-		// Energy refills only when the stored time's seconds field is above zero. With no saved
-		// time, tempInt is 0, and FromBinary(0) gives DateTime.MinValue, whose Second is 0, so the
+		// Energy refills only when a time was saved. With no saved time, tempInt is 0, so the
 		// refill is skipped.
-		if(prevTime.Second  > 0){
+		if(tempInt != 0){
 			interval_prevtime = (startTime - prevTime).TotalMinutes;
 			
 			if((int)interval_prevtime  >= 30){
