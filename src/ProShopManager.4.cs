@@ -541,6 +541,7 @@ public partial class ProShopManager : MonoBehaviour
                 UpgradeItemName.GetComponent<tk2dTextMesh>().text ="Thermal Battery";
                 UpgradeItemArrow.SetActive(false);
                 UpgradeItemBow.SetActive(false);
+                UpgradeItemCamo.SetActive(false);
                 UpgradeItemAccessories.SetActive(true);
                 UpgradeItemAccessories.GetComponent<tk2dSprite>().spriteId = 1;
                 UpgradeGoldPrice.GetComponent<tk2dTextMesh>().text = "99";
