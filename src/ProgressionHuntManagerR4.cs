@@ -155,10 +155,10 @@ public class ProgressionHuntManagerR4 : MonoBehaviour {
 				verifiedTime = "0." + splitLevelTime[1];
 			}
 			
-			float.TryParse(verifiedTime, out minutes);
-			minutes = 60 * minutes;
+			float.TryParse(verifiedTime, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out minutes);
+			minutes = Mathf.Round(60 * minutes);
 			// The whole-minute part is kept as the text from before the dot.
-			LevelTimeLimit[i] = splitLevelTime[0]+":"+minutes;
+			LevelTimeLimit[i] = splitLevelTime[0]+":"+(minutes > 0 && minutes < 10 ? "0" : "")+minutes;
 			// Pads a zero seconds value, so "3" becomes "3:0" and then "3:00".
 			if (minutes == 0){
 				LevelTimeLimit[i] = LevelTimeLimit[i] + "0";
