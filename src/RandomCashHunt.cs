@@ -8,16 +8,16 @@ public class RandomCashHunt : MonoBehaviour
 
 	/// <summary>
 	/// Returns a number in MinNumber to MaxNumber - 1 that differs from the previous call's result
-	/// by retrying.
+	/// by retrying, unless the range holds only one value.
 	/// </summary>
 	static public int FindRandomNumber (int MinNumber, int MaxNumber)
 	{
 		index = Random.Range (MinNumber, MaxNumber);
-		if (index != prevIndex) {
+		if (index != prevIndex || Mathf.Abs (MaxNumber - MinNumber) <= 1) {
 			currentNumber = index;
 			prevIndex = index;
 		} else {
-			// With a range of one value this retries until the stack overflows; the result is read
+			// Retries until a different value comes up; the result is read
 			// from currentNumber set by the deepest call.
 			FindRandomNumber (MinNumber, MaxNumber);
 		}
