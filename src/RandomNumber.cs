@@ -46,8 +46,11 @@ public class RandomNumber : MonoBehaviour {
 		} 
 		else 
 		{
-			// A range holding only the previous value recurses without end.
-			FindRandomRangeNumber(min, max);
+			// A range holding only the previous value keeps that value.
+			if (max - min <= 1)
+				currentNumber = index;
+			else
+				FindRandomRangeNumber(min, max);
 		}
 	}
 }
