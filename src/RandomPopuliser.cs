@@ -523,7 +523,7 @@ public class RandomPopuliser : MonoBehaviour {
                             // create a vector to store the calculated random position
                             Vector3 newPosition = new Vector3(Random.Range(minX, maxX), transform.localPosition.y , Random.Range(minZ, maxZ));
 
-                            transform.TransformPoint(newPosition);
+                            newPosition = transform.TransformPoint(newPosition);
 
                             // instantiate random objects
                             if( GameManager.numDeersPresent < MissionControl.kill_quantity+1 && GameManager.numDeersPresent < 3) { 
