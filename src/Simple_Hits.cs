@@ -38,14 +38,14 @@ public class Simple_Hits : AS_BulletHiter
 				{
 					GameObject hit_obj = (GameObject) Instantiate(arrows[ProShopManager.arrowEquipped-1], hit.point , bullet.transform.rotation);
 					hit_obj.transform.parent = arrowParent.transform;
-					GameManager.promptNum = Mathf.RoundToInt(Random.Range(5, 6));
+					GameManager.promptNum = Mathf.RoundToInt(Random.Range(5f, 6f));
 					gameObject.transform.root.gameObject.GetComponent<DeerAIScript>().arrowStuck = true;
 				}
 				else
 				{
 					GameObject hit_obj = (GameObject) Instantiate(arrows[0], hit.point , bullet.transform.rotation);
 					hit_obj.transform.parent = arrowParent.transform;
-					GameManager.promptNum = Mathf.RoundToInt(Random.Range(5, 6));
+					GameManager.promptNum = Mathf.RoundToInt(Random.Range(5f, 6f));
 					gameObject.transform.root.gameObject.GetComponent<DeerAIScript>().arrowStuck = true;
 					// Only in this branch does the first stuck arrow set health to zero.
 					gameObject.transform.root.gameObject.GetComponent<DeerAIScript>().healthNow = 0;
