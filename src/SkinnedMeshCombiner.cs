@@ -60,6 +60,10 @@ public class SkinnedMeshCombiner : MonoBehaviour {
 			{
 				textures.Add(render.renderer.material.mainTexture as Texture2D);
 			}
+			else
+			{
+				textures.Add(Texture2D.whiteTexture);
+			}
 			
 			//combine instance
 			CombineInstance ci = new CombineInstance();
@@ -92,7 +96,7 @@ public class SkinnedMeshCombiner : MonoBehaviour {
 		
 		Texture2D texture= new Texture2D(128,128);
 		// PackTextures returns one rect per input texture, in input order; renderers without a
-		// main texture add no rect.
+		// main texture get a plain white rect.
 		Rect[] packingResult = texture.PackTextures(textures.ToArray(),0);
 		
 		Vector2[] uvs = r.sharedMesh.uv;
@@ -108,9 +112,9 @@ public class SkinnedMeshCombiner : MonoBehaviour {
 			newUv[i].x =  Mathf.Lerp(packingResult[textureIndex].xMin,packingResult[textureIndex].xMax,uvs[i].x);
 			newUv[i].y =  Mathf.Lerp(packingResult[textureIndex].yMin,packingResult[textureIndex].yMax,uvs[i].y);
 			
-			// Moves to the next atlas rect once i passes the current mesh's vertex range; for
-			// lengths 100 and 50, vertices 0 to 100 use rect 0.
-			if(i >= vertexLength[textureIndex] + offset)
+			// Moves to the next atlas rect once i reaches the end of the current mesh's vertex range; for
+			// lengths 100 and 50, vertices 0 to 99 use rect 0.
+			if(i + 1 >= vertexLength[textureIndex] + offset)
 			{
 				offset += vertexLength[textureIndex];
 				textureIndex ++;

@@ -86,6 +86,8 @@ namespace UnityEngine
 		public Texture2D(int width, int height) { w = width; }
 		public Texture2D(int width, int height, TextureFormat format, bool mipmap) : this(width, height) { }
 
+		public static Texture2D whiteTexture { get; } = new Texture2D(4, 4);
+
 		public void ReadPixels(Rect source, int destX, int destY) { }
 		public void Apply() { }
 		public byte[] EncodeToPNG() { return new byte[0]; }
