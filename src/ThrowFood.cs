@@ -108,6 +108,10 @@ public class ThrowFood : MonoBehaviour
             {
                 distance[i] = Vector3.Distance(food.transform.position, temp.transform.position);
             }
+            else
+            {
+                distance[i] = float.MaxValue;
+            }
             i++;
         }
         Array.Sort(distance);
@@ -119,7 +123,7 @@ public class ThrowFood : MonoBehaviour
                 // Exact float equality works because this repeats the same distance calculation on
                 // the same positions within one frame; if several deer tie, the last one in the
                 // list wins.
-                if (Vector3.Distance(food.transform.position, temp.transform.position) == distance[0])
+                if (temp != null && Vector3.Distance(food.transform.position, temp.transform.position) == distance[0])
                 {
                     deer = temp;
                 }
