@@ -60,8 +60,11 @@ public class TournamentChecker : MonoBehaviour {
 				
 				// An "error" field means no tournament is running. All stored day setups, scores,
 				// hunt number and open flags go back to their start values, so a later tournament
-				// begins from day 1.
-				if (j.GetField ("error") != null) {
+				// begins from day 1. An empty, failed or non-JSON reply says nothing either way: nothing
+				// is reset and no tournament is marked live.
+				if (dict == null) {
+					Debug.Log("isError");
+				} else if (j.GetField ("error") != null) {
 					Debug.Log("isError");
 					
 					isTournamentAvailable=false;
