@@ -75,7 +75,7 @@ public class TournamentLeaderboardParser : MonoBehaviour {
 					j = new JSONObject (JSON);
 					dict = MiniJSON.Json.Deserialize (JSON) as System.Collections.IDictionary;
 					
-					if (j.GetField ("error") != null) {
+					if (j.GetField ("error") != null || dict == null || !(dict ["data"] is System.Collections.IList) || ((System.Collections.IList)dict ["data"]).Count == 0) {
 						//no data recieved from server
 						scores = new int[5];
 						names = new string[5];
@@ -146,8 +146,8 @@ public class TournamentLeaderboardParser : MonoBehaviour {
 						listCount = songsList.Count;
 						
 						// Arrays are never smaller than 5, so the filler writes to indices 1 to 4
-						// below stay in range when the server returns fewer entries. With 0
-						// entries, slots keep 0 and null, since no case below handles zero.
+						// below stay in range when the server returns fewer entries. An empty
+						// list took the full placeholder table above.
 						if (listCount >= 5) {
 							//if count is 5 or more
 							scores = new int[listCount];
