@@ -98,9 +98,9 @@ public class TournamentLeaderboardParserDay1 : MonoBehaviour
 			// dictionary supplies the data list.
 			j = new JSONObject (JSON);
 			dict = Json.Deserialize (JSON) as IDictionary;
-			// Any reply carrying an "error" field gets a full table of placeholders, and the data
-			// list is never read.
-			if(j.GetField("error") != null)
+			// Any reply carrying an "error" field, or lacking a non-empty data list, gets a full
+			// table of placeholders, and the data list is never read.
+			if(j.GetField("error") != null || dict == null || !(dict["data"] is IList) || ((IList)dict["data"]).Count == 0)
 			{
 				scoresDay1 = new int[5];
 				namesDay1 = new string[5];
@@ -191,6 +191,8 @@ public class TournamentLeaderboardParserDay1 : MonoBehaviour
 				// Each entry gets its own row index, so the entry's order in the reply decides its
 				// row.
 				dataCount++;
+				if(dataCount >= 5)
+					break;
 				foreach(var data in dataViewer.Keys)
 				{
 					
