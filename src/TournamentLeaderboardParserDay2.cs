@@ -94,9 +94,9 @@ public class TournamentLeaderboardParserDay2 : MonoBehaviour
 			// data list.
 			j = new JSONObject (JSON);
 			dict = Json.Deserialize (JSON) as IDictionary;
-			// A reply with an "error" field is answered entirely with placeholders for the current
-			// tournament day.
-			if(j.GetField("error") != null)
+			// A reply with an "error" field, an unreadable reply or an empty data list is answered
+			// entirely with placeholders for the current tournament day.
+			if(j.GetField("error") != null || dict == null || !(dict["data"] is IList) || ((IList)dict["data"]).Count == 0)
 			{
 				scoresDay2 = new int[5];
 				namesDay2 = new string[5];
@@ -174,7 +174,7 @@ public class TournamentLeaderboardParserDay2 : MonoBehaviour
 			}
 			else
 			{
-			// Requires "data" to be a list of dictionaries. Any other shape throws on the cast.
+			// Requires "data" to be a list of dictionaries. An entry of any other shape throws on the cast.
 			IList list = (IList)dict["data"];
 			listCountDay2 = list.Count;
 			scoresDay2 = new int[5];
@@ -183,6 +183,8 @@ public class TournamentLeaderboardParserDay2 : MonoBehaviour
 			foreach (IDictionary dataViewer in list)
 			{
 				// Row index follows the order in which entries arrive in the reply.
+				if(dataCount >= 4)
+					break;
 				dataCount++;
 				foreach(var data in dataViewer.Keys)
 				{
