@@ -397,14 +397,14 @@ public class TournamentLevelFailed : MonoBehaviour
 				
 				if(TournamentLeaderboardParser.names[1] == null)
 				{
-					top1PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
+					top2PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
 				}
 				
 				if(TournamentLeaderboardParser.names[1] != null)
 				{
 					if(TournamentLeaderboardParser.names[1].ToString() == string.Empty)
 					{
-						top1PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
+						top2PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
 					}
 					else
 					{
@@ -441,14 +441,14 @@ public class TournamentLevelFailed : MonoBehaviour
 				
 				if(TournamentLeaderboardParser.names[1] == null)
 				{
-					top1PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
+					top2PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
 				}
 				
 				if(TournamentLeaderboardParser.names[1] != null)
 				{
 					if(TournamentLeaderboardParser.names[1].ToString() == string.Empty)
 					{
-						top1PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
+						top2PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
 					}
 					else
 					{
@@ -463,14 +463,14 @@ public class TournamentLevelFailed : MonoBehaviour
 				
 				if(TournamentLeaderboardParser.names[2] == null)
 				{
-					top1PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
+					top3PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
 				}
 				
 				if(TournamentLeaderboardParser.names[2] != null)
 				{
 					if(TournamentLeaderboardParser.names[2].ToString() == string.Empty)
 					{
-						top1PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
+						top3PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
 					}
 					else
 					{
@@ -507,14 +507,14 @@ public class TournamentLevelFailed : MonoBehaviour
 				
 				if(TournamentLeaderboardParser.names[1] == null)
 				{
-					top1PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
+					top2PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
 				}
 				
 				if(TournamentLeaderboardParser.names[1] != null)
 				{
 					if(TournamentLeaderboardParser.names[1].ToString() == string.Empty)
 					{
-						top1PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
+						top2PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
 					}
 					else
 					{
@@ -529,14 +529,14 @@ public class TournamentLevelFailed : MonoBehaviour
 				
 				if(TournamentLeaderboardParser.names[2] == null)
 				{
-					top1PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
+					top3PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
 				}
 				
 				if(TournamentLeaderboardParser.names[2] != null)
 				{
 					if(TournamentLeaderboardParser.names[2].ToString() == string.Empty)
 					{
-						top1PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
+						top3PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
 					}
 					else
 					{
@@ -551,14 +551,14 @@ public class TournamentLevelFailed : MonoBehaviour
 				
 				if(TournamentLeaderboardParser.names[3] == null)
 				{
-					top1PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
+					top4PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
 				}
 				
 				if(TournamentLeaderboardParser.names[3] != null)
 				{
 					if(TournamentLeaderboardParser.names[3].ToString() == null || TournamentLeaderboardParser.names[3].ToString() == string.Empty)
 					{
-						top1PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
+						top4PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
 					}
 					else
 					{
@@ -595,14 +595,14 @@ public class TournamentLevelFailed : MonoBehaviour
 				
 				if(TournamentLeaderboardParser.names[1] == null)
 				{
-					top1PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
+					top2PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
 				}
 				
 				if(TournamentLeaderboardParser.names[1] != null)
 				{
 					if(TournamentLeaderboardParser.names[1].ToString() == string.Empty)
 					{
-						top1PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
+						top2PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
 					}
 					else
 					{
@@ -617,14 +617,14 @@ public class TournamentLevelFailed : MonoBehaviour
 				
 				if(TournamentLeaderboardParser.names[2] == null)
 				{
-					top1PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
+					top3PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
 				}
 				
 				if(TournamentLeaderboardParser.names[2] != null)
 				{
 					if(TournamentLeaderboardParser.names[2].ToString() == string.Empty)
 					{
-						top1PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
+						top3PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
 					}
 					else
 					{
@@ -639,14 +639,14 @@ public class TournamentLevelFailed : MonoBehaviour
 				
 				if(TournamentLeaderboardParser.names[3] == null)
 				{
-					top1PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
+					top4PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
 				}
 				
 				if(TournamentLeaderboardParser.names[3] != null)
 				{
 					if(TournamentLeaderboardParser.names[3].ToString() == string.Empty)
 					{
-						top1PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
+						top4PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
 					}
 					else
 					{
@@ -661,14 +661,14 @@ public class TournamentLevelFailed : MonoBehaviour
 				
 				if(TournamentLeaderboardParser.names[4] == null)
 				{
-					top1PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
+					top5PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
 				}
 				
 				if(TournamentLeaderboardParser.names[4] != null)
 				{
 					if(TournamentLeaderboardParser.names[4].ToString() == string.Empty)
 					{
-						top1PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
+						top5PlayerName.text = BowHunterMemory.GetPlayerName().ToString();
 					}
 					else
 					{
