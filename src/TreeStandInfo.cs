@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using System.Globalization;
 
 /// <summary>
 /// Reads four tree stands' positions, rotations and player positions from a CSV into
@@ -100,7 +101,7 @@ public class TreeStandInfo : MonoBehaviour
 	{
 		List<Vector3> tempList = new List<Vector3> ();
 		for (int i = 0; i < s1.Count; i++) {
-			Vector3 vec = new Vector3 (float.Parse (s1 [i]), float.Parse (s2 [i]), float.Parse (s3 [i]));
+			Vector3 vec = new Vector3 (float.Parse (s1 [i], CultureInfo.InvariantCulture), float.Parse (s2 [i], CultureInfo.InvariantCulture), float.Parse (s3 [i], CultureInfo.InvariantCulture));
 			tempList.Add (vec);
 		}
 		return tempList;
@@ -113,7 +114,7 @@ public class TreeStandInfo : MonoBehaviour
 	{
 		List<Vector3> tempList = new List<Vector3> ();
 		for (int i = 0; i < s1.Count; i++) {
-			Vector3 vec = new Vector3 (0, float.Parse (s1 [i]), 0);
+			Vector3 vec = new Vector3 (0, float.Parse (s1 [i], CultureInfo.InvariantCulture), 0);
 			tempList.Add (vec);
 		}
 		return tempList;
