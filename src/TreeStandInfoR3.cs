@@ -34,19 +34,18 @@ public class TreeStandInfoR3 : MonoBehaviour {
 	public void MakeTreestandList()
 	{
 
-		// grid.Rank is always 2 for a two-dimensional array, so the end is 3 and only row 1 and
-		// row 2 are read, whatever the file length.
-		createTempList(2, 1, grid.Rank + 1);
+		// Every row after the headings is read, up to the file's last line (the grid has one more, empty, row).
+		createTempList(2, 1, grid.GetUpperBound(1));
 		ProgressionHuntManagerR3.TreestandPos = new List<Vector3>();
 		// Columns 2-4 give the stand position, 5 the yaw and 6-8 the player position, as for
 		// TreeStandInfo.
 		ProgressionHuntManagerR3.TreestandPos = CreateVector(temp, temp1, temp2);
 		temp = new List<string>();
-		CreateItemList(temp, 5, 1, grid.Rank + 1);
+		CreateItemList(temp, 5, 1, grid.GetUpperBound(1));
 		ProgressionHuntManagerR3.TreestandRot = new List<Vector3>();
 		ProgressionHuntManagerR3.TreestandRot = CreateVector(temp);
 
-		createTempList(6, 1, grid.Rank + 1);
+		createTempList(6, 1, grid.GetUpperBound(1));
 		ProgressionHuntManagerR3.TreestandPlayerPos = new List<Vector3>();
 		ProgressionHuntManagerR3.TreestandPlayerPos = CreateVector(temp, temp1, temp2);
 	
