@@ -34,17 +34,17 @@ public class TreeStandInfoR4 : MonoBehaviour {
 	public void MakeTreestandList()
 	{
 
-		// grid.Rank is always 2 here, so only rows 1 and 2 are read whatever the CSV holds.
-		createTempList(2, 1, grid.Rank + 1);
+		// Every row after the headings is read, up to the file's last line (the grid has one more, empty, row).
+		createTempList(2, 1, grid.GetUpperBound(1));
 		ProgressionHuntManagerR4.TreestandPos = new List<Vector3>();
 		// Columns 2-4 give the stand position, 5 the yaw and 6-8 the player position.
 		ProgressionHuntManagerR4.TreestandPos = CreateVector(temp, temp1, temp2);
 		temp = new List<string>();
-		CreateItemList(temp, 5, 1, grid.Rank + 1);
+		CreateItemList(temp, 5, 1, grid.GetUpperBound(1));
 		ProgressionHuntManagerR4.TreestandRot = new List<Vector3>();
 		ProgressionHuntManagerR4.TreestandRot = CreateVector(temp);
 
-		createTempList(6, 1, grid.Rank + 1);
+		createTempList(6, 1, grid.GetUpperBound(1));
 		ProgressionHuntManagerR4.TreestandPlayerPos = new List<Vector3>();
 		ProgressionHuntManagerR4.TreestandPlayerPos = CreateVector(temp, temp1, temp2);
 	
