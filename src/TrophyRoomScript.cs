@@ -623,6 +623,7 @@ public class TrophyRoomScript : MonoBehaviour
 			// its list for one frame's check.
 			closeHead_Antler = false ;
 			headAntlerList.SetActive(false) ;
+			isPosition1 = isPosition2 = isPosition3 = isPosition4 = isPosition5 = isPosition6 = isPosition7 = false ;
 		}	
 		
 		// Update Head List status depending on close value
@@ -630,6 +631,7 @@ public class TrophyRoomScript : MonoBehaviour
 		{
 			closeHead = false ;
 			headList.SetActive(false);
+			isPosition8 = isPosition9 = isPosition10 = false ;
 		}
 			
 		
@@ -659,6 +661,10 @@ public class TrophyRoomScript : MonoBehaviour
 			// The bars are hidden before the capture coroutine waits for end of frame, so they are
 			// absent from the screenshot.
 			StartCoroutine(TakeScreenshot()) ;
+		}
+		else if(isFacebookTrophy)
+		{
+			isFacebookTrophy = false ;
 		}
 		
 		if(close_facebook_prompt)
@@ -968,6 +974,12 @@ public class TrophyRoomScript : MonoBehaviour
 		// Check if energy level is less than 10
 		if(ProShopManager.PlayerEnergyLevel < 10)
 			ProShopManager.SetEndTime() ; // Set end time in memory
+	}
+	
+	void OnApplicationPause(bool pauseStatus)
+	{
+		if(pauseStatus)
+			OnPauseApplication() ;
 	}
 	/*
 	 * 
