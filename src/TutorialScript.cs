@@ -144,14 +144,15 @@ public class TutorialScript : MonoBehaviour
                     tutorial = "Shoot";
                 }
             }
-            // Shoot has only one step. At 2 every panel is hidden and the counter moves to 3, so
-            // the hide runs once.
+            // Shoot has only one step. At 2 every panel is hidden, the counter moves to 3 and the
+            // tutorial is switched off.
             if (tutorial == "Shoot")
             {
                 if (shootTutorial == 2)
                 {
                     shootTutorial = 3;
                     DeactivateAllTutorial();
+                    show_tutorial = false;
                 }
             }
         }
