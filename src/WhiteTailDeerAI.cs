@@ -71,10 +71,10 @@ public class WhiteTailDeerAI : MonoBehaviour {
 		player = obj.transform;
 		myT = this.transform;
 		anim = GetComponentInChildren<Animation>();
-		// The walk and run clips get walkSpeed and runSpeed, not the *AnimSpeed fields, while
+		// The walk and run clips get walkAnimSpeed and runAnimSpeed, while
 		// runAttack gets jumpRunAnimSpeed.
-		anim["walk"].speed = walkSpeed;
-		anim["run"].speed = runSpeed;
+		anim["walk"].speed = walkAnimSpeed;
+		anim["run"].speed = runAnimSpeed;
 		anim["runAttack"].speed = jumpRunAnimSpeed;
 	}
 	
