@@ -79,7 +79,7 @@ public class PlayerCreate : MonoBehaviour {
 	
      dict = Json.Deserialize(JSON) as IDictionary;
 	 
-	 if(j.GetField("error")!= null)
+	 if(j.GetField("error")!= null || dict == null || !(dict["data"] is IDictionary))
 	  {
 		 
 		  Debug.Log("isError");
@@ -127,6 +127,7 @@ public class PlayerCreate : MonoBehaviour {
 	  }
 	  
 	  }
+	 }
 	  
 	  if(loginCounter == 150)
 	  {
@@ -138,7 +139,6 @@ public class PlayerCreate : MonoBehaviour {
 			
 			Application.LoadLevel("LoadingScene");  
 	  }
-	}
 	}
 	
 	 void FixedUpdate()
