@@ -90,7 +90,7 @@ using MiniJSON;
 	
      dict = Json.Deserialize(JSON) as IDictionary;
 	 
-	  if(j.GetField("error")!= null)
+	  if(j.GetField("error")!= null || dict == null || !(dict["data"] is IList) || ((IList)dict["data"]).Count == 0)
 	  {
 		  
 		      scoresDay3 = new int[5];
