@@ -96,7 +96,7 @@ public class TournamentPlayerRankParser : MonoBehaviour {
 		 
 		  Debug.Log("isError");
 	 }
-	 else{
+	 else if(dict != null && dict["data"] is IList){
 		  
 		  IList data = dict["data"] as IList;
 		 
