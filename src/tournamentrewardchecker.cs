@@ -86,7 +86,7 @@ public class TournamentRewardChecker : MonoBehaviour {
 	
      dict = Json.Deserialize(JSON) as IDictionary;
 	 
-	  if(j.GetField("error")!= null)
+	  if(dict == null || j.GetField("error")!= null)
 	  {
 		 
 		  Debug.Log("isError");
