@@ -67,7 +67,7 @@ public class VersionChecker : MonoBehaviour {
 	
      dict = Json.Deserialize(JSON) as IDictionary;
 	 
-	  if(j.GetField("error")!= null)
+	  if(dict == null || j.GetField("error")!= null)
 	  {
 		 
 		  Debug.Log("isError");
@@ -76,6 +76,7 @@ public class VersionChecker : MonoBehaviour {
 		  
 		  IDictionary  data = dict["data"] as IDictionary;  
 	  
+	  	  if(data != null)
 	  	  foreach(object versions in data.Keys)
 			 {
 				 
