@@ -15,6 +15,14 @@ public class ServerTests
 		Assert.False(VersionChecker.updateAvailable);
 	}
 
+	// With no server the version check gets an empty reply: the start goes on as with no update.
+	[Fact]
+	public void AnUnreachableServerAtStartStillLetsTheIntroRun()
+	{
+		Assert.Contains("scene: AmericanSouthWestScene", Play.InProcess("frames 300;show"));
+		Assert.True(VersionChecker.parsingComplete);
+	}
+
 	// Issue 18: with an update available the first scene opens the store page and goes on to neither the tutorial
 	// hunt nor the main menu, for a new player and for a returning one.
 	[Fact]

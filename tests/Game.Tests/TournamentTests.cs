@@ -69,6 +69,18 @@ public class TournamentTests
 		File.Delete(ended);
 	}
 
+	// A tournament with only two prize levels is still split into its days, with both golds.
+	[Fact]
+	public void TournamentWithTwoPrizesStillSplitsItsDays()
+	{
+		string data = Data(0, t => t["player_has_prizes"].AsArray().RemoveAt(2));
+		using (Server server = new Server(data))
+			Play.InProcess("frames 5", "MainMenu", null, server.Url);
+		Assert.Equal(new[] { "Opening Morning", "Noon Stalk" }, FullTournamentParser.day1MissionNames);
+		Assert.Equal(new[] { "300", "200" }, new[] { FullTournamentParser.firstPrizeGold, FullTournamentParser.secondPrizeGold });
+		File.Delete(data);
+	}
+
 	// Hunts go by the day of month of run_on_day against the first hunt's start: that day is day 1, the next day 2,
 	// any other day 3, whatever the list's order.
 	[Fact]
