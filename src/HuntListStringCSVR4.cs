@@ -289,16 +289,16 @@ public class HuntListStringCSVR4 : MonoBehaviour {
 			// A failed parse leaves val2 at 0, which the check below turns into "00".
 			float.TryParse(decimalString, NumberStyles.Float, CultureInfo.InvariantCulture, out val2);
 			
-			val2 = val2 * 60;
+			val2 = Mathf.Round(val2 * 60);
 			
 			
 			// The minutes are copied as text from before the dot and are not parsed.
 			CashHuntCashTime[j] = parts[0] + ":" + val2;
 			
-			// Only the zero case is padded, giving "3:00" for an input of "3".
-			if(val2 == 0)
+			// Seconds below ten are padded to two digits, giving "3:00" for an input of "3".
+			if(val2 < 10)
 			{
-				CashHuntCashTime[j] = CashHuntCashTime[j] + "0";
+				CashHuntCashTime[j] = parts[0] + ":0" + val2;
 			}
 		}
 	}
@@ -326,14 +326,14 @@ public class HuntListStringCSVR4 : MonoBehaviour {
 			float val2;
 			float.TryParse(decimalString, NumberStyles.Float, CultureInfo.InvariantCulture, out val2);
 			
-			val2 = val2 * 60;
+			val2 = Mathf.Round(val2 * 60);
 			
 			
 			InvitationalHuntTime[j] = parts[0] + ":" + val2;
 			
-			if(val2 == 0)
+			if(val2 < 10)
 			{
-				InvitationalHuntTime[j] = InvitationalHuntTime[j] + "0";
+				InvitationalHuntTime[j] = parts[0] + ":0" + val2;
 			}
 		}
 	}
