@@ -115,9 +115,9 @@ public class ProgressionHuntManagerR3 : MonoBehaviour {
 				verifiedTime = "0." + splitLevelTime[1];
 			}
 
-			float.TryParse(verifiedTime, out minutes);
-			minutes = 60 * minutes;
-			LevelTimeLimit[i] = splitLevelTime[0]+":"+minutes;
+			float.TryParse(verifiedTime, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out minutes);
+			minutes = Mathf.Round(60 * minutes);
+			LevelTimeLimit[i] = splitLevelTime[0]+":"+(minutes > 0 && minutes < 10 ? "0" : "")+minutes;
 			if (minutes == 0){
 				LevelTimeLimit[i] = LevelTimeLimit[i] + "0";
 			}
