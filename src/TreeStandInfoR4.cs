@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using System.Globalization;
 
 public class TreeStandInfoR4 : MonoBehaviour {
 
@@ -55,7 +56,7 @@ public class TreeStandInfoR4 : MonoBehaviour {
 		List<Vector3> tempList = new List<Vector3>();
 		for (int i = 0; i < s1.Count; i++)
 		{
-			Vector3 vec = new Vector3(float.Parse(s1[i]), float.Parse(s2[i]), float.Parse(s3[i]));
+			Vector3 vec = new Vector3(float.Parse(s1[i], CultureInfo.InvariantCulture), float.Parse(s2[i], CultureInfo.InvariantCulture), float.Parse(s3[i], CultureInfo.InvariantCulture));
 			tempList.Add(vec);
 		}
 		return tempList;
@@ -67,7 +68,7 @@ public class TreeStandInfoR4 : MonoBehaviour {
 		for (int i = 0; i < s1.Count; i++)
 		{
 			// Only the yaw is read; X and Z stay 0.
-			Vector3 vec = new Vector3(0, float.Parse(s1[i]), 0);
+			Vector3 vec = new Vector3(0, float.Parse(s1[i], CultureInfo.InvariantCulture), 0);
 			tempList.Add(vec);
 		}
 		return tempList;
