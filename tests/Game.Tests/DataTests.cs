@@ -85,4 +85,18 @@ public class DataTests
 		Assert.Equal(new[] { "3:45", "4:00" }, ProgressionHuntManagerR3.LevelTimeLimit.GetRange(0, 2));
 		Assert.All(ProgressionHuntManagerR3.LevelTimeLimit, t => Assert.Matches("^[0-9]:[0-9][0-9]$", t));
 	}
+
+	// A phone set to German (decimal comma) reads the decimal-minute time limits alike: 3.75 is 3:45, not 3:4500.
+	[Fact]
+	public void TimeLimitsKeepTheirSecondsOnAPhoneSetToADecimalCommaLanguage()
+	{
+		System.Globalization.CultureInfo before = System.Globalization.CultureInfo.CurrentCulture;
+		System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+		try { Play.InProcess("frames 2", "ProShop", Play.Player(5)); }
+		finally { System.Globalization.CultureInfo.CurrentCulture = before; }
+		Assert.Equal(new[] { "3:45", "4:00", "4:15" }, ProgressionHuntManagerR3.LevelTimeLimit.GetRange(0, 3));
+		Assert.Equal(new[] { "3:45", "4:00", "4:15" }, ProgressionHuntManagerR4.LevelTimeLimit.GetRange(0, 3));
+		Assert.Equal(new[] { "4:00", "5:30" }, HuntListStringCSVR4.CashHuntCashTime.GetRange(0, 2));
+		Assert.Equal("6:30", HuntListStringCSVR3.InvitationalHuntTime[1]);
+	}
 }
