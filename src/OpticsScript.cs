@@ -57,7 +57,7 @@ public class OpticsScript : MonoBehaviour
 		crosshair.guiTexture.pixelInset = new Rect(-32, -32, 64, 64);
 		crosshair.guiTexture.texture = crosshairImage;
 
-		// One battery frame lasts 45/10 = 4.5 in counter units.
+		// One battery frame lasts 45/10 = 4.5 seconds.
 		total_optics_battery_time = 45.0f;
 		total_optics_battery_time = total_optics_battery_time / 10.0f;
 
@@ -181,9 +181,9 @@ public class OpticsScript : MonoBehaviour
 
 			if(ProShopManager.ProgressionHuntNumberR3 > 0)
 			{
-				// The counter grows by deltaTime/4.5 and trips at 4.5, so each frame lasts about
-				// 4.5*4.5 = 20.25 seconds of viewing.
-				opticsBatteryCounter+=Time.deltaTime/total_optics_battery_time;
+				// The counter grows by deltaTime and trips at 4.5, so each frame lasts about 4.5
+				// seconds of viewing.
+				opticsBatteryCounter+=Time.deltaTime;
 
 				//this is the main execution timer
 					if(opticsBatteryCounter >= total_optics_battery_time)
