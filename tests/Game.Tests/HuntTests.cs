@@ -144,6 +144,14 @@ public class HuntTests
 		Assert.Contains("BowHunter_rangefinderBatteryEquipped=0", run);
 		Assert.Contains("BowHunter_thermalBatteryEquipped=0", run);
 		Assert.Contains("ThermalBatteryCounterText: 0", run); // with none left the button opens the shop
+
+		// A fresh battery of each lasts its 45 seconds (nine steps of 4.5), however many are owned.
+		prefs = Player(5, "i BowHunter_thermalBatteryEquipped 5", "i BowHunter_OpticsEquipped 1", "i BowHunter_rangefinderBatteryEquipped 5");
+		string[] shows = Host(ToHuntStarted + ";tap OpticsButton;tap thermalButton;frames 2300;show;prefs;frames 200;show;prefs", prefs).Split("scene: ");
+		Assert.Contains("BowHunter_thermalBatteryEquipped=5", shows[1]);
+		Assert.Contains("BowHunter_rangefinderBatteryEquipped=5", shows[1]);
+		Assert.Contains("BowHunter_thermalBatteryEquipped=4", shows[2]);
+		Assert.Contains("BowHunter_rangefinderBatteryEquipped=4", shows[2]);
 	}
 
 	[Fact]
