@@ -841,6 +841,14 @@ public class GameManager:MonoBehaviour
 		}
 	}
 
+	void OnApplicationPause(bool pauseStatus)
+	{
+		if(pauseStatus)
+		{
+			OnPauseApplication();
+		}
+	}
+
 	public void OnApplicationFocus(bool focusStatus)
 	{
 		if(!focusStatus)
