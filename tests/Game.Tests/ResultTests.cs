@@ -71,6 +71,27 @@ public class ResultTests
 	}
 
 	[Fact]
+	public void LevelWinInRegion4ShowsRegion4sXpAndTrophyAdvancesRegion4()
+	{
+		string run = Play.Host("frames 2;press SnapToCenter.currentArea 4;press LoadingScene.levelName Hunt;load LoadingScene;frames 3;press GameManager.isSceneStart false;"
+			+ "press GameManager.isLevelUp;frames 600;show;press LevelWin.isTrophyButton;frames 6;prefs", "ProShop", Player(5, "i BowHunter_ProgressionHuntNumberR4 3"));
+		Assert.Contains("xpAward: 230", run); // region 4 hunt 3's, not region 3 hunt 5's 90
+		Assert.Contains("BowHunter_ProgressionHuntNumberR4=4", run);
+		Assert.Contains("BowHunter_ProgressionHuntNumberR3=5", run);
+	}
+
+	[Fact]
+	public void LevelWinHuntPostsACashHuntsResult()
+	{
+		using (Server server = new Server())
+		{
+			Play.Host(Hunt(5, 2, "press ProShopManager.cash_hunt_numberR3 3;") + Scores + "press GameManager.isLevelUp;frames 3;press LevelWin.isHuntButton;frames 6",
+				"ProShop", Play.Prefs("i BowHunter_playerID 7"), server.Url);
+			Assert.Matches("\"levelwin\":\"true\",\"region\":\"1\",\"hunt_type\":\"cash\".*\"normal_currency_won\":\"150\"", server.WaitFor("level-status"));
+		}
+	}
+
+	[Fact]
 	public void LevelWinShareSendsTheScreenshotToFacebookOnlyWhenOnline()
 	{
 		// The first press signs in (the login answers a frame later, so that press posts nothing); the second posts.

@@ -24,6 +24,13 @@ public class StartTests
 		Assert.DoesNotContain("StartScene", miss);
 	}
 
+	// The first frame (1/60 s) runs no physics step (0.02 s).
+	[Fact]
+	public void StartButtonTappedOnAFrameWithoutAPhysicsStepStillStarts()
+	{
+		Assert.Contains("scene: StartScene", Play.Host("tap startButton;frames 50;show", "MainMenu"));
+	}
+
 	[Fact]
 	public void WhereShowsTheMenuCamerasTurnAndWhetherAShopPageIsOpen()
 	{

@@ -60,6 +60,15 @@ public class TrophyTests
 	}
 
 	[Fact]
+	public void AClosedListLeavesNoSlotWaitingSoThePickGoesOnTheSlotClickedNext()
+	{
+		string run = Play.Host("frames 2;tap Position1;press TrophyRoomScript.closeHead_Antler;tap Position3;press TrophyRoomScript.selectedItemIndex 5;press TrophyRoomScript.buttonClicked;show",
+			"TrophyRoom", Player(0));
+		Assert.Contains("position3DeerHeads[4]: sprite 0", run);
+		Assert.DoesNotContain("position1DeerHeads", run);
+	}
+
+	[Fact]
 	public void RegionsBeyondAreaUnlockedAreLockedWithTheirButtonsOff()
 	{
 		foreach (string line in new[] { "", "i BowHunter_AreaUnlocked 4" })
