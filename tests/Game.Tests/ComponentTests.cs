@@ -80,8 +80,8 @@ public class ComponentTests
 		Run("tap ZoominButton;tap thermalButton;frames 3");
 		Assert.Equal(40f, On<Camera>("FPSCamera").fieldOfView);
 		Assert.Equal(40f, On<Camera>("thermalCamera").fieldOfView);
-		// 60 degrees high on a 16:9 screen is 91.5 degrees across.
-		Assert.Equal(91.49f, On<Camera>("MissionCamera").fieldOfView, 2);
+		// 60 degrees high on a 16:9 screen is 91.5 degrees across; that angle is kept, so the view stays 60 high.
+		Assert.Equal(60f, On<Camera>("MissionCamera").fieldOfView, 2);
 	}
 
 	[Fact]
