@@ -1,6 +1,6 @@
 /*
  * Draws an arrow with immediate-mode GUI at the left edge, sized to a fifth of the screen, and
- * swaps between two textures by counting OnGUI calls.
+ * swaps between two textures by counting repaint passes, one a frame.
  */
 using UnityEngine;
 
@@ -31,9 +31,9 @@ public class BringToFront : MonoBehaviour {
 	void OnGUI(){
 		GUI.depth = 0;
 		GUI.DrawTexture (new Rect(0, Screen.height/3.5f, width, height), Inst);
-		i++;
-		// OnGUI can run several times per frame, so this counts GUI events. After the first cycle,
-		// inst1 shows for counts 0 to 60 and inst for counts 61 to 120.
+		// OnGUI can run several times per frame, so only the repaint pass counts. After the first
+		// cycle, inst1 shows for counts 0 to 60 and inst for counts 61 to 120.
+		if (Event.current.type == EventType.Repaint) i++;
 		if (i > 60) {
 			Inst = inst;
 				if(i>120){
