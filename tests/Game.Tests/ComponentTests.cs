@@ -50,6 +50,7 @@ public class ComponentTests
 		Assert.Equal(3, m.bindposes.Length);
 		Assert.All(m.uv.Take(4), uv => Assert.InRange(uv.x, 0f, 0.5f)); // each part's texture packed side by side
 		Assert.All(m.uv.Skip(5), uv => Assert.InRange(uv.x, 0.5f, 1f));
+		Assert.Equal(1f, m.uv[4].x); // the second part's first vertex (u 1) at its own rect's right edge
 		Assert.DoesNotContain(Engine.AllObjects(), g => g != null && g.name.StartsWith("SkinPart"));
 	}
 
@@ -68,6 +69,14 @@ public class ComponentTests
 		Assert.Equal(0.00222f, RenderSettings.fogDensity);
 		Assert.Equal("duskSkybox", RenderSettings.skybox.name);
 		Assert.Equal((Color)new Color32(71, 93, 128, 255), On<Light>("KeyLight").color);
+	}
+
+	[Fact]
+	public void LightmapManagerGivesMiddayHuntsTheirSkyboxAndGrass()
+	{
+		InHunt(Player(7), false); // midday
+		Assert.Equal("middaySkybox", RenderSettings.skybox.name);
+		Assert.Equal("grassMiddayTexture", On<LightmapManager>("LightmapManager").grassMaterial.mainTexture.name);
 	}
 
 	[Fact]
