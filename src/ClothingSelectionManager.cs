@@ -120,31 +120,31 @@ public class ClothingSelectionManager : MonoBehaviour {
 		if(setoutfit1)
 		{
 			setoutfit1=false;
-			BowHunterMemory.SetCamouflageEquipped((int)1);
+			BowHunterMemory.SetCamouflageEquipped(1);
 		}
 		if(setoutfit2)
 		{
 			
 			setoutfit2=false;
-			BowHunterMemory.SetCamouflageEquipped((int)2);
+			BowHunterMemory.SetCamouflageEquipped(2);
 		}
 		if(setoutfit3)
 		{
 		
 			setoutfit3=false;
-			BowHunterMemory.SetCamouflageEquipped((int)3);
+			BowHunterMemory.SetCamouflageEquipped(3);
 		}
 		if(setoutfit4)
 		{
 			
 			setoutfit4=false;
-			BowHunterMemory.SetCamouflageEquipped((int)4);
+			BowHunterMemory.SetCamouflageEquipped(4);
 		}
 		if(setoutfit5)
 		{
 			
 			setoutfit5=false;
-			BowHunterMemory.SetCamouflageEquipped((int)5);
+			BowHunterMemory.SetCamouflageEquipped(5);
 		}
 			
 		// Textures are reassigned every frame, not only on change, so a new OutFitNumber shows up

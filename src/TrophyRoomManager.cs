@@ -268,7 +268,7 @@ public class TrophyRoomManager : MonoBehaviour
 
 		useGUILayout = false;
 		// Keeps the screen awake while in the trophy room.
-		Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
 		width = Screen.width;
 		height = Screen.height;
