@@ -17,8 +17,8 @@ public partial class ProShopManager : MonoBehaviour
 		Resources.UnloadUnusedAssets();
 		
 		useGUILayout = false;
-		// -1 is SleepTimeout.NeverSleep, which keeps the screen on while in the shop.
-		Screen.sleepTimeout=-1;
+		// Keeps the screen on while in the shop.
+		Screen.sleepTimeout=SleepTimeout.NeverSleep;
 		
 		isTournamentHunt = false;
 		ShowEnergyParticle = false;

@@ -27,11 +27,11 @@ public class RateApp : MonoBehaviour {
 		
 		// The rating prompt needs at least two launches, no opt-out, and at least one day (1.0 in
 		// OA date units) since the first launch. Otherwise the flag is left untouched.
-		if(appLaunchCount >= 2)
+		if(appLaunchCount >= Storage.LAUNCHES_UNTIL_PROMPT)
 		{
 		  if(appDontShow == 0)
 		   { 
-			 if(System.DateTime.Now.ToOADate() >= appFirstLaunchedDate + 1)
+			 if(System.DateTime.Now.ToOADate() >= appFirstLaunchedDate + Storage.DAYS_UNTIL_PROMPT)
 			 {    
 				ProShopManager.isRatePrompt = true;
 				Debug.Log("Rate Prompt " + ProShopManager.isRatePrompt);

@@ -125,8 +125,8 @@ public class TrophyRoomScript : MonoBehaviour
 		// Set Use GUI layout to false
 		useGUILayout =false;
 
-		// A value of -1 keeps the screen from dimming while the trophy room is open.
-		Screen.sleepTimeout = -1;
+		// Keeps the screen from dimming while the trophy room is open.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
 		width=Screen.width ; // get width of screen
 		height=Screen.height ; // get height of screen
