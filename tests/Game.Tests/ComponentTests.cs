@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-// Issue 13, the remaining components, each run from its scene's start: Mesh Baker's LOD clusters, the skinned mesh combiner,
+// The remaining components, each run from its scene's start: Mesh Baker's LOD clusters, the skinned mesh combiner,
 // lighting and the hunt's cameras, the wind, the ambient animals and spinners, the older Mission1-10 set-up, the spot pickers,
 // the stuck arrow, the shop's background pickers, camo tip and bow zoom, and the CSV debug screen.
 public class ComponentTests

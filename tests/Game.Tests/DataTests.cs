@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using Xunit;
 
-// Issue 4: the parsing rules of the CSV readers; issue 5: the shipped data reaching the game's tables when the shop is entered.
+// The parsing rules of the CSV readers; the shipped data reaching the game's tables when the shop is entered.
 public class DataTests
 {
 	[Fact]

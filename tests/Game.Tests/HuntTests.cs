@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-// Issue 9: a hunt from `load LoadingScene` to the hand-over to the result screens: set-up, aiming and shooting, deer,
+// A hunt from `load LoadingScene` to the hand-over to the result screens: set-up, aiming and shooting, deer,
 // hits and score, the in-hunt shop, pause, tutorials. The player reaches a hunt from the shop (which reads the saved
 // region and hunt numbers) by `press LoadingScene.levelName Hunt; load LoadingScene`, and starts it by pressing
 // GameManager.isSceneStart false. Tests that must hit a given part of a deer run in-process: they stand a deer so that
@@ -41,7 +41,7 @@ public class HuntTests
 		Obj("Player").transform.position = Obj("Player").transform.position - drop;
 	}
 
-	// ---- J13/J14: set-up ----
+	// ---- set-up ----
 
 	[Fact]
 	public void PreHuntPanelHoldsTheClockUntilTheHuntStarts()
@@ -89,7 +89,7 @@ public class HuntTests
 		Assert.False(Obj("ActionCamera").GetComponent<PP_NightVisionViewer>().enabled);
 	}
 
-	// ---- J15: aim and shoot ----
+	// ---- aim and shoot ----
 
 	[Fact]
 	public void AimingReadiesTheBowAndAShotSpendsASavedArrow()
@@ -165,7 +165,7 @@ public class HuntTests
 		Assert.Contains("BowHunter_CornEquipped=0", corn);
 	}
 
-	// ---- J15: deer ----
+	// ---- deer ----
 
 	[Fact]
 	public void DeerGrazeAndPanicByTheCamosAlertDistance()
@@ -189,7 +189,7 @@ public class HuntTests
 
 	}
 
-	// ---- J15: hits and score ----
+	// ---- hits and score ----
 
 	[Fact]
 	public void HeartLungAndNeckShotsScoreAndCountByKillType()
@@ -255,7 +255,7 @@ public class HuntTests
 		Assert.Equal(0, GameManager.deerKilled);
 	}
 
-	// ---- J15: end of the hunt ----
+	// ---- end of the hunt ----
 
 	[Fact]
 	public void HuntEndsOnTheTargetOrWhenTimeRunsOut()
@@ -310,7 +310,7 @@ public class HuntTests
 		}
 	}
 
-	// J14: from a tree stand, thrown corn lands on the ground ahead; the nearest deer walks to it and eats it, and once it
+	// From a tree stand, thrown corn lands on the ground ahead; the nearest deer walks to it and eats it, and once it
 	// has eaten the next bait can be thrown.
 	[Fact]
 	public void ThrownCornDrawsADeerThatEatsItThenTheNextCanBeThrown()
@@ -333,7 +333,7 @@ public class HuntTests
 		Assert.NotSame(corn.gameObject, ThrowFood.food);
 	}
 
-	// ---- J16: in-hunt shop ----
+	// ---- in-hunt shop ----
 
 	[Fact]
 	public void InHuntShopSpendsOBucksOrGoldAndRefusesWhenShort()
@@ -363,7 +363,7 @@ public class HuntTests
 		Assert.Contains("SaltLickCounterText: 0", broke);
 	}
 
-	// ---- J17: pause ----
+	// ---- pause ----
 
 	[Fact]
 	public void PauseResumesOrLeavesAndSkipCostsHalfTheRecommendedBow()
@@ -392,7 +392,7 @@ public class HuntTests
 		Assert.Contains("scene: ProShop", Host(ToHuntStarted + ";tap pauseButton;frames 2;press PauseScreen.isHuntsButton;frames 3;show", Player(5)));
 	}
 
-	// ---- J3: tutorials ----
+	// ---- tutorials ----
 
 	// Through the tutorial's steps to drawing the bow: wait out the move hint, turn, tap the speed button to 4x,
 	// thermal on and off, rangefinder on and off, turn back to the deer.

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Issue 13, the old GUITexture screens and helpers, each run from its scene's start.
+// The old GUITexture screens and helpers, each run from its scene's start.
 public class LegacyUiTests
 {
 	const string Hunt = "AmericanSouthWestScene";

@@ -7,7 +7,7 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-// Issue 7 (J1, J2, J4): from the first scene to the main menu (logo page, version check, intro, tutorial hunt, new
+// From the first scene to the main menu (logo page, version check, intro, tutorial hunt, new
 // player), the second launch, and the main menu's options, camera swing, credits and tournament notice.
 public class MenuTests
 {

@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-// Issue 8 (J5-J12, J23-J26): the pro shop, from `load ProShop` and from the main menu's way there.
+// The pro shop, from `load ProShop` and from the main menu's way there.
 public class ProShopTests
 {
 	const string FromMenu = "frames 5;press LoadingScene.levelName ProShop;load LoadingScene;frames 3";

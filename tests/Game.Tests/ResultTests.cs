@@ -6,7 +6,7 @@ using System.Threading;
 using Xunit;
 using static Play;
 
-// Issue 10 (J8, J18-J20, J27): after a hunt, from `load` of the region 3 hunt scene with the flags the hunt sets.
+// After a hunt, from `load` of the region 3 hunt scene with the flags the hunt sets.
 public class ResultTests
 {
 

@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using Xunit;
 
-// Issue 6: the jobs that run through the game's server stand-in: version check, connectivity, profile (MenuTests creates the player).
+// The jobs that run through the game's server stand-in: version check, connectivity, profile (MenuTests creates the player).
 public class ServerTests
 {
 	[Fact]
@@ -23,7 +23,7 @@ public class ServerTests
 		Assert.True(VersionChecker.parsingComplete);
 	}
 
-	// Issue 18: with an update available the first scene opens the store page and goes on to neither the tutorial
+	// With an update available the first scene opens the store page and goes on to neither the tutorial
 	// hunt nor the main menu, for a new player and for a returning one.
 	[Fact]
 	public void AnAvailableUpdateOpensTheStorePageInsteadOfGoingOn()

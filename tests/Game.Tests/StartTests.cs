@@ -1,7 +1,7 @@
 using System.IO;
 using Xunit;
 
-// Issue 2: the start, scene changes through LoadingScene, the GUITexture start path.
+// The start, scene changes through LoadingScene, the GUITexture start path.
 public class StartTests
 {
 	[Fact]

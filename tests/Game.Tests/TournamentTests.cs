@@ -8,7 +8,7 @@ using System.Text.RegularExpressions;
 using Xunit;
 using static Play;
 
-// Issue 12 (J22): tournaments against the server stand-in's tournament 7 (day 1 = today unless a test moves it):
+// Tournaments against the server stand-in's tournament 7 (day 1 = today unless a test moves it):
 // discovery, the day split, a tournament hunt and its score post, the result screens and boards, the reward, the cheat.
 public class TournamentTests
 {
@@ -130,7 +130,7 @@ public class TournamentTests
 		File.Delete(data);
 	}
 
-	// Issue 21: day 1's first hunt won by a heart shot: the hunt's score (objective, heart shot, a sixth of the seconds left)
+	// Day 1's first hunt won by a heart shot: the hunt's score (objective, heart shot, a sixth of the seconds left)
 	// is posted, the day's board shows it among the others' in order, the stored totals hold it and the next hunt is the 2nd.
 	[Fact]
 	public void WonHuntIsScoredPostedAndShownOnTheDaysBoard()
@@ -153,7 +153,7 @@ public class TournamentTests
 	}
 
 	// The day's last hunt (day 1 cut to one) won by a heart shot: the win screen gives way to the overall page with the
-	// day's total, the hunt number stays, and the page stays up while the kill count still holds (issue 27).
+	// day's total, the hunt number stays, and the page stays up while the kill count still holds.
 	[Fact]
 	public void LastHuntOfTheDayOpensTheOverallPageWithTheDaysTotal()
 	{
@@ -175,7 +175,7 @@ public class TournamentTests
 		File.Delete(data);
 	}
 
-	// Issue 27: a hunt failed in the same session after the overall page shows the failed screen with the day's board.
+	// A hunt failed in the same session after the overall page shows the failed screen with the day's board.
 	[Fact]
 	public void FailedHuntAfterTheOverallPageShowsTheFailedScreen()
 	{

@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-// Issue 11 (J21): the trophy room, from `load TrophyRoom` and from the level-win trophy button.
+// The trophy room, from `load TrophyRoom` and from the level-win trophy button.
 public class TrophyTests
 {
 	[Fact]
