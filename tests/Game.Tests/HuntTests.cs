@@ -126,8 +126,7 @@ public class HuntTests
 		Assert.Contains(Deer(), d => d.healthNow < 100);
 	}
 
-	// One frame; whether the rangefinder then reads a distance under 200 yards (further off stand the cubes every
-	// DeerAIScript leaves at the origin).
+	// One frame; whether the rangefinder then reads a distance under 200 yards, as it does on a deer.
 	static bool OnADeer()
 	{
 		var m = System.Text.RegularExpressions.Regex.Match(Run("frames 1;show"), "textToShow: Distance: (-?[0-9]+) yards");
