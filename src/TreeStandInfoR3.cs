@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using System.Globalization;
 
 public class TreeStandInfoR3 : MonoBehaviour {
 
@@ -34,19 +35,18 @@ public class TreeStandInfoR3 : MonoBehaviour {
 	public void MakeTreestandList()
 	{
 
-		// grid.Rank is always 2 for a two-dimensional array, so the end is 3 and only row 1 and
-		// row 2 are read, whatever the file length.
-		createTempList(2, 1, grid.Rank + 1);
+		// Every row after the headings is read, up to the file's last line (the grid has one more, empty, row).
+		createTempList(2, 1, grid.GetUpperBound(1));
 		ProgressionHuntManagerR3.TreestandPos = new List<Vector3>();
 		// Columns 2-4 give the stand position, 5 the yaw and 6-8 the player position, as for
 		// TreeStandInfo.
 		ProgressionHuntManagerR3.TreestandPos = CreateVector(temp, temp1, temp2);
 		temp = new List<string>();
-		CreateItemList(temp, 5, 1, grid.Rank + 1);
+		CreateItemList(temp, 5, 1, grid.GetUpperBound(1));
 		ProgressionHuntManagerR3.TreestandRot = new List<Vector3>();
 		ProgressionHuntManagerR3.TreestandRot = CreateVector(temp);
 
-		createTempList(6, 1, grid.Rank + 1);
+		createTempList(6, 1, grid.GetUpperBound(1));
 		ProgressionHuntManagerR3.TreestandPlayerPos = new List<Vector3>();
 		ProgressionHuntManagerR3.TreestandPlayerPos = CreateVector(temp, temp1, temp2);
 	
@@ -57,7 +57,7 @@ public class TreeStandInfoR3 : MonoBehaviour {
 		List<Vector3> tempList = new List<Vector3>();
 		for (int i = 0; i < s1.Count; i++)
 		{
-			Vector3 vec = new Vector3(float.Parse(s1[i]), float.Parse(s2[i]), float.Parse(s3[i]));
+			Vector3 vec = new Vector3(float.Parse(s1[i], CultureInfo.InvariantCulture), float.Parse(s2[i], CultureInfo.InvariantCulture), float.Parse(s3[i], CultureInfo.InvariantCulture));
 			tempList.Add(vec);
 		}
 		return tempList;
@@ -69,7 +69,7 @@ public class TreeStandInfoR3 : MonoBehaviour {
 		for (int i = 0; i < s1.Count; i++)
 		{
 			// Only the yaw is read; X and Z stay 0.
-			Vector3 vec = new Vector3(0, float.Parse(s1[i]), 0);
+			Vector3 vec = new Vector3(0, float.Parse(s1[i], CultureInfo.InvariantCulture), 0);
 			tempList.Add(vec);
 		}
 		return tempList;

@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-// Issue 13, the remaining components, each run from its scene's start: Mesh Baker's LOD clusters, the skinned mesh combiner,
+// The remaining components, each run from its scene's start: Mesh Baker's LOD clusters, the skinned mesh combiner,
 // lighting and the hunt's cameras, the wind, the ambient animals and spinners, the older Mission1-10 set-up, the spot pickers,
 // the stuck arrow, the shop's background pickers, camo tip and bow zoom, and the CSV debug screen.
 public class ComponentTests
@@ -50,6 +50,7 @@ public class ComponentTests
 		Assert.Equal(3, m.bindposes.Length);
 		Assert.All(m.uv.Take(4), uv => Assert.InRange(uv.x, 0f, 0.5f)); // each part's texture packed side by side
 		Assert.All(m.uv.Skip(5), uv => Assert.InRange(uv.x, 0.5f, 1f));
+		Assert.Equal(1f, m.uv[4].x); // the second part's first vertex (u 1) at its own rect's right edge
 		Assert.DoesNotContain(Engine.AllObjects(), g => g != null && g.name.StartsWith("SkinPart"));
 	}
 
@@ -71,6 +72,14 @@ public class ComponentTests
 	}
 
 	[Fact]
+	public void LightmapManagerGivesMiddayHuntsTheirSkyboxAndGrass()
+	{
+		InHunt(Player(7), false); // midday
+		Assert.Equal("middaySkybox", RenderSettings.skybox.name);
+		Assert.Equal("grassMiddayTexture", On<LightmapManager>("LightmapManager").grassMaterial.mainTexture.name);
+	}
+
+	[Fact]
 	public void BinocularOverlayThermalCameraAndLegacyCameraFollowTheirFieldsOfView()
 	{
 		InHunt(Player(5, "i BowHunter_OpticsEquipped 1", "i BowHunter_rangefinderBatteryEquipped 1", "i BowHunter_thermalBatteryEquipped 1"));
@@ -80,8 +89,8 @@ public class ComponentTests
 		Run("tap ZoominButton;tap thermalButton;frames 3");
 		Assert.Equal(40f, On<Camera>("FPSCamera").fieldOfView);
 		Assert.Equal(40f, On<Camera>("thermalCamera").fieldOfView);
-		// 60 degrees high on a 16:9 screen is 91.5 degrees across.
-		Assert.Equal(91.49f, On<Camera>("MissionCamera").fieldOfView, 2);
+		// 60 degrees high on a 16:9 screen is 91.5 degrees across; that angle is kept, so the view stays 60 high.
+		Assert.Equal(60f, On<Camera>("MissionCamera").fieldOfView, 2);
 	}
 
 	[Fact]

@@ -6,7 +6,7 @@ using System.Threading;
 using Xunit;
 using static Play;
 
-// Issue 10 (J8, J18-J20, J27): after a hunt, from `load` of the region 3 hunt scene with the flags the hunt sets.
+// After a hunt, from `load` of the region 3 hunt scene with the flags the hunt sets.
 public class ResultTests
 {
 
@@ -68,6 +68,27 @@ public class ResultTests
 		Assert.Contains("BowHunter_InvitationalHunt2PlayedR3=1", invitational);
 		Assert.Contains("BowHunter_OBuck=500", invitational);
 		Assert.Contains("BowHunter_CurrentXP=400", invitational); // the invitational hunt's own XP reward
+	}
+
+	[Fact]
+	public void LevelWinInRegion4ShowsRegion4sXpAndTrophyAdvancesRegion4()
+	{
+		string run = Play.Host("frames 2;press SnapToCenter.currentArea 4;press LoadingScene.levelName Hunt;load LoadingScene;frames 3;press GameManager.isSceneStart false;"
+			+ "press GameManager.isLevelUp;frames 600;show;press LevelWin.isTrophyButton;frames 6;prefs", "ProShop", Player(5, "i BowHunter_ProgressionHuntNumberR4 3"));
+		Assert.Contains("xpAward: 230", run); // region 4 hunt 3's, not region 3 hunt 5's 90
+		Assert.Contains("BowHunter_ProgressionHuntNumberR4=4", run);
+		Assert.Contains("BowHunter_ProgressionHuntNumberR3=5", run);
+	}
+
+	[Fact]
+	public void LevelWinHuntPostsACashHuntsResult()
+	{
+		using (Server server = new Server())
+		{
+			Play.Host(Hunt(5, 2, "press ProShopManager.cash_hunt_numberR3 3;") + Scores + "press GameManager.isLevelUp;frames 3;press LevelWin.isHuntButton;frames 6",
+				"ProShop", Play.Prefs("i BowHunter_playerID 7"), server.Url);
+			Assert.Matches("\"levelwin\":\"true\",\"region\":\"1\",\"hunt_type\":\"cash\".*\"normal_currency_won\":\"150\"", server.WaitFor("level-status"));
+		}
 	}
 
 	[Fact]

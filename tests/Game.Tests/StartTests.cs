@@ -1,7 +1,7 @@
 using System.IO;
 using Xunit;
 
-// Issue 2: the start, scene changes through LoadingScene, the GUITexture start path.
+// The start, scene changes through LoadingScene, the GUITexture start path.
 public class StartTests
 {
 	[Fact]
@@ -22,6 +22,13 @@ public class StartTests
 		string miss = Play.Host("frames 1;click 5 5;frames 60;show", "MainMenu");
 		Assert.Contains("scene: MainMenu", miss);
 		Assert.DoesNotContain("StartScene", miss);
+	}
+
+	// The first frame (1/60 s) runs no physics step (0.02 s).
+	[Fact]
+	public void StartButtonTappedOnAFrameWithoutAPhysicsStepStillStarts()
+	{
+		Assert.Contains("scene: StartScene", Play.Host("tap startButton;frames 50;show", "MainMenu"));
 	}
 
 	[Fact]

@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-// Issue 11 (J21): the trophy room, from `load TrophyRoom` and from the level-win trophy button.
+// The trophy room, from `load TrophyRoom` and from the level-win trophy button.
 public class TrophyTests
 {
 	[Fact]
@@ -57,6 +57,15 @@ public class TrophyTests
 		Assert.Contains("Obj[0]: sprite 25", again);
 		Assert.DoesNotContain("position3DeerHeads", again); // the older wall keeps nothing
 		File.Delete(prefs);
+	}
+
+	[Fact]
+	public void AClosedListLeavesNoSlotWaitingSoThePickGoesOnTheSlotClickedNext()
+	{
+		string run = Play.Host("frames 2;tap Position1;press TrophyRoomScript.closeHead_Antler;tap Position3;press TrophyRoomScript.selectedItemIndex 5;press TrophyRoomScript.buttonClicked;show",
+			"TrophyRoom", Player(0));
+		Assert.Contains("position3DeerHeads[4]: sprite 0", run);
+		Assert.DoesNotContain("position1DeerHeads", run);
 	}
 
 	[Fact]
