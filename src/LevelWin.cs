@@ -469,20 +469,7 @@ public class LevelWin : MonoBehaviour {
 				}
                 if(SnapToCenter.currentArea == 4)
 				{
-					ProShopManager.PrevProgressionHuntNumberR4 = ProShopManager.ProgressionHuntNumberR4;
-					if(ProShopManager.ProgressionHuntNumberR4 < 40)
-					{
-						ProShopManager.ProgressionHuntNumberR4 ++;
-					}
-					else
-					{
-						ProShopManager.ProgressionHuntNumberR4 = 1;
-						BowHunterMemory.SetProgressionHuntNumberR4(1);
-					}
-					
-					ProShopManager.store_progressionHuntNumberR4 = true;
-					
-					ProShopManager.StoreProgressionHuntNumberR4(ProShopManager.ProgressionHuntNumberR4);
+					AdvanceProgressionHuntR4();
 				}
 			}
 
@@ -629,95 +616,7 @@ public class LevelWin : MonoBehaviour {
 
 				if(SnapToCenter.currentArea == 4)
 				{
-					if(ProShopManager.cash_hunt_numberR4 == 1)
-					{
-						ProShopManager.CashHunt1PlayedR4 = true;
-						BowHunterMemory.SetCashHunt1PlayedR4(1);
-					}
-					
-					if(ProShopManager.cash_hunt_numberR4 == 2)
-					{
-						ProShopManager.CashHunt2PlayedR4 = true;
-						BowHunterMemory.SetCashHunt2PlayedR4(1);
-					}
-					
-					if(ProShopManager.cash_hunt_numberR4 == 3)
-					{
-						ProShopManager.CashHunt3PlayedR4 = true;
-						BowHunterMemory.SetCashHunt3PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 4)
-					{
-						ProShopManager.CashHunt4PlayedR4 = true;
-						BowHunterMemory.SetCashHunt4PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 5)
-					{
-						ProShopManager.CashHunt5PlayedR4 = true;
-						BowHunterMemory.SetCashHunt5PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 6)
-					{
-						ProShopManager.CashHunt6PlayedR4 = true;
-						BowHunterMemory.SetCashHunt6PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 7)
-					{
-						ProShopManager.CashHunt7PlayedR4 = true;
-						BowHunterMemory.SetCashHunt7PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 8)
-					{
-						ProShopManager.CashHunt8PlayedR4 = true;
-						BowHunterMemory.SetCashHunt8PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 9)
-					{
-						ProShopManager.CashHunt9PlayedR4 = true;
-						BowHunterMemory.SetCashHunt9PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 10)
-					{
-						ProShopManager.CashHunt10PlayedR4 = true;
-						BowHunterMemory.SetCashHunt10PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 11)
-					{
-						ProShopManager.CashHunt11PlayedR4 = true;
-						BowHunterMemory.SetCashHunt11PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 12)
-					{
-						ProShopManager.CashHunt12PlayedR4 = true;
-						BowHunterMemory.SetCashHunt12PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 13)
-					{
-						ProShopManager.CashHunt13PlayedR4 = true;
-						BowHunterMemory.SetCashHunt13PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 14)
-					{
-						ProShopManager.CashHunt14PlayedR4 = true;
-						BowHunterMemory.SetCashHunt14PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 15)
-					{
-						ProShopManager.CashHunt15PlayedR4 = true;
-						BowHunterMemory.SetCashHunt15PlayedR4(1);
-					}
+					MarkCashHuntPlayedR4();
 				}
 				
 				// Saves the thermal and rangefinder battery counters so their drain carries over
@@ -776,29 +675,7 @@ public class LevelWin : MonoBehaviour {
 				
 				if(SnapToCenter.currentArea == 4)
 				{
-					if(ProShopManager.Invitational_Hunt_NumberR4 == 1)
-					{
-						ProShopManager.InvitationalHunt1PlayedR4 = true;
-						BowHunterMemory.SetInvitationalHunt1PlayedR4(1);
-					}
-					
-					if(ProShopManager.Invitational_Hunt_NumberR4 == 2)
-					{
-						ProShopManager.InvitationalHunt2PlayedR4 = true;
-						BowHunterMemory.SetInvitationalHunt2PlayedR4(1);
-					}
-					
-					if(ProShopManager.Invitational_Hunt_NumberR4 == 3)
-					{
-						ProShopManager.InvitationalHunt3PlayedR4 = true;
-						BowHunterMemory.SetInvitationalHunt3PlayedR4(1);
-					}
-					
-					if(ProShopManager.Invitational_Hunt_NumberR4 == 4)
-					{
-						ProShopManager.InvitationalHunt4PlayedR4 = true;
-						BowHunterMemory.SetInvitationalHunt4PlayedR4(1);
-					}
+					MarkInvitationalHuntPlayedR4();
 				}
 				
 				BowHunterMemory.SetThermalTime(PlayerControlScript.thermalBatteryFrameCounter);
@@ -862,20 +739,7 @@ public class LevelWin : MonoBehaviour {
 
 				if(SnapToCenter.currentArea == 4)
 				{
-					ProShopManager.PrevProgressionHuntNumberR4 = ProShopManager.ProgressionHuntNumberR4;
-					if(ProShopManager.ProgressionHuntNumberR4 < 40)
-					{
-						ProShopManager.ProgressionHuntNumberR4 ++;
-					}
-					else
-					{
-						ProShopManager.ProgressionHuntNumberR4 = 1;
-						BowHunterMemory.SetProgressionHuntNumberR4(1);
-					}
-
-					ProShopManager.store_progressionHuntNumberR4 = true;
-
-					ProShopManager.StoreProgressionHuntNumberR4(ProShopManager.ProgressionHuntNumberR4);
+					AdvanceProgressionHuntR4();
 				}
 				else
 				{
@@ -900,95 +764,7 @@ public class LevelWin : MonoBehaviour {
 			{
 				if(SnapToCenter.currentArea == 4)
 				{
-					if(ProShopManager.cash_hunt_numberR4 == 1)
-					{
-						ProShopManager.CashHunt1PlayedR4 = true;
-						BowHunterMemory.SetCashHunt1PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 2)
-					{
-						ProShopManager.CashHunt2PlayedR4 = true;
-						BowHunterMemory.SetCashHunt2PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 3)
-					{
-						ProShopManager.CashHunt3PlayedR4 = true;
-						BowHunterMemory.SetCashHunt3PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 4)
-					{
-						ProShopManager.CashHunt4PlayedR4 = true;
-						BowHunterMemory.SetCashHunt4PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 5)
-					{
-						ProShopManager.CashHunt5PlayedR4 = true;
-						BowHunterMemory.SetCashHunt5PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 6)
-					{
-						ProShopManager.CashHunt6PlayedR4 = true;
-						BowHunterMemory.SetCashHunt6PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 7)
-					{
-						ProShopManager.CashHunt7PlayedR4 = true;
-						BowHunterMemory.SetCashHunt7PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 8)
-					{
-						ProShopManager.CashHunt8PlayedR4 = true;
-						BowHunterMemory.SetCashHunt8PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 9)
-					{
-						ProShopManager.CashHunt9PlayedR4 = true;
-						BowHunterMemory.SetCashHunt9PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 10)
-					{
-						ProShopManager.CashHunt10PlayedR4 = true;
-						BowHunterMemory.SetCashHunt10PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 11)
-					{
-						ProShopManager.CashHunt11PlayedR4 = true;
-						BowHunterMemory.SetCashHunt11PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 12)
-					{
-						ProShopManager.CashHunt12PlayedR4 = true;
-						BowHunterMemory.SetCashHunt12PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 13)
-					{
-						ProShopManager.CashHunt13PlayedR4 = true;
-						BowHunterMemory.SetCashHunt13PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 14)
-					{
-						ProShopManager.CashHunt14PlayedR4 = true;
-						BowHunterMemory.SetCashHunt14PlayedR4(1);
-					}
-
-					if(ProShopManager.cash_hunt_numberR4 == 15)
-					{
-						ProShopManager.CashHunt15PlayedR4 = true;
-						BowHunterMemory.SetCashHunt15PlayedR4(1);
-					}
+					MarkCashHuntPlayedR4();
 				}
 				else
 				{
@@ -1094,29 +870,7 @@ public class LevelWin : MonoBehaviour {
 				// On this path the played flags are set in memory and written to storage.
 				if(SnapToCenter.currentArea == 4)
 				{
-					if(ProShopManager.Invitational_Hunt_NumberR4 == 1)
-					{
-						ProShopManager.InvitationalHunt1PlayedR4 = true;
-						BowHunterMemory.SetInvitationalHunt1PlayedR4(1);
-					}
-
-					if(ProShopManager.Invitational_Hunt_NumberR4 == 2)
-					{
-						ProShopManager.InvitationalHunt2PlayedR4 = true;
-						BowHunterMemory.SetInvitationalHunt2PlayedR4(1);
-					}
-
-					if(ProShopManager.Invitational_Hunt_NumberR4 == 3)
-					{
-						ProShopManager.InvitationalHunt3PlayedR4 = true;
-						BowHunterMemory.SetInvitationalHunt3PlayedR4(1);
-					}
-
-					if(ProShopManager.Invitational_Hunt_NumberR4 == 4)
-					{
-						ProShopManager.InvitationalHunt4PlayedR4 = true;
-						BowHunterMemory.SetInvitationalHunt4PlayedR4(1);
-					}
+					MarkInvitationalHuntPlayedR4();
 				}
 				else
 				{
@@ -1152,6 +906,153 @@ public class LevelWin : MonoBehaviour {
 			
 			Resources.UnloadUnusedAssets();
 			Application.LoadLevel("LoadingScene");
+		}
+	}
+	
+	/// <summary>
+	/// Keeps the region 4 hunt just won in PrevProgressionHuntNumberR4 and moves on to the next hunt, 40 wrapping to 1.
+	/// </summary>
+	void AdvanceProgressionHuntR4()
+	{
+		ProShopManager.PrevProgressionHuntNumberR4 = ProShopManager.ProgressionHuntNumberR4;
+		if(ProShopManager.ProgressionHuntNumberR4 < 40)
+		{
+			ProShopManager.ProgressionHuntNumberR4 ++;
+		}
+		else
+		{
+			ProShopManager.ProgressionHuntNumberR4 = 1;
+			BowHunterMemory.SetProgressionHuntNumberR4(1);
+		}
+
+		ProShopManager.store_progressionHuntNumberR4 = true;
+
+		ProShopManager.StoreProgressionHuntNumberR4(ProShopManager.ProgressionHuntNumberR4);
+	}
+	
+	/// <summary>
+	/// Marks the region 4 cash hunt just played, in memory and in storage.
+	/// </summary>
+	void MarkCashHuntPlayedR4()
+	{
+		if(ProShopManager.cash_hunt_numberR4 == 1)
+		{
+			ProShopManager.CashHunt1PlayedR4 = true;
+			BowHunterMemory.SetCashHunt1PlayedR4(1);
+		}
+
+		if(ProShopManager.cash_hunt_numberR4 == 2)
+		{
+			ProShopManager.CashHunt2PlayedR4 = true;
+			BowHunterMemory.SetCashHunt2PlayedR4(1);
+		}
+
+		if(ProShopManager.cash_hunt_numberR4 == 3)
+		{
+			ProShopManager.CashHunt3PlayedR4 = true;
+			BowHunterMemory.SetCashHunt3PlayedR4(1);
+		}
+
+		if(ProShopManager.cash_hunt_numberR4 == 4)
+		{
+			ProShopManager.CashHunt4PlayedR4 = true;
+			BowHunterMemory.SetCashHunt4PlayedR4(1);
+		}
+
+		if(ProShopManager.cash_hunt_numberR4 == 5)
+		{
+			ProShopManager.CashHunt5PlayedR4 = true;
+			BowHunterMemory.SetCashHunt5PlayedR4(1);
+		}
+
+		if(ProShopManager.cash_hunt_numberR4 == 6)
+		{
+			ProShopManager.CashHunt6PlayedR4 = true;
+			BowHunterMemory.SetCashHunt6PlayedR4(1);
+		}
+
+		if(ProShopManager.cash_hunt_numberR4 == 7)
+		{
+			ProShopManager.CashHunt7PlayedR4 = true;
+			BowHunterMemory.SetCashHunt7PlayedR4(1);
+		}
+
+		if(ProShopManager.cash_hunt_numberR4 == 8)
+		{
+			ProShopManager.CashHunt8PlayedR4 = true;
+			BowHunterMemory.SetCashHunt8PlayedR4(1);
+		}
+
+		if(ProShopManager.cash_hunt_numberR4 == 9)
+		{
+			ProShopManager.CashHunt9PlayedR4 = true;
+			BowHunterMemory.SetCashHunt9PlayedR4(1);
+		}
+
+		if(ProShopManager.cash_hunt_numberR4 == 10)
+		{
+			ProShopManager.CashHunt10PlayedR4 = true;
+			BowHunterMemory.SetCashHunt10PlayedR4(1);
+		}
+
+		if(ProShopManager.cash_hunt_numberR4 == 11)
+		{
+			ProShopManager.CashHunt11PlayedR4 = true;
+			BowHunterMemory.SetCashHunt11PlayedR4(1);
+		}
+
+		if(ProShopManager.cash_hunt_numberR4 == 12)
+		{
+			ProShopManager.CashHunt12PlayedR4 = true;
+			BowHunterMemory.SetCashHunt12PlayedR4(1);
+		}
+
+		if(ProShopManager.cash_hunt_numberR4 == 13)
+		{
+			ProShopManager.CashHunt13PlayedR4 = true;
+			BowHunterMemory.SetCashHunt13PlayedR4(1);
+		}
+
+		if(ProShopManager.cash_hunt_numberR4 == 14)
+		{
+			ProShopManager.CashHunt14PlayedR4 = true;
+			BowHunterMemory.SetCashHunt14PlayedR4(1);
+		}
+
+		if(ProShopManager.cash_hunt_numberR4 == 15)
+		{
+			ProShopManager.CashHunt15PlayedR4 = true;
+			BowHunterMemory.SetCashHunt15PlayedR4(1);
+		}
+	}
+	
+	/// <summary>
+	/// Marks the region 4 invitational hunt just played, in memory and in storage.
+	/// </summary>
+	void MarkInvitationalHuntPlayedR4()
+	{
+		if(ProShopManager.Invitational_Hunt_NumberR4 == 1)
+		{
+			ProShopManager.InvitationalHunt1PlayedR4 = true;
+			BowHunterMemory.SetInvitationalHunt1PlayedR4(1);
+		}
+
+		if(ProShopManager.Invitational_Hunt_NumberR4 == 2)
+		{
+			ProShopManager.InvitationalHunt2PlayedR4 = true;
+			BowHunterMemory.SetInvitationalHunt2PlayedR4(1);
+		}
+
+		if(ProShopManager.Invitational_Hunt_NumberR4 == 3)
+		{
+			ProShopManager.InvitationalHunt3PlayedR4 = true;
+			BowHunterMemory.SetInvitationalHunt3PlayedR4(1);
+		}
+
+		if(ProShopManager.Invitational_Hunt_NumberR4 == 4)
+		{
+			ProShopManager.InvitationalHunt4PlayedR4 = true;
+			BowHunterMemory.SetInvitationalHunt4PlayedR4(1);
 		}
 	}
 	
