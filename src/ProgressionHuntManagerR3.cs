@@ -117,9 +117,9 @@ public class ProgressionHuntManagerR3 : MonoBehaviour {
 
 			float.TryParse(verifiedTime, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out minutes);
 			minutes = Mathf.Round(60 * minutes);
-			LevelTimeLimit[i] = splitLevelTime[0]+":"+(minutes > 0 && minutes < 10 ? "0" : "")+minutes;
-			if (minutes == 0){
-				LevelTimeLimit[i] = LevelTimeLimit[i] + "0";
+			LevelTimeLimit[i] = splitLevelTime[0]+":"+minutes;
+			if (minutes < 10){
+				LevelTimeLimit[i] = splitLevelTime[0]+":0"+minutes;
 			}
 		}
 	}

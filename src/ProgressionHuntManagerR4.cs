@@ -158,10 +158,10 @@ public class ProgressionHuntManagerR4 : MonoBehaviour {
 			float.TryParse(verifiedTime, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out minutes);
 			minutes = Mathf.Round(60 * minutes);
 			// The whole-minute part is kept as the text from before the dot.
-			LevelTimeLimit[i] = splitLevelTime[0]+":"+(minutes > 0 && minutes < 10 ? "0" : "")+minutes;
-			// Pads a zero seconds value, so "3" becomes "3:0" and then "3:00".
-			if (minutes == 0){
-				LevelTimeLimit[i] = LevelTimeLimit[i] + "0";
+			LevelTimeLimit[i] = splitLevelTime[0]+":"+minutes;
+			// Pads seconds below ten to two digits, so "3" becomes "3:00" and "3.1" "3:06".
+			if (minutes < 10){
+				LevelTimeLimit[i] = splitLevelTime[0]+":0"+minutes;
 			}
 		}
 	}
