@@ -222,9 +222,9 @@ public static class Scenes
 			Lod("Trees1", "LODGrid", 100f, 100f), Lod("Trees2", "LODGrid", 300f, 300f), Lod("Trees3", "LODGrid", 320f, 200f), Lod("Trees4", "LODGrid", 450f, 300f),
 			With(O("LODSimple", "MB2_LODManager"), "MB2_LODManager.clusterManager", (System.Func<object>)(() => new DigitalOpus.MB.Lod.LODClusterManagerSimple(new MB2_LODManager.BakerPrototype()))),
 			Lod("Rocks1", "LODSimple", 50f, 400f), Lod("Rocks2", "LODSimple", 400f, 450f),
-			// The skinned mesh combiner merges its two parts (a 4- and a 3-vertex fan on three bones) into one
+			// The skinned mesh combiner, off the origin, merges its two parts (a 4- and a 3-vertex fan on three bones) into one
 			// skinned mesh; CombineMeshes only combines from the editor's context menu.
-			C("SkinnedMeshCombiner"), Under(O("Bone1"), "SkinnedMeshCombiner"), Under(O("Bone2"), "SkinnedMeshCombiner"), Under(O("Bone3"), "SkinnedMeshCombiner"),
+			With(O("SkinnedMeshCombiner", "Transform", "SkinnedMeshCombiner"), "Transform.position", new Vector3(10f, 0f, 5f)), Under(O("Bone1"), "SkinnedMeshCombiner"), Under(O("Bone2"), "SkinnedMeshCombiner"), Under(O("Bone3"), "SkinnedMeshCombiner"),
 			Skin("SkinPart1", 4, "Bone1", "Bone2"), Skin("SkinPart2", 3, "Bone3"), C("CombineMeshes"),
 			// Ambience: a grazing animal, one running its route, a bull wandering about the origin, a
 			// butterfly, a spider climbing 2 up its thread and back, a deer walking off, a scrolling stream, spinners.

@@ -358,7 +358,7 @@ public class DeerAIScript : MonoBehaviour {
 
                     currentHunt = ProShopManager.ProgressionHuntNumberR3;
                     
-                    alert = HuntListStringCSVR3.ProgressionHuntDeerAlert[currentHunt - 1];
+                    if (currentHunt > 0) alert = HuntListStringCSVR3.ProgressionHuntDeerAlert[currentHunt - 1];
 
                 break;
             }

@@ -236,9 +236,10 @@ public class HunterSelectionManager : MonoBehaviour {
 		// Each male face has its own array of textures, one per hair choice. For example, face 3
 		// with hair 2 uses male3_face_texture[1], so every array needs four entries.
 		if (gender == 1){
+			if (selected_hair >= 1 && selected_hair <= 4){
+				BowHunterMemory.SetMaleHair(selected_hair);
+			}
 			if (selected_face == 1){
-				// Only the face is saved here. The male hair choice is not written to
-				// BowHunterMemory in this method.
 				BowHunterMemory.SetMaleFace(1);		
 				if (selected_hair == 1)
 				{

@@ -117,19 +117,18 @@ public class LevelManager : MonoBehaviour
 			// twice would clone that copy.
 			Current_tree_stand = TreeStand;
 
-            // Stays empty when Hunt_type is 1 with ProgressionHuntNumberR3 at 0, or is outside 1
-            // to 4. An empty behaviour counts as not stampede below.
+            // Stays empty when Hunt_type is 1 or 4 with ProgressionHuntNumberR3 at 0, or is outside
+            // 1 to 4. An empty behaviour counts as not stampede below.
             string DeerBehaviour = string.Empty;
 
-            // Type 1 is guarded against a hunt number of 0. Type 4 reads the same progression list
-            // without that guard.
+            // Types 1 and 4 read the progression list, guarded against a hunt number of 0.
             if (MissionManager.Hunt_type == 1 && ProShopManager.ProgressionHuntNumberR3 > 0)
                 DeerBehaviour = ProgressionHuntManagerR3.DeerBehaviour[ProShopManager.ProgressionHuntNumberR3 - 1].Trim();
             else if (MissionManager.Hunt_type == 2)
                 DeerBehaviour = HuntListStringCSVR3.CashHuntDeerBehaviour[ProShopManager.cash_hunt_numberR3 - 1].Trim();
             else if (MissionManager.Hunt_type == 3)
                 DeerBehaviour = HuntListStringCSVR3.InvitationalHuntDeerBehaviour[ProShopManager.Invitational_Hunt_NumberR3 - 1].Trim();
-            else if (MissionManager.Hunt_type == 4)
+            else if (MissionManager.Hunt_type == 4 && ProShopManager.ProgressionHuntNumberR3 > 0)
                 DeerBehaviour = ProgressionHuntManagerR3.DeerBehaviour[ProShopManager.ProgressionHuntNumberR3 - 1].Trim();
 
             // The stampede flag and component are reset for every hunt, so state from the previous

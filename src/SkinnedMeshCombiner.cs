@@ -71,7 +71,7 @@ public class SkinnedMeshCombiner : MonoBehaviour {
 			// Vertex counts are stored per renderer index, although the array is sized by total
 			// submesh count.
 			vertexLength[i] = ci.mesh.vertexCount;
-			ci.transform = render.transform.localToWorldMatrix;
+			ci.transform = transform.worldToLocalMatrix * render.transform.localToWorldMatrix;
 			combineInstances.Add(ci);
 			
 			
@@ -87,7 +87,7 @@ public class SkinnedMeshCombiner : MonoBehaviour {
 		{
 			// One bindpose per bone, in the same order as the bones list, which is the order
 			// r.bones receives.
-			bindposes.Add(bones[i].worldToLocalMatrix * transform.worldToLocalMatrix);
+			bindposes.Add(bones[i].worldToLocalMatrix * transform.localToWorldMatrix);
 		}
 		
 		SkinnedMeshRenderer r = gameObject.AddComponent<SkinnedMeshRenderer>();

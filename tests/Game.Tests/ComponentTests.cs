@@ -48,6 +48,10 @@ public class ComponentTests
 		Assert.Equal(new[] { "Bone1", "Bone2", "Bone3" }, skin.bones.Select(b => b.name));
 		Assert.Equal(new[] { 0, 1, 0, 1, 2, 2, 2 }, m.boneWeights.Select(w => w.boneIndex0)); // the second part's bone moved past the first's two
 		Assert.Equal(3, m.bindposes.Length);
+		// At its bind pose the first vertex (the first part's (1, 0, 0)) stands where the part stood, beside the combiner at (10, 0, 5).
+		Matrix4x4 pose = skin.bones[0].localToWorldMatrix * m.bindposes[0];
+		Vector3 v = m.vertices[0];
+		Assert.Equal((11f, 0f, 5f), (pose.m00 * v.x + pose.m01 * v.y + pose.m02 * v.z + pose.m03, pose.m10 * v.x + pose.m11 * v.y + pose.m12 * v.z + pose.m13, pose.m20 * v.x + pose.m21 * v.y + pose.m22 * v.z + pose.m23));
 		Assert.All(m.uv.Take(4), uv => Assert.InRange(uv.x, 0f, 0.5f)); // each part's texture packed side by side
 		Assert.All(m.uv.Skip(5), uv => Assert.InRange(uv.x, 0.5f, 1f));
 		Assert.Equal(1f, m.uv[4].x); // the second part's first vertex (u 1) at its own rect's right edge

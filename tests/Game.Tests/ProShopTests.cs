@@ -104,11 +104,11 @@ public class ProShopTests
 	}
 
 	[Fact]
-	public void HunterSelectionShowsTheSavedFaceAndHairSavesANewFaceAndTurnsAndZoomsTheHunter()
+	public void HunterSelectionShowsTheSavedFaceAndHairSavesANewFaceAndHairAndTurnsAndZoomsTheHunter()
 	{
-		string male = Play.Host("frames 2;show;press HunterSelectionManager.male_hunter_face4;frames 2;show;prefs", "ProShop", Player(5, "i BowHunter_MaleFace 3", "i BowHunter_MaleHair 2"));
-		Assert.Matches("(?s)MalePlayerFace: texture male3_face_texture\\[1\\].*MalePlayerFace: texture male4_face_texture\\[1\\]", male);
-		Assert.Contains("BowHunter_MaleFace=4\n", male);
+		string male = Play.Host("frames 2;show;press HunterSelectionManager.male_hunter_face4;press HunterSelectionManager.male_hunter_hair3;frames 2;show;prefs", "ProShop", Player(5, "i BowHunter_MaleFace 3", "i BowHunter_MaleHair 2"));
+		Assert.Matches("(?s)MalePlayerFace: texture male3_face_texture\\[1\\].*MalePlayerFace: texture male4_face_texture\\[2\\]", male);
+		Assert.Contains("BowHunter_MaleFace=4\nBowHunter_MaleHair=3\n", male);
 		string female = Play.Host("frames 2;show;prefs", "ProShop", Player(5, "i BowHunter_Gender 2", "i BowHunter_FemaleFace 2", "i BowHunter_FemaleHair 4"));
 		Assert.Contains("FemalePlayerFace: texture FemaleFaceTexture2", female);
 		Assert.Contains("FemalePlayerHair2: texture Female2Hair_Texture[3]", female);

@@ -31,7 +31,7 @@ public class ResultTests
 		{
 			run = Play.InProcess(Hunt(5, 1) + Scores + "press GameManager.isLevelUp;frames 90;show;frames 600;show;press LevelWin.isHuntButton;frames 6;show;prefs",
 				"ProShop", Play.Prefs("i BowHunter_playerID 7"), server.Url);
-			Assert.Matches("level-status/create\\?json=\\{\"data\":\\[\\{\"id\":\"7\",\"levelwin\":\"true\",\"region\":\"1\",\"hunt_type\":\"progression\",\"progression_hunt_num\":\"6\".*\"normal_currency_won\":\"150\".* -> 200",
+			Assert.Matches("level-status/create\\?json=\\{\"data\":\\[\\{\"id\":\"7\",\"levelwin\":\"true\",\"region\":\"3\",\"hunt_type\":\"progression\",\"progression_hunt_num\":\"5\".*\"normal_currency_won\":\"150\",\"xp_earned\":\"90\".* -> 200",
 				server.WaitFor("level-status"));
 		}
 		string[] shown = run.Split("scene: ");
@@ -71,10 +71,15 @@ public class ResultTests
 	}
 
 	[Fact]
-	public void LevelWinInRegion4ShowsRegion4sXpAndTrophyAdvancesRegion4()
+	public void LevelWinInRegion4ShowsAndPostsRegion4sHuntAndTrophyAdvancesRegion4()
 	{
-		string run = Play.Host("frames 2;press SnapToCenter.currentArea 4;press LoadingScene.levelName Hunt;load LoadingScene;frames 3;press GameManager.isSceneStart false;"
-			+ "press GameManager.isLevelUp;frames 600;show;press LevelWin.isTrophyButton;frames 6;prefs", "ProShop", Player(5, "i BowHunter_ProgressionHuntNumberR4 3"));
+		const string R4 = "frames 2;press SnapToCenter.currentArea 4;press LoadingScene.levelName Hunt;load LoadingScene;frames 3;press GameManager.isSceneStart false;press GameManager.isLevelUp;";
+		using (Server server = new Server())
+		{
+			Play.Host(R4 + "frames 3;press LevelWin.isHuntButton;frames 6", "ProShop", Player(5, "i BowHunter_ProgressionHuntNumberR4 3", "i BowHunter_playerID 7"), server.Url);
+			Assert.Matches("\"region\":\"4\",\"hunt_type\":\"progression\",\"progression_hunt_num\":\"3\".*\"xp_earned\":\"230\"", server.WaitFor("level-status"));
+		}
+		string run = Play.Host(R4 + "frames 600;show;press LevelWin.isTrophyButton;frames 6;prefs", "ProShop", Player(5, "i BowHunter_ProgressionHuntNumberR4 3"));
 		Assert.Contains("xpAward: 230", run); // region 4 hunt 3's, not region 3 hunt 5's 90
 		Assert.Contains("BowHunter_ProgressionHuntNumberR4=4", run);
 		Assert.Contains("BowHunter_ProgressionHuntNumberR3=5", run);
@@ -87,7 +92,7 @@ public class ResultTests
 		{
 			Play.Host(Hunt(5, 2, "press ProShopManager.cash_hunt_numberR3 3;") + Scores + "press GameManager.isLevelUp;frames 3;press LevelWin.isHuntButton;frames 6",
 				"ProShop", Play.Prefs("i BowHunter_playerID 7"), server.Url);
-			Assert.Matches("\"levelwin\":\"true\",\"region\":\"1\",\"hunt_type\":\"cash\".*\"normal_currency_won\":\"150\"", server.WaitFor("level-status"));
+			Assert.Matches("\"levelwin\":\"true\",\"region\":\"3\",\"hunt_type\":\"cash\".*\"normal_currency_won\":\"150\"", server.WaitFor("level-status"));
 		}
 	}
 

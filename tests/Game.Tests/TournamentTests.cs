@@ -126,6 +126,10 @@ public class TournamentTests
 			Assert.True(Only<LightmapManager>().isDusk);
 			Assert.Equal("lung-or-heart", MissionControl.kill_type);
 			Assert.Equal(2, MissionControl.kill_quantity);
+
+			// A player still at progression hunt 0 (right after the tutorial) is put on the day's tree stand too.
+			Play.InProcess(Shop + Hunt(3) + ";frames 5", "MainMenu", Player(0), server.Url);
+			Assert.Equal("TreeStand(Clone)", Only<LevelManager>().TreeStand.name);
 		}
 		File.Delete(data);
 	}
