@@ -1568,10 +1568,11 @@ public class MissionManager : MonoBehaviour
 		
 			
 			// Here the camouflage check uses BowHunterMemory's saved camouflage, not the shop's
-			// camouflageEquipped used in the other modes.
+			// camouflageEquipped used in the other modes; none saved counts as outfit 1, as in
+			// the shop's Start.
 			if (SnapToCenter.currentArea == 3 || SnapToCenter.currentArea == 4)
 			{
-				if (int.Parse (Storage.CamoID[BowHunterMemory.GetCamouflageEquipped() - 1]) >= ProShopManager.recomendedCamo)
+				if (int.Parse (Storage.CamoID[(BowHunterMemory.GetCamouflageEquipped() != 0 ? BowHunterMemory.GetCamouflageEquipped() : 1) - 1]) >= ProShopManager.recomendedCamo)
 				{
 					camoUpgradeCost = 0;
 					

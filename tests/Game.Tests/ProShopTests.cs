@@ -196,6 +196,7 @@ public class ProShopTests
 		Assert.Contains("AllHuntButton[0]: sprite 0\nAllHuntButton[1]: sprite 1\n", shown[2]);
 		Assert.Contains("HuntName: Invitational 2\nobjective: Kill 2 deer with no head shot\ndifficultyLevel: Stalk: Hard\nrewardCash: 0\nrewardGold: 400\nrequiredEnergy: 3", shown[3]);
 		Assert.Contains("AllHuntButton[2]: sprite 1\n", shown[3]);
+		Assert.Contains("camoAlert: sprite 6", shown[3]); // no outfit saved: outfit 1, short of region 4's camo 2
 		string tournament;
 		using (Server server = new Server())
 			tournament = Play.Host(FromMenu + ";press MissionManager.ProgreassionHunt false;press MissionManager.TournamentHunt;frames 2;show", "MainMenu", Player(5), server.Url);
